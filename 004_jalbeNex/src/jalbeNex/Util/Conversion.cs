@@ -1,0 +1,13 @@
+namespace jalbeNex.Util
+{
+    /// <summary>
+    /// Has no fields, so all instances are stateless and interchangeable.
+    /// </summary>
+    class Conversion
+    {
+        public Conversion()
+        {
+
+        }
+    }
+}
