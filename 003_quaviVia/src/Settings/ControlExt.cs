@@ -9,6 +9,14 @@ namespace quaviVia.Settings
     public static class ControlExt
     {
         /// <summary>
+        /// Safe invoke, synchronously.
+        /// </summary>
+        public static void SafeInvoke(this Control uiElement, Action action)
+        {
+            SafeInvoke(uiElement, action, true);
+        }
+
+        /// <summary>
         /// Safe invoke.
         /// </summary>
         /// <param name="uiElement">Control.</param>
