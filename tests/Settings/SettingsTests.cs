@@ -38,7 +38,7 @@ namespace Tests.Settings
         {
             string path = PathSettings.TempEventEditorFolder.GetSettings();
             Assert.StartsWith(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'), path);
-            Assert.EndsWith("EventEditor\\", path);
+            Assert.Matches(@"Temp[\\/]EventEditor[\\/]$", path);
         }
     }
 }
