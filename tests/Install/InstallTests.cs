@@ -41,9 +41,8 @@ namespace Tests.Install
 
             Run("mono", "/usr/lib/mono/4.5/installutil.exe InstallFactory.dll");
 
-            XNamespace v3 = "urn:schemas-microsoft-com:asm.v3";
-            Assert.Equal("requireAdministrator", (string)XDocument.Load(manifest).Root.Element("{urn:schemas-microsoft-com:asm.v2}trustInfo")
-                .Element("{urn:schemas-microsoft-com:asm.v2}security").Element(v3 + "requestedPrivileges").Element(v3 + "requestedExecutionLevel").Attribute("level"));
+            XElement level = Assert.Single(XDocument.Load(manifest).Descendants("{urn:schemas-microsoft-com:asm.v3}requestedExecutionLevel"));
+            Assert.Equal("requireAdministrator", (string)level.Attribute("level"));
             Assert.Equal("777", Run("stat", "-c %a " + folder).Trim());
             Assert.Equal("name=quabeNor dir=in action=allow program=" + Path.Combine(folder, "quabeNor.exe") + " enable=yes",
                 File.ReadAllText(Path.Combine(folder, "rules")).Trim());
