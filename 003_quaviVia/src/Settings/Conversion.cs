@@ -72,7 +72,7 @@ namespace quaviVia.Settings
             return ToBool(value, false);
         }
 
-        public static int ToIntFromBool(bool value)
+        public static int ToIntFromBool(this bool value)
         {
             return value ? 1 : 0;
         }

@@ -1129,7 +1129,7 @@ namespace quaviVia.Wifi {
                         lastTransferTime = DateTime.Now;
                     }
                     TimeSpan spanWithoutTransfer = DateTime.Now - lastTransferTime;
-                    if (spanWithoutTransfer.Seconds >= C_GET_FILE_TIMEOUT_SECONDS)
+                    if (spanWithoutTransfer.TotalSeconds >= C_GET_FILE_TIMEOUT_SECONDS)
                     {
                         this.wlanError = WlanErrors.SocketError;
                         // Thrown as SocketException so that the catch below applies the
@@ -1141,9 +1141,9 @@ namespace quaviVia.Wifi {
                         this.DoProgress(totalBytesTransferred, fileSize);
                     }
                     TimeSpan timeSpan = DateTime.Now - lastProgressTime;
-                    // Rate is reported when timeSpan.Milliseconds exceeds C_MAX_NUM_ENTRIES (500),
+                    // Rate is reported when more than C_MAX_NUM_ENTRIES (500) ms have passed,
                     // and once more when the last byte has arrived.
-                    if (timeSpan.Milliseconds > this.C_MAX_NUM_ENTRIES || count == 0)
+                    if (timeSpan.TotalMilliseconds > this.C_MAX_NUM_ENTRIES || count == 0)
                     {
                         // The rate is in KB/s. For example, 14480 bytes over 500 ms gives 14480 *
                         // 1000 / 500 / 1024 ≈ 28.3.
@@ -1245,7 +1245,7 @@ namespace quaviVia.Wifi {
             BinaryReader binaryReader = null;
             try
             {
-                fileStream = new FileStream(strLocalName.ToUpper(), FileMode.Open, FileAccess.Read);
+                fileStream = new FileStream(strLocalName, FileMode.Open, FileAccess.Read);
                 binaryReader = new BinaryReader(fileStream);
             }
             catch (Exception e)
