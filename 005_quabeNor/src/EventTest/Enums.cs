@@ -7,9 +7,10 @@ namespace quabeNor.EventTest
     /// </summary>
     internal enum PrintLabelStatusType { None, NotAvailable, Available, Printed, NotPrinted };
     /// <summary>
-    /// The default value is Running, not Finished or Failed.
+    /// The default value is Running, not Finished or Failed. The test station's grid names the
+    /// running state New and the connection names a passed test Passed: the same values.
     /// </summary>
-    internal enum WlanConnectionStatusType { Running, Finished, Failed };
+    internal enum WlanConnectionStatusType { Running, Finished, Failed, New = Running, Passed = Finished };
 
     #endregion
 }

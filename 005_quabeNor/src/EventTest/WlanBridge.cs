@@ -539,9 +539,7 @@ namespace quabeNor.EventTest
 
             try
             {
-                // The value is passed by ref, so if the call fails without setting it, gpsValid
-                // keeps its default of true.
-                if (!wlanObj.GetGpsStatus(ref gpsValid))
+                if (!wlanObj.GetGpsStatus(out gpsValid))
                 {
                     throw new Exception(wlanObj.LastError);
                 }
@@ -589,7 +587,7 @@ namespace quabeNor.EventTest
 
             try
             {
-                if (!wlanObj.GetAccStatus(ref accValid))
+                if (!wlanObj.GetAccStatus(out accValid))
                 {
                     throw new Exception(wlanObj.LastError);
                 }
