@@ -156,10 +156,13 @@ namespace DevExpress.Utils
         public bool Active { get { return tip.Active; } set { tip.Active = value; } }
 
         /// <summary>Hooks the controller to a control's mouse moves.</summary>
-        public void Attach(Control control)
+        public void Attach(Control control) { Attach(control, control); }
+
+        /// <summary>Hooks the controller to the mouse moves over source, reported as over control.</summary>
+        public void Attach(Control control, Control source)
         {
-            control.MouseMove += (s, e) => Query(control, e.Location);
-            control.MouseLeave += (s, e) => { tip.Hide(control); lastObject = null; };
+            source.MouseMove += (s, e) => Query(control, e.Location);
+            source.MouseLeave += (s, e) => { tip.Hide(control); lastObject = null; };
         }
 
         void Query(Control control, Point p)
