@@ -96,6 +96,7 @@ namespace DevExpress.XtraGrid
         public ControlNavigator EmbeddedNavigator { get; private set; }
         public bool UseEmbeddedNavigator { get; set; }
         public ViewRepositoryCollection ViewCollection { get; private set; }
+        public ViewRepositoryCollection Views { get { return ViewCollection; } }
         public RepositoryItemCollection RepositoryItems { get; private set; }
         public object MenuManager { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
