@@ -1,0 +1,276 @@
+// Stand-in for DevExpress (DevExpress.XtraReports.UI, DevExpress.XtraPrinting, .BarCode): report
+// bands holding labels, pictures and barcodes placed in report units (Dpi units an inch), printed
+// through a PrintDocument. Code 128 barcodes are encoded by the ZXing.Net package.
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraPrinting.BarCode;
+
+namespace DevExpress.XtraPrinting
+{
+    [Flags]
+    public enum BorderSide { None = 0, Left = 1, Top = 2, Right = 4, Bottom = 8, All = 15 }
+    public enum ImageSizeMode { Normal, StretchImage, AutoSize, CenterImage, ZoomImage, Squeeze, Cover, Tile }
+
+    public struct PaddingInfo
+    {
+        public PaddingInfo(int left, int right, int top, int bottom, float dpi) : this() { Left = left; Right = right; Top = top; Bottom = bottom; Dpi = dpi; }
+        public int Left { get; set; }
+        public int Right { get; set; }
+        public int Top { get; set; }
+        public int Bottom { get; set; }
+        public float Dpi { get; set; }
+    }
+}
+
+namespace DevExpress.XtraPrinting.BarCode
+{
+    public enum Code128Charset { CharsetA, CharsetB, CharsetC, CharsetAuto }
+
+    public abstract class BarCodeGeneratorBase
+    {
+        /// <summary>The bars of the text, one flag a module (true = dark).</summary>
+        public abstract bool[] Encode(string text);
+    }
+
+    public class Code128Generator : BarCodeGeneratorBase
+    {
+        public Code128Charset CharacterSet { get; set; } = Code128Charset.CharsetAuto;
+        public override bool[] Encode(string text)
+        {
+            return new ZXing.OneD.Code128Writer().encode(text ?? "");
+        }
+    }
+}
+
+namespace DevExpress.XtraReports.UI
+{
+    public class StylePriority
+    {
+        public bool UseFont { get; set; } = true;
+        public bool UsePadding { get; set; } = true;
+        public bool UseBorders { get; set; } = true;
+        public bool UseTextAlignment { get; set; } = true;
+        public bool UseForeColor { get; set; } = true;
+        public bool UseBackColor { get; set; } = true;
+    }
+
+    /// <summary>A control of a report band, placed in report units (Dpi of them an inch).</summary>
+    public abstract class XRControl : Component
+    {
+        protected XRControl() { Dpi = 100f; Visible = true; Font = new Font("Times New Roman", 9.75f); ForeColor = Color.Black; StylePriority = new StylePriority(); }
+        public string Name { get; set; }
+        public string Text { get; set; } = "";
+        public float Dpi { get; set; }
+        public PointF LocationF { get; set; }
+        public SizeF SizeF { get; set; }
+        public float WidthF { get { return SizeF.Width; } set { SizeF = new SizeF(value, SizeF.Height); } }
+        public float HeightF { get { return SizeF.Height; } set { SizeF = new SizeF(SizeF.Width, value); } }
+        public RectangleF BoundsF { get { return new RectangleF(LocationF, SizeF); } }
+        public bool Visible { get; set; }
+        public Font Font { get; set; }
+        public Color ForeColor { get; set; }
+        public Color BackColor { get; set; }
+        public BorderSide Borders { get; set; }
+        public PaddingInfo Padding { get; set; }
+        public StylePriority StylePriority { get; private set; }
+        public object Tag { get; set; }
+
+        /// <summary>The control's area in inches.</summary>
+        protected RectangleF InchBounds { get { return new RectangleF(LocationF.X / Dpi, LocationF.Y / Dpi, WidthF / Dpi, HeightF / Dpi); } }
+        protected RectangleF InchContent
+        {
+            get
+            {
+                var r = InchBounds;
+                float d = Padding.Dpi > 0 ? Padding.Dpi : Dpi;
+                return new RectangleF(r.X + Padding.Left / d, r.Y + Padding.Top / d, Math.Max(0, r.Width - (Padding.Left + Padding.Right) / d), Math.Max(0, r.Height - (Padding.Top + Padding.Bottom) / d));
+            }
+        }
+
+        /// <summary>Draws the control on a graphics measured in inches.</summary>
+        internal void Draw(Graphics g)
+        {
+            if (!Visible) return;
+            var r = InchBounds;
+            if (!BackColor.IsEmpty && BackColor != Color.Transparent) using (var b = new SolidBrush(BackColor)) g.FillRectangle(b, r);
+            DrawContent(g);
+            if (Borders != BorderSide.None)
+                using (var p = new Pen(ForeColor, 1f / 96f))
+                {
+                    if ((Borders & BorderSide.Left) != 0) g.DrawLine(p, r.Left, r.Top, r.Left, r.Bottom);
+                    if ((Borders & BorderSide.Top) != 0) g.DrawLine(p, r.Left, r.Top, r.Right, r.Top);
+                    if ((Borders & BorderSide.Right) != 0) g.DrawLine(p, r.Right, r.Top, r.Right, r.Bottom);
+                    if ((Borders & BorderSide.Bottom) != 0) g.DrawLine(p, r.Left, r.Bottom, r.Right, r.Bottom);
+                }
+        }
+        protected abstract void DrawContent(Graphics g);
+    }
+
+    public class XRLabel : XRControl
+    {
+        public bool WordWrap { get; set; } = true;
+        protected override void DrawContent(Graphics g)
+        {
+            using (var b = new SolidBrush(ForeColor))
+            using (var f = new StringFormat { LineAlignment = StringAlignment.Near, Trimming = StringTrimming.Character })
+            {
+                if (!WordWrap) f.FormatFlags |= StringFormatFlags.NoWrap;
+                g.DrawString(Text ?? "", Font, b, InchContent, f);
+            }
+        }
+    }
+
+    public class XRPictureBox : XRControl
+    {
+        string imageUrl;
+        public Image Image { get; set; }
+        public ImageSizeMode Sizing { get; set; }
+        /// <summary>A file path: the picture is loaded from it.</summary>
+        public string ImageUrl
+        {
+            get { return imageUrl; }
+            set
+            {
+                imageUrl = value;
+                Image = null;
+                if (!string.IsNullOrEmpty(value) && File.Exists(value))
+                    using (var s = File.OpenRead(value)) Image = new Bitmap(Image.FromStream(s));
+            }
+        }
+        protected override void DrawContent(Graphics g)
+        {
+            if (Image == null) return;
+            var r = InchContent;
+            if (Sizing == ImageSizeMode.ZoomImage || Sizing == ImageSizeMode.Squeeze)
+            {
+                float scale = Math.Min(r.Width / Image.Width, r.Height / Image.Height);
+                float w = Image.Width * scale, h = Image.Height * scale;
+                r = new RectangleF(r.X + (r.Width - w) / 2, r.Y + (r.Height - h) / 2, w, h);
+            }
+            else if (Sizing != ImageSizeMode.StretchImage)
+                r = new RectangleF(r.X, r.Y, Image.Width / Image.HorizontalResolution, Image.Height / Image.VerticalResolution);
+            g.DrawImage(Image, r);
+        }
+    }
+
+    public class XRBarCode : XRControl
+    {
+        public XRBarCode() { Symbology = new Code128Generator(); ShowText = true; Module = 2; }
+        public BarCodeGeneratorBase Symbology { get; set; }
+        public bool AutoModule { get; set; }
+        public float Module { get; set; }
+        public bool ShowText { get; set; }
+        protected override void DrawContent(Graphics g)
+        {
+            var bars = Symbology.Encode(Text);
+            if (bars.Length == 0) return;
+            var r = InchContent;
+            float textHeight = ShowText ? Font.GetHeight(g) : 0;
+            float module = AutoModule ? r.Width / bars.Length : Module / Dpi;
+            float barHeight = Math.Max(0, r.Height - textHeight);
+            using (var b = new SolidBrush(ForeColor))
+            {
+                for (int i = 0; i < bars.Length; i++)
+                    if (bars[i]) g.FillRectangle(b, r.X + i * module, r.Y, module, barHeight);
+                if (ShowText)
+                    using (var f = new StringFormat { Alignment = StringAlignment.Center })
+                        g.DrawString(Text, Font, b, new RectangleF(r.X, r.Y + barHeight, r.Width, textHeight), f);
+            }
+        }
+    }
+
+    public class XRControlCollection : Collection<XRControl>
+    {
+        public void AddRange(XRControl[] controls) { foreach (var c in controls) Add(c); }
+    }
+
+    /// <summary>A horizontal strip of a report page holding controls.</summary>
+    public abstract class Band : Component
+    {
+        protected Band() { Controls = new XRControlCollection(); Dpi = 100f; }
+        public XRControlCollection Controls { get; private set; }
+        public float HeightF { get; set; }
+        public float Dpi { get; set; }
+        public string Name { get; set; }
+        public bool Visible { get; set; } = true;
+    }
+
+    public class DetailBand : Band { }
+    public class TopMarginBand : Band { }
+    public class BottomMarginBand : Band { }
+
+    public class BandCollection : Collection<Band>
+    {
+        public void AddRange(Band[] bands) { foreach (var b in bands) Add(b); }
+    }
+
+    /// <summary>A report: its bands, one under the other from the top margin, printed on one page.</summary>
+    public class XtraReport : Component
+    {
+        public XtraReport() { Bands = new BandCollection(); Margins = new Margins(0, 0, 0, 0); Dpi = 100f; }
+        public BandCollection Bands { get; private set; }
+        public Margins Margins { get; set; }
+        public float Dpi { get; set; }
+        public int PageWidth { get; set; }
+        public int PageHeight { get; set; }
+        public string PrinterName { get; set; }
+        public bool ShowPrintStatusDialog { get; set; }
+
+        /// <summary>Draws the bands onto a graphics (in inches, from the page's top-left corner).</summary>
+        public void Draw(Graphics g)
+        {
+            var unit = g.PageUnit; var scale = g.PageScale;
+            g.PageUnit = GraphicsUnit.Inch; g.PageScale = 1f;
+            var state = g.Save();
+            g.TranslateTransform(Margins.Left / Dpi, Margins.Top / Dpi);
+            foreach (var band in Bands)
+            {
+                if (!band.Visible) continue;
+                foreach (var c in band.Controls) c.Draw(g);
+                g.TranslateTransform(0, band.HeightF / band.Dpi);
+            }
+            g.Restore(state);
+            g.PageUnit = unit; g.PageScale = scale;
+        }
+
+        public PrintDocument CreatePrintDocument()
+        {
+            var doc = new PrintDocument();
+            if (!string.IsNullOrEmpty(PrinterName)) doc.PrinterSettings.PrinterName = PrinterName;
+            if (PageWidth > 0 && PageHeight > 0)
+                doc.DefaultPageSettings.PaperSize = new PaperSize("Custom", (int)(PageWidth * 100 / Dpi), (int)(PageHeight * 100 / Dpi));
+            doc.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
+            doc.PrintPage += (s, e) => { Draw(e.Graphics); e.HasMorePages = false; };
+            return doc;
+        }
+
+        public void Print() { Print(PrinterName); }
+        public void Print(string printerName)
+        {
+            PrinterName = printerName;
+            using (var doc = CreatePrintDocument()) { doc.PrintController = new StandardPrintController(); doc.Print(); }
+        }
+    }
+}
+
+// The three namespaces below are only imported (UCLensFocus.cs) and nothing of them is called;
+// each holds one small type so that the import compiles.
+namespace DevExpress.XtraReports.UserDesigner
+{
+    public enum ReportCommand { None, Open, Save, Close }
+}
+
+namespace DevExpress.XtraReports.Wizards
+{
+    public enum ReportType { Empty, Standard, Label }
+}
+
+namespace DevExpress.XtraReports.Wizards.Templates
+{
+    public enum TemplateType { Empty, Label }
+}
