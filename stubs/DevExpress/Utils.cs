@@ -177,7 +177,17 @@ namespace DevExpress.Utils
             tip.Show(args.Info.Text, control, p.X + 12, p.Y + 12);
         }
 
-        public void HideHint() { lastObject = null; }
+        /// <summary>Shows a hint at a screen point, over the active form.</summary>
+        public void ShowHint(string text, Point screenPoint)
+        {
+            var form = Form.ActiveForm;
+            if (form == null) return;
+            tip.Show(text, form, form.PointToClient(new Point(screenPoint.X + 12, screenPoint.Y + 12)));
+            shownOn = form;
+        }
+        Control shownOn;
+
+        public void HideHint() { lastObject = null; if (shownOn != null && !shownOn.IsDisposed) tip.Hide(shownOn); }
     }
 }
 
