@@ -78,7 +78,7 @@ namespace quaviVia.Events
             HeaderEvent headerData = new HeaderEvent();
 
             // The image is asked for at half the configured width and full height.
-            if (!ExtractorBase.ExtractReport(eventPath, headerData, FrameListX1, FrameList, out _impactImage, new Size(imageSize.Width / 2, imageSize.Height), showInsideMovie))
+            if (!quaviVia.Extract.ExtractEvent.ExtractReport(eventPath, headerData, FrameListX1, FrameList, out _impactImage, new Size(imageSize.Width / 2, imageSize.Height), showInsideMovie))
             {
                 return false;
             }

@@ -2,7 +2,7 @@ using quaviVia.Settings;
 using System;
 using System.Diagnostics;
 
-namespace quaviVia.Events
+namespace quaviVia.Extract.Events
 {
     class FFMpeg
     {

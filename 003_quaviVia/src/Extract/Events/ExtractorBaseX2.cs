@@ -794,8 +794,15 @@ namespace quaviVia.Extract.Events
                         gforceRecord.Clear();
                     }
                 }
-                gforceRecord.AddRange(gforceSecond);
+                if (gforceSecond != null)
+                {
+                    gforceRecord.AddRange(gforceSecond);
+                }
                 counter++;
+            }
+            if (counter != 0)
+            {
+                GforceList.Add(gforceRecord.ToArray());
             }
 
             //extract separator - acceleration
@@ -1475,8 +1482,8 @@ namespace quaviVia.Extract.Events
                 {
                     imgCameraOutside.Dispose();
                     imgCameraOutside = null;
-                    return false;
                 }
+                return false;
             }
 
             //extract separator - outside thumbnail
@@ -1499,8 +1506,8 @@ namespace quaviVia.Extract.Events
                 {
                     imgCameraOutside.Dispose();
                     imgCameraOutside = null;
-                    return false;
                 }
+                return false;
             }
 
             //extract separator - inside thumbnail

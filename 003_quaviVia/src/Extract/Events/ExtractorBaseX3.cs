@@ -284,9 +284,8 @@ namespace quaviVia.Extract.Events
         }
 
         /// <summary>
-        /// Builds the camera preview and then the frames. No frames are added if the header has no
-        /// thumbnail. AsGforceType matches neither branch in BuildEventSecond, so these frames get
-        /// no G-force data.
+        /// Builds the camera preview and then the frames, with their G-force values. No frames are
+        /// added if the header has no thumbnail.
         /// </summary>
         public static bool ExtractFirstTime(BinaryReader br, HeaderEvent headerEvent, List<Frame> FrameList, Size imageSize, out Image imgCamera)
         {
@@ -574,14 +573,13 @@ namespace quaviVia.Extract.Events
             // and a record time of 12:00:20, the first entry is 12:00:00. With no record date,
             // DateTime.MinValue is used.
             DateTime gpsDate = _recordDate != null ? _recordDate.Value.AddSeconds(-1 * headerEvent.EventX3.GpsBuffer.Count) : DateTime.MinValue;
-            int addSecond = 0;
             foreach (HeaderEventX3.Gps gps in headerEvent.EventX3.GpsBuffer)
             {
                 GpsDataX3 gpsData = new GpsDataX3();
                 gpsData.gps = gps;
                 gpsData.gpsDate = gpsDate;
                 GpsList.Add(gpsData);
-                gpsDate.AddSeconds(++addSecond);
+                gpsDate = gpsDate.AddSeconds(1);
             }
         }
 
@@ -625,14 +623,21 @@ namespace quaviVia.Extract.Events
                     return false;
                 }
                 // Records 0–9 go into the first entry, which is added when record 10 is reached;
-                // later entries follow the same pattern.
+                // later entries follow the same pattern, and the last group after the loop.
                 if (second % 10 == 0 && second != 0)
                 {
                     GforceList.Add(bufferList.ToArray());
                     bufferList.Clear();
                 }
-                bufferList.AddRange(gforcebuffer);
+                if (gforcebuffer != null)
+                {
+                    bufferList.AddRange(gforcebuffer);
+                }
                 second++;
+            }
+            if (second != 0)
+            {
+                GforceList.Add(bufferList.ToArray());
             }
             #endregion
             return true;

@@ -52,7 +52,7 @@ namespace quaviVia.Extract.Events
             bool flag = gpsList.Count > 0;
             if (flag)
             {
-                int num = -1;
+                int num = gpsList[0].validLine ? 0 : -1;
                 bool flag2 = !gpsList[0].validLine;
                 if (flag2)
                 {
@@ -65,7 +65,7 @@ namespace quaviVia.Extract.Events
                     {
                         for (int i = 0; i < num; i++)
                         {
-                            gpsList[i] = gpsList[num];
+                            gpsList[i] = gpsList[num].Clone();
                             gpsList[i].validLine = false;
                         }
                     }

@@ -3,13 +3,15 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using quaviVia.Gps;
+using quaviVia.Extract.Gps;
 
-namespace quaviVia.Extract.Gps
+namespace quaviVia.Extract
 {
     /// <summary>
     /// Opens a recording, detects its format and hands the open reader to the X1 or X2 extractor.
+    /// (The callers know this class as ExtractGps.)
     /// </summary>
-    class ExtractorBase
+    class ExtractGps
     {
         #region Public methods
 
