@@ -114,7 +114,7 @@ namespace quaviVia.Events
         {
             // Repeats the most recent entry by reference. With GDI the same MemoryStream then
             // appears more than once in the list.
-            dynamic source = GetLastValidSource(camera);
+            object source = GetLastValidSource(camera);
 
             if (source == null)
             {
@@ -296,15 +296,16 @@ namespace quaviVia.Events
         /// </summary>
         private object GetImg(int frame, int camera, int width, int height, bool applyCompression, bool skipValidation)
         {
-            dynamic source = GetSource(frame, camera);
-            dynamic image = null;
+            object source = GetSource(frame, camera);
+            object image = null;
 
             if (frameType == FrameType.GDI)
             {
                 // The image is scaled to the requested size before validation, so the grey check
                 // sees the scaled pixels. Throwing makes GetImage try a neighbouring frame.
-                image = new Bitmap(Image.FromStream(source, true, false), new Size(width, height));
-                if (!IsValidImage(image, skipValidation))
+                Image bitmap = new Bitmap(Image.FromStream((Stream)source, true, false), new Size(width, height));
+                image = bitmap;
+                if (!IsValidImage(bitmap, skipValidation))
                 {
                     throw new Exception();
                 }
@@ -886,7 +887,7 @@ namespace quaviVia.Events
         /// <summary>
         /// Gets the Stream source from the Frame
         /// </summary>
-        private dynamic GetSource(int frame, int camera)
+        private object GetSource(int frame, int camera)
         {
             if (camera == 1)
             {
@@ -902,7 +903,7 @@ namespace quaviVia.Events
         /// <summary>
         /// Gets the GDI source (MemoryStream) or WPF source (byte array) to the new frame
         /// </summary>
-        private dynamic GetSource(MemoryStream stream, byte[] bufferImage)
+        private object GetSource(MemoryStream stream, byte[] bufferImage)
         {
             dynamic source;
 
@@ -924,7 +925,7 @@ namespace quaviVia.Events
         /// <summary>
         /// Gets the GDI source (MemoryStream) or WPF source (byte array) to the new frame
         /// </summary>
-        private dynamic GetSource(MemoryStream stream)
+        private object GetSource(MemoryStream stream)
         {
             // ToArray copies all bytes whatever the stream position is.
             return GetSource(stream, stream.ToArray());
@@ -934,7 +935,7 @@ namespace quaviVia.Events
         /// <summary>
         /// Gets the last source in the specified camera
         /// </summary>
-        private dynamic GetLastValidSource(int camera)
+        private object GetLastValidSource(int camera)
         {
             if (camera == 1)
             {
