@@ -203,9 +203,7 @@ namespace quabeNor.DeviceSettings
             // so a failure partway through can leave a mix of stored and default values.
             try
             {
-                // The reader is cast to the OLE DB type. If the database returns another reader
-                // type, the cast throws and the empty catch leaves every setting at its default.
-                System.Data.OleDb.OleDbDataReader rDataReader = (System.Data.OleDb.OleDbDataReader)db.ExecuteDataReader(qSql);
+                System.Data.IDataReader rDataReader = db.ExecuteDataReader(qSql);
                 // Rows whose key matches no branch are ignored. If the same key appears in more
                 // than one row, the last row read wins. Keys with no row keep their defaults.
                 while (rDataReader.Read())

@@ -840,7 +840,7 @@ namespace quabeNor.PrintLabel
                 // Rows arrive in no guaranteed order. Each row is matched against the keys one by
                 // one, and continue stops at the first match, so every row sets at most one
                 // property.
-                var rderSettings = (System.Data.OleDb.OleDbDataReader)(connection.ExecuteDataReader(sqlString));
+                var rderSettings = connection.ExecuteDataReader(sqlString);
                 while (rderSettings.Read())
                 {
                     // A row whose key matches none of the branches is skipped. A null key would

@@ -574,11 +574,10 @@ namespace quabeNor.PrintLabelX3
             sql += GetDbKey(DbLocalSettings.PrintLabelDY_Image2_X3, true) + ")";
 
             // Any exception ends the load without a report. Values applied before the failure
-            // stay, and the rest keep their current values. This includes a reader that is not an
-            // OleDbDataReader, which fails at the cast.
+            // stay, and the rest keep their current values.
             try
             {
-                System.Data.OleDb.OleDbDataReader di = (System.Data.OleDb.OleDbDataReader)db.ExecuteDataReader(sql);
+                System.Data.IDataReader di = db.ExecuteDataReader(sql);
                 // Rows come back in no fixed order. Each assignment stands alone, so order does
                 // not matter. If one key appears in several rows, the last row read wins.
                 while (di.Read())

@@ -40,7 +40,7 @@ namespace quabeNor.Util
             string SQL = "select * from settings";
             try
             {
-                OleDbDataReader dr = (OleDbDataReader)db.ExecuteDataReader(SQL);
+                System.Data.IDataReader dr = db.ExecuteDataReader(SQL);
                 while (dr.Read())
                 {
                     // This is only a placeholder for the ref argument. Its value is never used,
@@ -233,7 +233,7 @@ namespace quabeNor.Util
             SQL += "settings_key = '" + settingsType.ToString().Replace("'", "''") + "'";
             try
             {
-                OleDbDataReader dr = (OleDbDataReader)db.ExecuteDataReader(SQL);
+                System.Data.IDataReader dr = db.ExecuteDataReader(SQL);
                 // Only the first row is read. If a key is duplicated, any later rows are ignored.
                 if (dr.Read())
                 {
@@ -271,10 +271,10 @@ namespace quabeNor.Util
             SQL += "settings_key = '" + settingsType.Replace("'", "''") + "'";
 
             bool bRead = false;
-            OleDbDataReader dr;
+            System.Data.IDataReader dr;
             try
             {
-                dr = (OleDbDataReader)db.ExecuteDataReader(SQL);
+                dr = db.ExecuteDataReader(SQL);
                 bRead = dr.Read();
                 dr.Close();
             } catch {
