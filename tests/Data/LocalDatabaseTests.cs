@@ -21,7 +21,7 @@ namespace Tests.Data
 
         static quaviVia.Database.Database Open(string path)
         {
-            return new quaviVia.Database.Database("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path + ";Jet OLEDB:Database Password=x;", quaviVia.Database.ConnType.OLEDB);
+            return new quaviVia.Database.Database("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path + ";Jet OLEDB:Database Password=x;", quaviVia.Database.Database.ConnType.OLEDB);
         }
 
         // DbLocal.UpdateSettings: look the key up, then insert or update.

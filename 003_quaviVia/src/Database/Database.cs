@@ -7,15 +7,6 @@ using Microsoft.Data.Sqlite;
 namespace quaviVia.Database
 {
     /// <summary>
-    /// Kind of connection string handed to Database.
-    /// </summary>
-    public enum ConnType
-    {
-        /// <summary>A Jet OLE DB connection string; its Data Source names the database file.</summary>
-        OLEDB,
-    }
-
-    /// <summary>
     /// The local database. No Jet provider runs here, so the SQL runs on an embedded SQLite
     /// engine, on the file that the connection string's Data Source names. The tables come from
     /// the schema shipped beside that file (same name, ".sql"), run at every open; its
@@ -23,6 +14,15 @@ namespace quaviVia.Database
     /// </summary>
     public class Database
     {
+        /// <summary>
+        /// Kind of connection string handed to Database.
+        /// </summary>
+        public enum ConnType
+        {
+            /// <summary>A Jet OLE DB connection string; its Data Source names the database file.</summary>
+            OLEDB,
+        }
+
         private readonly string path;
         private SqliteConnection connection;
 
