@@ -90,6 +90,22 @@ namespace Tests.Data
         }
 
         [Fact]
+        public void RmaSerialBringsTheDeviceAndItsSettings()
+        {
+            string serial = server.AddDevice("X2", 0);
+            var dataSet = new System.Data.DataSet();
+            DeviceTypeFactory type;
+            var db = new DbServer();
+
+            Assert.True(db.ValidateSerialNumberRma(serial, dataSet, out type), db.LastError);
+            Assert.Equal(DeviceTypeFactory.X2, type);
+            Assert.Equal(serial, dataSet.Tables[0].Rows[0]["serial_number"]);
+            Assert.Equal("255.255.255.0", MainSettings.SubnetMask);
+            Assert.False(db.ValidateSerialNumberRma("UNKNOWN00000", new System.Data.DataSet(), out type));
+            Assert.Equal("invalid serial number", db.LastError);
+        }
+
+        [Fact]
         public void StepsAndSimCardsAreRecordedForKnownDevicesOnly()
         {
             string serial = server.AddDevice("X2", 1);
