@@ -47,7 +47,7 @@ namespace jalbeNex.PlayerActions
 
         protected virtual unsafe icv.player_actions.ActionBase* Init()
         {
-            var native = (icv.player_actions.ActionBase*)global::Module1.@new(80u);
+            var native = (icv.player_actions.ActionBase*)icv.memory.@new(80u);
             var constructed = false;
             try
             {
@@ -55,18 +55,18 @@ namespace jalbeNex.PlayerActions
                 // A failed allocation leaves the pointer null, which the getters report as 0.0.
                 if (native != null)
                 {
-                    result = global::Module1.ConstructActionBase(native);
+                    result = icv.player_actions.Native.ActionBase_New(native);
                 }
                 constructed = true;
                 return result;
             }
             finally
             {
-                // Runs only if ConstructActionBase threw, so the raw 80-byte block is freed rather
+                // Runs only if ActionBase_New threw, so the raw 80-byte block is freed rather
                 // than leaked; on success the constructed object keeps it.
                 if (!constructed)
                 {
-                    global::Module1.delete(native);
+                    icv.memory.delete(native);
                 }
             }
         }

@@ -6,6 +6,8 @@ namespace jalbeNex.PlayerActions
     /// </summary>
     public class BrightnessContrast : FilterSmoothPropertyBase
     {
+        internal unsafe BrightnessContrast(icv.player_actions.FilterSmooth* filterAction) : base(filterAction) { }
+
         public bool Enabled
         {
             set
@@ -121,7 +123,7 @@ namespace jalbeNex.PlayerActions
         /// This is the address of a field inside the filter step, so it shares that object's
         /// lifetime.
         /// </summary>
-        unsafe icv.smooth.BrightnessContrast *brightnessContrast
+        unsafe icv.player_actions.FilterSmooth.BrightnessContrast *brightnessContrast
         {
             get
             {

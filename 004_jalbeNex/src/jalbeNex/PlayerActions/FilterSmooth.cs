@@ -31,7 +31,7 @@ namespace jalbeNex.PlayerActions
             {
                 if (temp != null)
                 {
-                    fsmooth = icv.player_actions.FilterSmooth_New(temp);
+                    fsmooth = icv.player_actions.Native.FilterSmooth_New(temp);
                 }
                 else
                 {

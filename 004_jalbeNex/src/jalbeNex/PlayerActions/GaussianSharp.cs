@@ -6,6 +6,8 @@ namespace jalbeNex.PlayerActions
     /// </summary>
     public class GaussianSharp : FilterSmoothPropertyBase
     {
+        internal unsafe GaussianSharp(icv.player_actions.FilterSmooth* filterAction) : base(filterAction) { }
+
         public bool Enabled
         {
             set
@@ -170,7 +172,7 @@ namespace jalbeNex.PlayerActions
         /// This points at the struct embedded in the filter step, not a separate allocation, so
         /// writes here change what the native step uses. Nothing here frees it.
         /// </summary>
-        unsafe icv.smooth.Gaussian *gaussianSharp
+        unsafe icv.player_actions.FilterSmooth.Gaussian *gaussianSharp
         {
             get
             {

@@ -29,7 +29,7 @@ namespace jalbeNex.PlayerActions
             {
                 if (temp != null)
                 {
-                    created = icv.player_actions.LaneDetectorAction_New(temp);
+                    created = icv.player_actions.Native.LaneDetectorAction_New(temp);
                 }
                 else
                 {

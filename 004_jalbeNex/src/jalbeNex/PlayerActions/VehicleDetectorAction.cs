@@ -164,7 +164,7 @@ namespace jalbeNex.PlayerActions
             if (vehicleDetectorAction != null)
             {
                 // This does nothing when no native object exists.
-                icv.player_actions.VehicleDetectorAction_ApplySelection(vehicleDetectorAction);
+                icv.player_actions.Native.VehicleDetectorAction_ApplySelection(vehicleDetectorAction);
             }
         }
 
@@ -178,6 +178,18 @@ namespace jalbeNex.PlayerActions
             }
         }
 
+        /// <summary>
+        /// Loads the HOG classifier (an OpenCV HOG descriptor file) the detector uses; without
+        /// one, nothing is detected.
+        /// </summary>
+        public unsafe void LoadClassifier(string classifierFilePath)
+        {
+            if (vehicleDetectorAction != null)
+            {
+                icv.vd.VehicleDetector_LoadClassifier(&vehicleDetectorAction->vehicleDetector, classifierFilePath);
+            }
+        }
+
         unsafe protected override icv.player_actions.ActionBase *Init()
         {
             icv.player_actions.VehicleDetectorAction *created;
@@ -188,7 +200,7 @@ namespace jalbeNex.PlayerActions
             {
                 if (temp != null)
                 {
-                    created = icv.player_actions.VehicleDetectorAction_New(temp);
+                    created = icv.player_actions.Native.VehicleDetectorAction_New(temp);
                 }
                 else
                 {
