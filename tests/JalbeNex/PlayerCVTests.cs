@@ -167,5 +167,85 @@ namespace Tests.JalbeNex
                 Assert.True(Difference(plain, small, new Rectangle(270, 190, 50, 50)) > 5);
             }
         }
+        [Fact]
+        public void Play_RaisesTimeEventsUntilTheEnd_AndPaintsIntoTheHostControl()
+        {
+            using (var form = new System.Windows.Forms.Form())
+            using (var panel = new System.Windows.Forms.Panel { Size = new Size(160, 120) })
+            using (var player = Load(new PlayerCV("test"), clip))
+            {
+                form.Controls.Add(panel);
+                player.PlayerHandle = panel.Handle;
+                player.PlayerSize = panel.Size;
+                int seconds = 0, steps = 0;
+                var ended = new System.Threading.ManualResetEventSlim();
+                player.SecondChanged += (s, e) => seconds++;
+                player.FrameTimeChanged += (s, e) => steps++;
+                player.VideoEnded += (s, e) => ended.Set();
+                player.Play();
+                Assert.True(player.IsPlaying);
+                Assert.True(ended.Wait(10000));
+                Assert.True(player.IsVideoEnded);
+                Assert.Equal(1, seconds);
+                Assert.Equal(7, steps);
+                Assert.Equal(19, player.CurrentFrame);
+
+                // The host shows the current frame at its own size.
+                using (var painted = new Bitmap(160, 120))
+                using (var expected = new Bitmap(player.CurrentFilteredImage, 160, 120))
+                {
+                    panel.DrawToBitmap(painted, new Rectangle(0, 0, 160, 120));
+                    Assert.True(Difference(painted, expected, new Rectangle(0, 0, 160, 120)) < 10);
+                }
+            }
+        }
+
+        [Fact]
+        public void Smooth_SettingsKeepTheirBounds_AndBrightnessLightensTheFrame()
+        {
+            using (var player = Load(new PlayerCV("test"), clip))
+            {
+                Bitmap plain = player.GetFrameImage(0);
+                var smooth = new FilterSmooth();
+                double sigma = smooth.gaussianSharp.Sigma;
+                smooth.gaussianSharp.Sigma = smooth.gaussianSharp.MaxSigma + 1;
+                Assert.Equal(sigma, smooth.gaussianSharp.Sigma);
+                smooth.gaussianSharp.Enabled = false;
+                smooth.brightnessContrast.Enabled = true;
+                smooth.brightnessContrast.Brightness = 40;
+                player.AddAction(smooth, 0, player.TotalTime);
+                Bitmap light = player.GetFrameImage(0);
+                byte[] before = Pixels(plain), after = Pixels(light);
+                for (int i = 0; i < before.Length; i++)
+                    Assert.Equal(Math.Min(255, before[i] + 40), after[i]);
+            }
+        }
+        [Fact]
+        public void VehicleDetector_MarksWhatItsClassifierFinds_AndRaisesVehiclesDetected()
+        {
+            // A HOG classifier file as the editor loads one (OpenCV's people detector, with a
+            // threshold low enough to fire on the test pattern).
+            string classifier = Path.Combine(folder, "hog.yml");
+            using (var hog = new OpenCvSharp.HOGDescriptor())
+            {
+                hog.SetSVMDetector(OpenCvSharp.HOGDescriptor.GetDefaultPeopleDetector());
+                hog.Save(classifier);
+            }
+            using (var player = Load(new PlayerCV("test"), clip))
+            using (var vehicles = new VehicleDetectorAction())
+            {
+                Bitmap plain = player.GetFrameImage(0);
+                int detected = 0;
+                vehicles.VehiclesDetected += (s, e) => detected++;
+                vehicles.HogThreshold = -5;
+                player.AddAction(vehicles, 0, player.TotalTime);
+                Assert.Equal(0, Difference(plain, player.GetFrameImage(0), new Rectangle(0, 0, 320, 240)));
+                Assert.Equal(0, detected);
+
+                vehicles.LoadClassifier(classifier);
+                Assert.True(Difference(plain, player.GetFrameImage(0), new Rectangle(0, 0, 320, 240)) > 0);
+                Assert.True(detected > 0);
+            }
+        }
     }
 }

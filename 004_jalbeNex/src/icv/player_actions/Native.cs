@@ -132,9 +132,11 @@ namespace icv.player_actions
         {
             if (action->VehiclesDetected != null)
             {
-                var callback = (vd.VehiclesDetectedCallback)Marshal.GetDelegateForFunctionPointer(
+                // Mono hands back the wrapper's own delegate for a pointer it made, so the
+                // delegate is called without casting it to the callback type.
+                System.Delegate callback = Marshal.GetDelegateForFunctionPointer(
                     (System.IntPtr)action->VehiclesDetected, typeof(vd.VehiclesDetectedCallback));
-                callback();
+                callback.DynamicInvoke();
             }
         }
     }

@@ -40,6 +40,7 @@ namespace icv
             {
                 return false;
             }
+            jalbeNex.Player.PlayerCV.StartWindowsForms();
             var hog = new OpenCvSharp.HOGDescriptor();
             if (!hog.Load(path))
             {

@@ -60,9 +60,32 @@ namespace jalbeNex.Player
         public event EventHandler<SelectedActionArgs> ActionSelected;
         public event EventHandler<SaveVideoProgressArgs> SaveVideoProgress;
 
+        static PlayerCV()
+        {
+            StartWindowsForms();
+        }
+
         public PlayerCV(string windowName)
         {
             this.windowName = windowName;
+        }
+
+        /// <summary>
+        /// Under Mono, Windows Forms reads the desktop colours through GTK 2 when it starts, and
+        /// the OpenCV native library links GTK 3: GTK aborts the process when GTK 2 starts after
+        /// GTK 3 is loaded. So Windows Forms is started before OpenCV is first used.
+        /// </summary>
+        internal static void StartWindowsForms()
+        {
+            if (Type.GetType("Mono.Runtime") == null) return;
+            try
+            {
+                var unused = SystemInformation.MenuHeight;
+            }
+            catch (Exception)
+            {
+                // No display: Windows Forms can't start at all, so it can't start after GTK 3.
+            }
         }
 
         #region Properties
