@@ -320,16 +320,15 @@ namespace jalbeNex.Player
                 lock (sync)
                 {
                     if (generation != playGeneration) return;
-                    if (currentFrame + 1 >= frameCount)
+                    if (currentFrame + 1 >= frameCount || !ShowFrame(currentFrame + 1))
                     {
+                        // A container may announce more frames than it holds: the video ends
+                        // at the last frame read.
+                        frameCount = (int)currentFrame + 1;
                         isPlaying = false;
                         isVideoEnded = true;
                         playGeneration++;
                         ended = true;
-                    }
-                    else
-                    {
-                        ShowFrame(currentFrame + 1);
                     }
                     time = CurrentTime;
                 }
@@ -476,11 +475,14 @@ namespace jalbeNex.Player
             return Math.Max(0, Math.Min(index, frameCount - 1));
         }
 
-        /// <summary>Reads the frame (sequentially when it is the next one) and filters it. Under sync.</summary>
-        private void ShowFrame(double frameIndex)
+        /// <summary>
+        /// Reads the frame (sequentially when it is the next one) and filters it; false when it
+        /// can't be read. Under sync.
+        /// </summary>
+        private bool ShowFrame(double frameIndex)
         {
             int index = (int)frameIndex;
-            if (capture == null) return;
+            if (capture == null) return false;
             if (index != nextFrameToRead)
             {
                 capture.Set(Cv.VideoCaptureProperties.PosFrames, index);
@@ -490,13 +492,14 @@ namespace jalbeNex.Player
             {
                 next.Dispose();
                 nextFrameToRead = -1;
-                return;
+                return false;
             }
             nextFrameToRead = index + 1;
             frame.Dispose();
             frame = next;
             currentFrame = index;
             ApplyFilters();
+            return true;
         }
 
         /// <summary>Filters the current frame into <see cref="filtered"/>. Under sync.</summary>
