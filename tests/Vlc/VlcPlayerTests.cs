@@ -43,12 +43,7 @@ namespace Tests.Vlc
         [Fact]
         public void FilePlaysIntoThePanelWithTimeEventsPauseAndSnapshot()
         {
-            string clip = Path.Combine(folder, "clip.mp4");
-            var ffmpeg = Process.Start(new ProcessStartInfo("ffmpeg",
-                "-v error -f lavfi -i testsrc=duration=2:size=320x240:rate=25 -c:v libx264 -pix_fmt yuv420p \"" + clip + "\"")
-                { UseShellExecute = false });
-            ffmpeg.WaitForExit();
-            Assert.Equal(0, ffmpeg.ExitCode);
+            string clip = MakeClip("testsrc=duration=2:size=320x240:rate=25");
 
             var states = new ConcurrentQueue<MediaState>();
             var times = new ConcurrentQueue<long>();
@@ -97,6 +92,31 @@ namespace Tests.Vlc
         }
 
         [Fact]
+        public void FramesRendererHandsOnBitmapsOfTheSetFormat()
+        {
+            // As CameraPlayers' frames player: no window, RV24 bitmaps to a callback.
+            string clip = MakeClip("color=c=red:duration=1:size=160x120:rate=25");
+            var pixels = new ConcurrentQueue<Color>();
+            using (var factory = new MediaPlayerFactory(false, false))
+            using (var player = factory.CreatePlayer<IDiskPlayer>())
+            using (var media = factory.CreateMedia<IMediaFromFile>(clip, new string[0]))
+            {
+                player.CustomRenderer.SetCallback(frame =>
+                {
+                    pixels.Enqueue(frame.Size == new Size(80, 60) ? frame.GetPixel(40, 30) : Color.Empty);
+                    frame.Dispose();
+                });
+                player.CustomRenderer.SetFormat(new BitmapFormat(80, 60, ChromaType.RV24));
+                player.Open(media);
+                player.Play();
+                Assert.True(WaitFor(() => pixels.Count >= 5, 10000), "no frames");
+                player.Stop();
+            }
+            Color pixel = pixels.ElementAt(4);
+            Assert.True(pixel.R > 200 && pixel.G < 50 && pixel.B < 50, pixel.ToString());
+        }
+
+        [Fact]
         public void UnreachableStreamEndsInErrorWithoutPlaying()
         {
             // A loopback port that nothing listens on, as a device that is not streaming.
@@ -124,6 +144,17 @@ namespace Tests.Vlc
                 Assert.Equal(Size.Empty, player.GetVideoSize(0));
                 player.Stop();
             }
+        }
+
+        private string MakeClip(string source)
+        {
+            string clip = Path.Combine(folder, "clip.mp4");
+            var ffmpeg = Process.Start(new ProcessStartInfo("ffmpeg",
+                "-v error -f lavfi -i " + source + " -c:v libx264 -pix_fmt yuv420p \"" + clip + "\"")
+                { UseShellExecute = false });
+            ffmpeg.WaitForExit();
+            Assert.Equal(0, ffmpeg.ExitCode);
+            return clip;
         }
 
         private static bool WaitFor(Func<bool> condition, int milliseconds)

@@ -8,7 +8,7 @@ namespace quaviVia.VLC.Declarations
     public enum ChromaType
     {
         /// <summary>
-        /// 24 bits a pixel (read as Format24bppRgb).
+        /// 24 bits a pixel, handed on as Format24bppRgb.
         /// </summary>
         RV24
     }

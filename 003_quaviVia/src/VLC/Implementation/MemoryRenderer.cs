@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
 using quaviVia.VLC.Declarations;
 using quaviVia.VLC.Declarations.Players;
@@ -69,8 +70,24 @@ namespace quaviVia.VLC.Implementation
             if (handler == null)
                 return;
 
-            using (var frame = new Bitmap(format.Width, format.Height, format.Pitch, format.PixelFormat, buffer))
-                handler(frame.Clone(new Rectangle(0, 0, format.Width, format.Height), format.PixelFormat));
+            // The lines are copied through LockBits, which lets the Bitmap keep its own layout.
+            // libVLC's RV24 is red-green-blue in memory, the Bitmap's blue-green-red.
+            var frame = new Bitmap(format.Width, format.Height, format.PixelFormat);
+            var data = frame.LockBits(new Rectangle(0, 0, format.Width, format.Height), ImageLockMode.WriteOnly, format.PixelFormat);
+            var line = new byte[format.Pitch];
+            for (int y = 0; y < format.Height; y++)
+            {
+                Marshal.Copy(buffer + y * format.Pitch, line, 0, format.Pitch);
+                for (int x = 0; x < format.Width * 3; x += 3)
+                {
+                    byte red = line[x];
+                    line[x] = line[x + 2];
+                    line[x + 2] = red;
+                }
+                Marshal.Copy(line, 0, data.Scan0 + y * data.Stride, Math.Min(format.Pitch, data.Stride));
+            }
+            frame.UnlockBits(data);
+            handler(frame);
         }
     }
 }
