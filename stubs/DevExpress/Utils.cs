@@ -227,7 +227,22 @@ namespace DevExpress.Utils.Drawing
             if (!brushes.TryGetValue(color, out b)) brushes[color] = b = new SolidBrush(color);
             return b;
         }
-        public void Dispose() { foreach (var b in brushes.Values) b.Dispose(); brushes.Clear(); }
+        readonly System.Collections.Generic.List<Brush> made = new System.Collections.Generic.List<Brush>();
+        public Brush GetGradientBrush(Rectangle rect, Color start, Color end, System.Drawing.Drawing2D.LinearGradientMode mode)
+        {
+            var b = new System.Drawing.Drawing2D.LinearGradientBrush(rect.Width > 0 && rect.Height > 0 ? rect : new Rectangle(rect.X, rect.Y, 1, 1), start, end, mode);
+            made.Add(b);
+            return b;
+        }
+        public void FillRectangle(Brush brush, Rectangle rect) { Graphics.FillRectangle(brush, rect); }
+        public void FillRectangle(Color color, Rectangle rect) { Graphics.FillRectangle(GetSolidBrush(color), rect); }
+        public void Dispose()
+        {
+            foreach (var b in brushes.Values) b.Dispose();
+            brushes.Clear();
+            foreach (var b in made) b.Dispose();
+            made.Clear();
+        }
     }
 
     public class ObjectInfoArgs
