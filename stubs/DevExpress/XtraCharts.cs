@@ -17,7 +17,8 @@ using DevExpress.Utils;
 namespace DevExpress.XtraCharts
 {
     public enum ScaleType { Qualitative, Numerical, DateTime, Auto }
-    public enum ViewType { Bar, Point, Line, Gantt, SideBySideGantt, Area, Spline }
+    public enum ViewType { Bar, Point, Line, Gantt, SideBySideGantt, OverlappedGantt, Area, Spline }
+    public enum ScaleBreakStyle { Straight, Ragged, Waved }
     public enum ScaleMode { Automatic, Continuous, Manual }
     public enum DateTimeMeasureUnit { Millisecond, Second, Minute, Hour, Day, Week, Month, Quarter, Year }
     public enum DateTimeGridAlignment { Millisecond, Second, Minute, Hour, Day, Week, Month, Quarter, Year }
@@ -108,7 +109,7 @@ namespace DevExpress.XtraCharts
             Name = name;
             Points = new SeriesPointCollection { Changed = () => Changed() };
             view = viewType == ViewType.Line || viewType == ViewType.Spline || viewType == ViewType.Area ? new LineSeriesView()
-                 : viewType == ViewType.Gantt || viewType == ViewType.SideBySideGantt ? (SeriesViewBase)new OverlappedGanttSeriesView()
+                 : viewType == ViewType.Gantt || viewType == ViewType.SideBySideGantt || viewType == ViewType.OverlappedGantt ? (SeriesViewBase)new OverlappedGanttSeriesView()
                  : new PointSeriesView();
             Label = new PointSeriesLabel();
             ShowInLegend = true;
@@ -149,7 +150,7 @@ namespace DevExpress.XtraCharts
         public Font Font { get; set; }
         public ConstantLineTitleAlignment Alignment { get; set; }
         public bool ShowBelowLine { get; set; }
-        public bool EnableAntialiasing { get; set; }
+        public DefaultBoolean EnableAntialiasing { get; set; }
         public bool Visible { get; set; } = true;
     }
 
@@ -204,6 +205,28 @@ namespace DevExpress.XtraCharts
         internal static double ToDouble(object v) { return v is DateTime ? ((DateTime)v).ToOADate() : Convert.ToDouble(v, CultureInfo.InvariantCulture); }
     }
 
+    public class ScaleBreakOptions
+    {
+        public ScaleBreakStyle Style { get; set; }
+        public int SizeInPixels { get; set; } = 5;
+        public Color Color { get; set; } = Color.Gray;
+    }
+
+    /// <summary>A span of an axis left out of the plot: its edges are drawn SizeInPixels apart.</summary>
+    public class ScaleBreak
+    {
+        public ScaleBreak() { }
+        public ScaleBreak(string name, object edge1, object edge2) { Name = name; Edge1 = edge1; Edge2 = edge2; }
+        public string Name { get; set; }
+        public object Edge1 { get; set; }
+        public object Edge2 { get; set; }
+        public bool Visible { get; set; } = true;
+        internal double Low { get { return Math.Min(AxisRange.ToDouble(Edge1), AxisRange.ToDouble(Edge2)); } }
+        internal double High { get { return Math.Max(AxisRange.ToDouble(Edge1), AxisRange.ToDouble(Edge2)); } }
+    }
+
+    public class ScaleBreakCollection : Collection<ScaleBreak> { }
+
     public class Tickmarks { public bool MinorVisible { get; set; } = true; public bool Visible { get; set; } = true; }
     public class DateTimeScaleOptions { public ScaleMode ScaleMode { get; set; } public DateTimeMeasureUnit MeasureUnit { get; set; } public DateTimeGridAlignment GridAlignment { get; set; } }
     public class NumericScaleOptions { public bool AutoGrid { get; set; } = true; public double GridSpacing { get; set; } = 1; }
@@ -220,6 +243,8 @@ namespace DevExpress.XtraCharts
         public DateTimeScaleOptions DateTimeScaleOptions { get; } = new DateTimeScaleOptions();
         public NumericScaleOptions NumericScaleOptions { get; } = new NumericScaleOptions();
         public GridLines GridLines { get; } = new GridLines();
+        public ScaleBreakOptions ScaleBreakOptions { get; } = new ScaleBreakOptions();
+        public ScaleBreakCollection ScaleBreaks { get; } = new ScaleBreakCollection();
         public DefaultBoolean Visibility { get; set; }
         public string VisibleInPanesSerializable { get; set; }
         public bool Reverse { get; set; }
@@ -302,10 +327,30 @@ namespace DevExpress.XtraCharts
         public double ArgMin, ArgMax, ValMin, ValMax;
         public bool Rotated;
         public List<object> Categories;
+        public List<ScaleBreak> Breaks = new List<ScaleBreak>();
+        public int BreakPixels;
+        /// <summary>The value's share of the value axis, leaving out the breaks' spans.</summary>
+        double ValueFraction(double val)
+        {
+            if (Breaks.Count == 0) return ValMax > ValMin ? (val - ValMin) / (ValMax - ValMin) : 0.5;
+            double kept = ValMax - ValMin - Breaks.Sum(b => b.High - b.Low);
+            int length = Math.Max(1, (Rotated ? Plot.Width : Plot.Height) - Breaks.Count * BreakPixels);
+            double pos = 0;
+            double from = ValMin;
+            foreach (var b in Breaks)
+            {
+                if (val <= b.Low) break;
+                pos += (Math.Min(val, b.Low) - from) / kept * length;
+                pos += BreakPixels * Math.Min(1, (val - b.Low) / Math.Max(1e-9, b.High - b.Low));
+                from = b.High;
+            }
+            if (val > from) pos += (val - from) / kept * length;
+            return pos / Math.Max(1, Rotated ? Plot.Width : Plot.Height);
+        }
         public PointF ToPixel(double arg, double val)
         {
             double fa = ArgMax > ArgMin ? (arg - ArgMin) / (ArgMax - ArgMin) : 0.5;
-            double fv = ValMax > ValMin ? (val - ValMin) / (ValMax - ValMin) : 0.5;
+            double fv = ValueFraction(val);
             if (Rotated) return new PointF((float)(Plot.Left + fv * Plot.Width), (float)(Plot.Top + fa * Plot.Height));
             return new PointF((float)(Plot.Left + fa * Plot.Width), (float)(Plot.Bottom - fv * Plot.Height));
         }
@@ -340,6 +385,17 @@ namespace DevExpress.XtraCharts
         public Diagram Diagram { get { return diagram; } set { diagram = value; if (value != null) value.Chart = this; Invalidate(); } }
         public string PaletteName { get; set; }
         public string AppearanceNameSerializable { get; set; }
+        public string AppearanceName { get; set; }
+
+        /// <summary>Draws the chart into a stream as an image of its current size.</summary>
+        public void ExportToImage(System.IO.Stream stream, System.Drawing.Imaging.ImageFormat format)
+        {
+            using (var bmp = new Bitmap(Math.Max(1, Width), Math.Max(1, Height)))
+            {
+                DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+                bmp.Save(stream, format);
+            }
+        }
         public bool RuntimeHitTesting { get; set; }
         public DefaultBoolean CrosshairEnabled { get; set; }
         public event HotTrackEventHandler ObjectHotTracked;
@@ -379,6 +435,8 @@ namespace DevExpress.XtraCharts
             else if (xy.AxisY.WholeRange.AutoSideMargins) { double m = (s.ValMax - s.ValMin) * 0.05; if (m == 0) m = 1; s.ValMin -= m; s.ValMax += m; }
             if (s.ArgMax <= s.ArgMin) s.ArgMax = s.ArgMin + 1;
             if (s.ValMax <= s.ValMin) s.ValMax = s.ValMin + 1;
+            s.Breaks = xy.AxisY.ScaleBreaks.Where(b => b.Visible && b.Low > s.ValMin && b.High < s.ValMax).OrderBy(b => b.Low).ToList();
+            s.BreakPixels = xy.AxisY.ScaleBreakOptions.SizeInPixels;
             int left = 45, bottom = 22, right = 10, top = 8;
             if (xy.AxisY.Title.Visibility == DefaultBoolean.True) left += 16;
             if (xy.AxisX.Title.Visibility == DefaultBoolean.True) bottom += 16;

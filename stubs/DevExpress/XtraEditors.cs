@@ -570,15 +570,30 @@ namespace DevExpress.XtraEditors
         public TrackBarControl() { properties.Owner = this; AutoSize = false; }
         public RepositoryItemTrackBar Properties { get { return properties; } }
         public IStyleController StyleController { get; set; }
+        int lastValue;
+        bool reverting;
         public event EventHandler EditValueChanged;
+        public event ChangingEventHandler EditValueChanging;
         [Bindable(true)]
         public object EditValue
         {
             get { return Value; }
             set { Value = Math.Min(Maximum, Math.Max(Minimum, Convert.ToInt32(value ?? 0))); }
         }
+        /// <summary>Raised before a new value is kept; a cancelled change puts the old value back.</summary>
+        protected virtual void OnEditValueChanging(ChangingEventArgs e) { if (EditValueChanging != null) EditValueChanging(this, e); }
         protected override void OnValueChanged(EventArgs e)
         {
+            if (reverting) return;
+            var args = new ChangingEventArgs(lastValue, Value);
+            OnEditValueChanging(args);
+            if (args.Cancel)
+            {
+                reverting = true;
+                try { Value = Math.Min(Maximum, Math.Max(Minimum, lastValue)); } finally { reverting = false; }
+                return;
+            }
+            lastValue = Value;
             base.OnValueChanged(e);
             properties.RaiseEditValueChanged(this);
             if (EditValueChanged != null) EditValueChanged(this, e);

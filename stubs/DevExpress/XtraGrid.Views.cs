@@ -381,7 +381,7 @@ namespace DevExpress.XtraGrid.Views.Tile
         public Image Image { get; set; }
         public TileItemContentAlignment ImageAlignment { get; set; }
         public TileItemContentAlignment TextAlignment { get; set; }
-        public DevExpress.XtraEditors.ImageLocation ImageLocation { get; set; }
+        public Point ImageLocation { get; set; }
         public Size ImageSize { get; set; }
         internal TileViewItemElement Clone() { return (TileViewItemElement)MemberwiseClone(); }
     }
@@ -432,6 +432,13 @@ namespace DevExpress.XtraGrid.Views.Tile
         public DevExpress.Utils.VertAlignment VerticalContentAlignment { get; set; }
     }
 
+    public class TileViewAppearances
+    {
+        public AppearanceObject ItemNormal { get; } = new AppearanceObject();
+        public AppearanceObject ItemFocused { get; } = new AppearanceObject();
+        public AppearanceObject ItemSelected { get; } = new AppearanceObject();
+    }
+
     public class ContextButtonOptions
     {
         public Color BottomPanelColor { get; set; }
@@ -448,6 +455,7 @@ namespace DevExpress.XtraGrid.Views.Tile
             ContextButtonOptions = new ContextButtonOptions();
         }
         public TileViewOptionsTiles OptionsTiles { get; private set; }
+        public TileViewAppearances Appearance { get; } = new TileViewAppearances();
         public TileViewElementCollection TileTemplate { get; private set; }
         public ContextButtonOptions ContextButtonOptions { get; private set; }
         public Color FocusBorderColor { get; set; }
