@@ -299,6 +299,8 @@ namespace DevExpress.XtraBars
         void Build()
         {
             if (built || form == null || Bars.Count == 0) return;
+            // Built when the form is first shown, so a derived form's designer can still add links to its base's bars.
+            if (!form.IsHandleCreated) { form.HandleCreated -= OnFormHandleCreated; form.HandleCreated += OnFormHandleCreated; return; }
             built = true;
             foreach (var bar in Bars.OrderBy(b => b.DockRow).ThenBy(b => b.DockCol))
             {
@@ -323,6 +325,8 @@ namespace DevExpress.XtraBars
             var f = form as Form;
             if (f != null && MainMenu != null && MainMenu.Strip is MenuStrip) f.MainMenuStrip = (MenuStrip)MainMenu.Strip;
         }
+
+        void OnFormHandleCreated(object sender, EventArgs e) { form.HandleCreated -= OnFormHandleCreated; Build(); }
 
         Control DockControlFor(BarDockStyle style)
         {
