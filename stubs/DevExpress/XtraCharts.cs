@@ -340,6 +340,16 @@ namespace DevExpress.XtraCharts
         public Diagram Diagram { get { return diagram; } set { diagram = value; if (value != null) value.Chart = this; Invalidate(); } }
         public string PaletteName { get; set; }
         public string AppearanceNameSerializable { get; set; }
+        public string AppearanceName { get; set; }
+        /// <summary>Draws the chart at its size into an image of the given format.</summary>
+        public void ExportToImage(System.IO.Stream stream, System.Drawing.Imaging.ImageFormat format)
+        {
+            using (var bmp = new Bitmap(Math.Max(1, Width), Math.Max(1, Height)))
+            {
+                DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+                bmp.Save(stream, format);
+            }
+        }
         public bool RuntimeHitTesting { get; set; }
         public DefaultBoolean CrosshairEnabled { get; set; }
         public event HotTrackEventHandler ObjectHotTracked;

@@ -204,14 +204,14 @@ namespace quaviVia.Player
                 // matches the icon built in the constructor.
                 switch (value)
                 {
-                    case Events.DadType.Drowsiness:
+                    case quaviVia.Events.DadType.Drowsiness:
                         // Disposing the previous bitmap releases its GDI handle before the new one
                         // replaces it. This relies on the constructor having assigned an image, so
                         // Image is never null here.
                         lblEventType.Appearance.Image.Dispose();
                         lblEventType.Appearance.Image = new Bitmap(Properties.Resources.drowsiness_event, new Size(20, 20));
                         break;
-                    case Events.DadType.Distractions:
+                    case quaviVia.Events.DadType.Distractions:
                         lblEventType.Appearance.Image.Dispose();
                         lblEventType.Appearance.Image = new Bitmap(Properties.Resources.distractions_event, new Size(20, 20));
                         break;

@@ -12,7 +12,7 @@ namespace quaviVia.Player.FullScreen
     {
         private IContainer components;
         private Player player;
-        private FullScreen fullScreen;
+        private Win32.FullScreen fullScreen;
         private readonly KeyboardHookListener m_KeyboardHookManager;
 
         public bool isFullScreen { private get; set; }
@@ -26,7 +26,7 @@ namespace quaviVia.Player.FullScreen
         public FormFullScreen(Player _player)
         {
             InitializeComponent();
-            fullScreen = new FullScreen(this);
+            fullScreen = new Win32.FullScreen(this);
             fullScreen.SetFullScreen();
 
             player = _player;

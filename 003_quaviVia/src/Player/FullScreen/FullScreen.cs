@@ -3,9 +3,9 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.InteropServices;
 
-namespace quaviVia.Player.FullScreen
+namespace quaviVia.Win32
 {
-    class FullScreen
+    public class FullScreen
     {
         //引入原型 
         [DllImport("User32")]
@@ -44,6 +44,14 @@ namespace quaviVia.Player.FullScreen
         const int MOD_CONTROL = 0x0002;
         const int MOD_SHIFT = 0x0004;
         const int MYKEYID = 0;
+
+        /// <summary>
+        /// Size of the monitor the form goes full screen on.
+        /// </summary>
+        public Size GetFullScreenSize
+        {
+            get { return currentScreen.Bounds.Size; }
+        }
 
         //全屏实现方法 
         public void SetFullScreen()
