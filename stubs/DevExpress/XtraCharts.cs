@@ -388,6 +388,7 @@ namespace DevExpress.XtraCharts
         public string AppearanceName { get; set; }
 
         /// <summary>Draws the chart into a stream as an image of its current size.</summary>
+        /// <summary>Draws the chart at its size into an image of the given format.</summary>
         public void ExportToImage(System.IO.Stream stream, System.Drawing.Imaging.ImageFormat format)
         {
             using (var bmp = new Bitmap(Math.Max(1, Width), Math.Max(1, Height)))
