@@ -17,7 +17,8 @@ using DevExpress.Utils;
 namespace DevExpress.XtraCharts
 {
     public enum ScaleType { Qualitative, Numerical, DateTime, Auto }
-    public enum ViewType { Bar, Point, Line, Gantt, SideBySideGantt, Area, Spline }
+    public enum ViewType { Bar, Point, Line, Gantt, SideBySideGantt, OverlappedGantt, Area, Spline }
+    public enum ScaleBreakStyle { Straight, Ragged, Waved }
     public enum ScaleMode { Automatic, Continuous, Manual }
     public enum DateTimeMeasureUnit { Millisecond, Second, Minute, Hour, Day, Week, Month, Quarter, Year }
     public enum DateTimeGridAlignment { Millisecond, Second, Minute, Hour, Day, Week, Month, Quarter, Year }
@@ -108,7 +109,7 @@ namespace DevExpress.XtraCharts
             Name = name;
             Points = new SeriesPointCollection { Changed = () => Changed() };
             view = viewType == ViewType.Line || viewType == ViewType.Spline || viewType == ViewType.Area ? new LineSeriesView()
-                 : viewType == ViewType.Gantt || viewType == ViewType.SideBySideGantt ? (SeriesViewBase)new OverlappedGanttSeriesView()
+                 : viewType == ViewType.Gantt || viewType == ViewType.SideBySideGantt || viewType == ViewType.OverlappedGantt ? (SeriesViewBase)new OverlappedGanttSeriesView()
                  : new PointSeriesView();
             Label = new PointSeriesLabel();
             ShowInLegend = true;
@@ -149,7 +150,7 @@ namespace DevExpress.XtraCharts
         public Font Font { get; set; }
         public ConstantLineTitleAlignment Alignment { get; set; }
         public bool ShowBelowLine { get; set; }
-        public bool EnableAntialiasing { get; set; }
+        public DefaultBoolean EnableAntialiasing { get; set; }
         public bool Visible { get; set; } = true;
     }
 
@@ -227,7 +228,21 @@ namespace DevExpress.XtraCharts
     }
 
     public class AxisX : Axis { }
-    public class AxisY : Axis { }
+    /// <summary>A break of the value axis: the range between its edges is left out (kept as a list here).</summary>
+    public class ScaleBreak
+    {
+        public ScaleBreak(string name, object edge1, object edge2) { Name = name; Edge1 = edge1; Edge2 = edge2; }
+        public string Name { get; set; }
+        public object Edge1 { get; set; }
+        public object Edge2 { get; set; }
+    }
+    public class ScaleBreakOptions { public ScaleBreakStyle Style { get; set; } public int SizeInPixels { get; set; } public Color Color { get; set; } }
+
+    public class AxisY : Axis
+    {
+        public ScaleBreakOptions ScaleBreakOptions { get; } = new ScaleBreakOptions();
+        public List<ScaleBreak> ScaleBreaks { get; } = new List<ScaleBreak>();
+    }
 
     public class DiagramCoordinates
     {

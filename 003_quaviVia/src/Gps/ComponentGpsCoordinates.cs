@@ -633,7 +633,7 @@ namespace quaviVia.Gps
                 {
                     xtw.WriteStartElement("driver_id_type");
                     xtw.WriteStartAttribute("type");
-                    string type = ((int)GpsDrivers[0].driverIdType == 0) ? "0" : "1";
+                    string type = ((int)GpsDaysDrivers[0].driverIdType == 0) ? "0" : "1";
                     xtw.WriteString(type);
                     xtw.WriteEndAttribute();
                     xtw.WriteEndElement();

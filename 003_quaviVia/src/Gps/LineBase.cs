@@ -116,11 +116,16 @@ namespace quaviVia.Gps
     {
         public double latitude { get; set; }
         public double longitude { get; set; }
+        /// <summary>The fix put on the road by MapsServices.SnapToRoad.</summary>
+        public double roadLatitude { get; set; }
+        public double roadLongitude { get; set; }
         public double speed { get; set; }
         public double speedKm { get { return speed / 0.621371192; } }
         public double course { get; set; }
         public double? distance { get; set; }
+        public double? distanceKm { get { return distance / 0.621371192; } }
         public double? maxSpeed { get; set; }
+        public double? maxSpeedKm { get { return maxSpeed / 0.621371192; } }
         public int? journeyTime { get; set; }
         public int? idleTime { get; set; }
         public int? journeyTimeHigherSpeed { get; set; }

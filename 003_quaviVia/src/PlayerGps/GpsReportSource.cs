@@ -5,7 +5,7 @@ namespace quaviVia.PlayerGps
     /// <summary>
     /// Per-day GPS summary. The values are fixed at construction and exposed read-only.
     /// </summary>
-    internal class GpsReportSource
+    public class GpsReportSource
     {
         #region get
         private DateTime? gpsDay;

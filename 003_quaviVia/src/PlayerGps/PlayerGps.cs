@@ -6,13 +6,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using quaviVia.PlayerGps.Map;
+using quaviVia.Maps;
 using quaviVia.Settings;
 using quaviVia.PlayerGps;
 using quaviVia.Gps;
-using quaviVia.Registry;
-using quaviVia.Labels;
-using quaviVia.PlayerGps.Dialog;
-using quaviVia.Utils;
 using jalbeNex;
 
 namespace quaviVia.PlayerGps {
@@ -20,7 +17,7 @@ namespace quaviVia.PlayerGps {
     /// Thin wrapper around PlayerGpsBase: nearly every member forwards to it, and the only child
     /// control is the map.
     /// </summary>
-    internal class PlayerGps : XtraUserControl {
+    public class PlayerGpsControl : XtraUserControl {
         public MapProviders MapProvider { set { mapControl.MapProvider = value; } }
         public GpsRunningMode RunningMode { 
             get { return playerBase.RunningMode; } 
@@ -101,7 +98,7 @@ namespace quaviVia.PlayerGps {
         PlayerGpsBase playerBase;
         private System.ComponentModel.IContainer components;
 
-        public PlayerGps() {
+        public PlayerGpsControl() {
             InitializeComponent();
 
             mapControl = new MapControl();

@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
 using quaviVia.DevExpressEx;
 using quaviVia.Events;
-using quaviVia.Map;
 using quaviVia.Properties;
 using quaviVia.Settings;
 using System;
@@ -323,7 +322,7 @@ namespace quaviVia.PlayerGps
                 if (SourceList != null)
                 {
                     PlayerGpsSource gps = SourceList[e.ListSourceRowIndex];
-                    if (gps.gpsSourceType == GpsSourceType.GPS)
+                    if (gps.gpsSourceType == GpsSourceType.Gps)
                     {
                         if (gps.isValidLine)
                             e.Value = Resources.map_on;
@@ -419,7 +418,7 @@ namespace quaviVia.PlayerGps
                     // && binds tighter than ||. The hand shows for valid GPS lines and for every
                     // event, valid or not, which matches the rows where a left click does
                     // something.
-                    if (gps.gpsSourceType == GpsSourceType.GPS && gps.isValidLine || gps.gpsSourceType == GpsSourceType.Event)
+                    if (gps.gpsSourceType == GpsSourceType.Gps && gps.isValidLine || gps.gpsSourceType == GpsSourceType.Event)
                         this.Cursor = Cursors.Hand;
                     else
                         this.Cursor = Cursors.Default;
@@ -470,7 +469,7 @@ namespace quaviVia.PlayerGps
 
                         // Reads the focused row rather than hitInfo.RowHandle.
                         PlayerGpsSource gps = SourceList[view.GetFocusedDataSourceRowIndex()];
-                        if (gps.gpsSourceType == GpsSourceType.GPS)
+                        if (gps.gpsSourceType == GpsSourceType.Gps)
                         {
                             if (e.Button == System.Windows.Forms.MouseButtons.Left && this.OnPlay != null && gps.isValidLine)
                             {
@@ -549,7 +548,7 @@ namespace quaviVia.PlayerGps
                 hasItem = true;
                 this.AddMenu("Show only selected record(s)", delegate
                 {
-                    OnLoadGpsControls(SourceListSelected);
+                    OnLoadGpsControls(SourceListSelected, null, null);
                 });
             }
 
@@ -800,7 +799,7 @@ namespace quaviVia.PlayerGps
                         String driverName = gps.driverName;
                         String vehicleName = gps.vehicleName;
                         String text = String.Empty;
-                        if (gps.gpsSourceType == GpsSourceType.GPS)
+                        if (gps.gpsSourceType == GpsSourceType.Gps)
                         {
                             if (driverName != String.Empty)
                                 text += "Driver: " + driverName + Environment.NewLine;

@@ -50,7 +50,7 @@ namespace quaviVia.PlayerGps
                     {
                         DriverIdLine source = gpsLineBase as DriverIdLine;
                         // Every driver-ID type except KeyPad is reported as FaceRecognized.
-                        if (source.driverIdType == DriverIdType.KeyPad)
+                        if (source.driverIdType == DriverIdType.DriverKey)
                         {
                             return GpsSourceType.DriverKey;
                         }
@@ -140,14 +140,14 @@ namespace quaviVia.PlayerGps
         {
             get
             {
-                // Only Gps lines qualify, because driver-ID and ignition lines carry no position.
+                // Only valid Gps lines qualify, because driver-ID and ignition lines carry no position.
                 // An event qualifies only when its GPS is flagged valid and both coordinates are
                 // present.
                 if (gpsLineBase != null)
                 {
                     if (gpsLineBase.lineType == LineType.Gps)
                     {
-                        return true;
+                        return gpsLineBase.validLine;
                     }
                     else
                     {

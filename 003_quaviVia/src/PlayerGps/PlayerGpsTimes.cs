@@ -85,7 +85,7 @@ namespace quaviVia.PlayerGps {
                 GpsSourceType sourceType = item.gpsSourceType;
 
                 #region Journey & Idle Time
-                if (sourceType == GpsSourceType.Line && item.isValidLine) {
+                if (sourceType == GpsSourceType.Gps && item.isValidLine) {
                     int journeyTime = 0;
                     int idleTime = 0;
 
@@ -579,13 +579,13 @@ namespace quaviVia.PlayerGps {
                     if (Serie.Name == TimeType.Journey.ToString()) {
                         selectionList = SourceList.Where(item =>
                            item.gpsDate >= startDate &&
-                           item.gpsSourceType == GpsSourceType.Line &&
+                           item.gpsSourceType == GpsSourceType.Gps &&
                            item.isValidLine &&
                            item.speed > 0).ToList();
                     } else if (Serie.Name == TimeType.Idle.ToString()) {
                         selectionList = SourceList.Where(item =>
                            item.gpsDate >= startDate &&
-                           item.gpsSourceType == GpsSourceType.Line &&
+                           item.gpsSourceType == GpsSourceType.Gps &&
                            item.isValidLine &&
                            item.speed == 0).ToList();
                     } else if (Serie.Name == TimeType.Parking.ToString()) {

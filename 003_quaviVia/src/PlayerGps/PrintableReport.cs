@@ -1,4 +1,3 @@
-using quaviVia.Models;
 using quaviVia.Settings;
 using System;
 using System.Collections.Generic;

@@ -232,7 +232,7 @@ namespace quaviVia.PlayerGps
                         result.Add(new RouteLine(gps));
                     }
                 }
-                else if (result.Where(routeLine => routeLine.RouteType == RouteType.Gps).Count() > 0)
+                else if (result.Where(routeLine => routeLine.RouteType == RouteLine.RouteTypeEnum.Journey).Count() > 0)
                 {
                     if (i > 0)
                     {
@@ -247,7 +247,7 @@ namespace quaviVia.PlayerGps
                         }
                     }
 
-                    RouteLine prevRouteLine = result.Last(routeLine => routeLine.RouteType == RouteType.Gps);
+                    RouteLine prevRouteLine = result.Last(routeLine => routeLine.RouteType == RouteLine.RouteTypeEnum.Journey);
 
                     // A point joins the last Gps route when UtilsDateTime.DateDiff in minutes from
                     // that route's EndDate is at most 1. A result of 1 appends the point, while 4

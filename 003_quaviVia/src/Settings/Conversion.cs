@@ -30,7 +30,7 @@ namespace quaviVia.Settings
             return ToInteger(value, 0);
         }
 
-        public static int ToInteger(object value, int defaultValue)
+        public static int ToInteger(this object value, int defaultValue)
         {
             if (value is bool) return ToIntFromBool((bool)value);
             if (value is IConvertible && !(value is string))

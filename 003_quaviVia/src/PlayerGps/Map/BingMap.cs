@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using quaviVia.Maps;
 using quaviVia.Settings;
-using briveDor.Player.Gps;
+
 
 namespace quaviVia.PlayerGps.Map
 {
@@ -118,7 +118,7 @@ namespace quaviVia.PlayerGps.Map
                 // thumbnail again, and the thumbnail callback redraws the pin.
                 if (this.routeLoaded && this.currentGps.latitude != null && this.currentGps.longitude != null && this.currentGps.speed != null)
                 {
-                    if (this.currentGps.gpsSourceType == GpsSourceType.Tracker)
+                    if (this.currentGps.gpsSourceType == GpsSourceType.Gps)
                     {
                         this.AddGpsPushpin(this.currentGps, BingMap.PushpinType.Current);
                         return;
@@ -271,7 +271,7 @@ namespace quaviVia.PlayerGps.Map
                         this.AddRouteCoordinates(num, current.latitude.Value, current.longitude.Value);
                         if (runningMode == GpsRunningMode.Tracker || runningMode == GpsRunningMode.TrackerSelectedPoints)
                         {
-                            if (current.gpsSourceType == GpsSourceType.Tracker)
+                            if (current.gpsSourceType == GpsSourceType.Gps)
                             {
                                 // In the tracker modes every tracker point gets a Start pin, and
                                 // every event gets an event pin without a thumbnail.
@@ -354,7 +354,7 @@ namespace quaviVia.PlayerGps.Map
             {
                 this.currentGps = gps;
                 this.SetCenterAndZoom(gps.latitude.Value, gps.longitude.Value, this.zoomLevel);
-                if (gps.gpsSourceType == GpsSourceType.Tracker)
+                if (gps.gpsSourceType == GpsSourceType.Gps)
                 {
                     this.AddGpsPushpin(gps, BingMap.PushpinType.Current);
                     return;

@@ -97,7 +97,7 @@ namespace quaviVia.PlayerGps.Map
                 showMapInfo = value;
                 if (routeLoaded && currentGps.latitude != null && currentGps.longitude != null && currentGps.speed != null)
                 {
-                    if (currentGps.gpsSourceType == GpsSourceType.GPS)
+                    if (currentGps.gpsSourceType == GpsSourceType.Gps)
                         AddGpsPushpin(currentGps, PushpinType.Current);
                     else if (currentGps.gpsSourceType == GpsSourceType.Event)
                         thumbnailManager.GetThumbnail(currentGps);
@@ -244,7 +244,7 @@ namespace quaviVia.PlayerGps.Map
                         // création des pushpin sueplémentaires suivant le modedéfini
                         if (runningMode == GpsRunningMode.Tracker || runningMode == GpsRunningMode.TrackerSelectedPoints)
                         {
-                            if (s_gps.gpsSourceType == GpsSourceType.GPS)
+                            if (s_gps.gpsSourceType == GpsSourceType.Gps)
                                 AddGpsPushpin(s_gps, PushpinType.Start);
                             else if (s_gps.gpsSourceType == GpsSourceType.Event)
                                 AddEventPushpin(s_gps, String.Empty, false);
@@ -304,7 +304,7 @@ namespace quaviVia.PlayerGps.Map
                 // recentrage sur le point sélectionné
                 SetCenter(gps.latitude.Value, gps.longitude.Value);
 
-                if (gps.gpsSourceType == GpsSourceType.GPS)
+                if (gps.gpsSourceType == GpsSourceType.Gps)
                 {
                     AddGpsPushpin(gps, PushpinType.Current);
                 }

@@ -379,7 +379,7 @@ namespace quaviVia.PlayerGps.Map
         private void OnPlayInvoke(object sender, PlayerGpsSource source)
         {
             if (OnPlay != null)
-                OnPlay(sender, source);
+                OnPlay(this, source);
         }
         #endregion
 

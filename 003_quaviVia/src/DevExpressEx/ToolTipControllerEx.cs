@@ -1,0 +1,9 @@
+namespace quaviVia.DevExpressEx
+{
+    /// <summary>
+    /// The tooltip controller of the charts and grids (PlayerGforce, PlayerGpsList).
+    /// </summary>
+    public class ToolTipControllerEx : DevExpress.Utils.ToolTipController
+    {
+    }
+}
