@@ -159,7 +159,7 @@ namespace DevExpress.XtraGrid
             {
                 DataGridViewColumn col;
                 if (c.ColumnEdit is RepositoryItemPictureEdit) col = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom, DefaultCellStyle = { NullValue = null } };
-                else if (c.ColumnEdit is RepositoryItemHyperLinkEdit) col = new DataGridViewLinkColumn { TrackVisitedState = false };
+                else if (c.ColumnEdit is RepositoryItemHyperLinkEdit) col = new DataGridViewLinkColumn();
                 else if (c.ColumnEdit is RepositoryItemCheckEdit) col = new DataGridViewCheckBoxColumn();
                 else col = new DataGridViewTextBoxColumn();
                 col.Name = c.Name ?? c.FieldName;
@@ -178,6 +178,8 @@ namespace DevExpress.XtraGrid
                 if (c.AppearanceHeader.Options.UseTextOptions) col.HeaderCell.Style.Alignment = (DataGridViewContentAlignment)(int)c.AppearanceHeader.TextOptions.ToContentAlignment();
                 if (c.AppearanceHeader.Font != null) col.HeaderCell.Style.Font = c.AppearanceHeader.Font;
                 grid.Columns.Add(col);
+                // Mono's setter fails on a column that is not yet in a grid.
+                if (col is DataGridViewLinkColumn) ((DataGridViewLinkColumn)col).TrackVisitedState = false;
             }
             bool fill = gv != null && gv.OptionsView.ColumnAutoWidth;
             foreach (DataGridViewColumn col in grid.Columns)

@@ -25,8 +25,8 @@ namespace Tests.Decoding
         public void Dispose() { try { Directory.Delete(folder, true); } catch { } }
 
         // ---- writers of the binary layout ----
-        static void Block(BinaryWriter w, byte[] data) { w.Write(data.Length); w.Write(data); }
-        static byte[] Ascii(string s) { return Encoding.ASCII.GetBytes(s); }
+        internal static void Block(BinaryWriter w, byte[] data) { w.Write(data.Length); w.Write(data); }
+        internal static byte[] Ascii(string s) { return Encoding.ASCII.GetBytes(s); }
 
         /// <summary>TYPE, device, header block: version, type, impact, sound, channels, inside,
         /// continuous, trigger, max g (1/100), width, height, gps-gforce size, additional gps,
@@ -200,7 +200,7 @@ namespace Tests.Decoding
             Assert.False(ExtractFile.ExtractFromFileName("AB1234.GPS", ref serial, ref date));
         }
 
-        static void Record(BinaryWriter w, string text) { Block(w, Ascii(text)); }
+        internal static void Record(BinaryWriter w, string text) { Block(w, Ascii(text)); }
 
         [Fact]
         public void GpsLogGivesItsLinesAndTotals()
