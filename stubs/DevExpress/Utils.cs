@@ -154,9 +154,6 @@ namespace DevExpress.Utils
         public int InitialDelay { get { return tip.InitialDelay; } set { tip.InitialDelay = value; } }
         public int AutoPopDelay { get { return tip.AutoPopDelay; } set { tip.AutoPopDelay = value; } }
         public bool Active { get { return tip.Active; } set { tip.Active = value; } }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool Rounded { get; set; }
-        public bool ShowBeak { get; set; }
 
         /// <summary>Hooks the controller to a control's mouse moves.</summary>
         public void Attach(Control control) { Attach(control, control); }

@@ -4,16 +4,22 @@ using System.Runtime.InteropServices;
 namespace quaviVia.Win32
 {
     /// <summary>
-    /// gdi32's screen copy (Mono maps gdi32 to libgdiplus, which has BitBlt too).
+    /// Windows GDI calls: copying a window's pixels into a bitmap.
     /// </summary>
     public static class GDI32
     {
         public enum TernaryRasterOperations : uint
         {
-            SRCCOPY = 0x00CC0020
+            SRCCOPY = 0x00CC0020,
+            SRCPAINT = 0x00EE0086,
+            SRCAND = 0x008800C6,
+            SRCINVERT = 0x00660046,
+            BLACKNESS = 0x00000042,
+            WHITENESS = 0x00FF0062
         }
 
         [DllImport("gdi32.dll")]
-        public static extern bool BitBlt(IntPtr hdcDest, int nXDest, int nYDest, int nWidth, int nHeight, IntPtr hdcSrc, int nXSrc, int nYSrc, TernaryRasterOperations dwRop);
+        [return: MarshalAs(UnmanagedType.Bool)]
+        public static extern bool BitBlt(IntPtr hdc, int nXDest, int nYDest, int nWidth, int nHeight, IntPtr hdcSrc, int nXSrc, int nYSrc, TernaryRasterOperations dwRop);
     }
 }
