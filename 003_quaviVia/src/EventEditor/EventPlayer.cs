@@ -1,8 +1,9 @@
 using System;
 using System.Drawing;
 using jalbeNex.Player;
+using jalbeNex.PlayerActions;
 using quaviVia.Settings;
-namespace quaviVia.EventEditor
+namespace quaviVia.EventEditor.Player
 {
     internal class EventPlayer : EventPlayerBase
     {

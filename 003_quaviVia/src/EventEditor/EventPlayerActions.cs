@@ -1,4 +1,5 @@
 using jalbeNex.Player;
+using jalbeNex.PlayerActions;
 using quaviVia.Settings;
 using System;
 using System.Collections.Generic;

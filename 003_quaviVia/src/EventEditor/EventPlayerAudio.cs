@@ -258,7 +258,7 @@ namespace quaviVia.EventEditor
         public void Dispose()
         {
             // Only the seeking, builder and graph references are released explicitly; the other
-            // interfaces are just dropped.
+            // interfaces are just dropped. Off Windows the graph (the stand-in) is no COM object.
             if(mediaControl != null)
             {
                 mediaControl.Pause();
@@ -278,19 +278,19 @@ namespace quaviVia.EventEditor
 
             if(mediaSeeking != null)
             {
-                Marshal.ReleaseComObject(mediaSeeking);
+                if (Marshal.IsComObject(mediaSeeking)) Marshal.ReleaseComObject(mediaSeeking);
                 mediaSeeking = null;
             }
 
             if(graphBuilder != null)
             {
-                Marshal.ReleaseComObject(graphBuilder);
+                if (Marshal.IsComObject(graphBuilder)) Marshal.ReleaseComObject(graphBuilder);
                 graphBuilder = null;
             }
 
             if(fg != null)
             {
-                Marshal.ReleaseComObject(fg);
+                if (Marshal.IsComObject(fg)) Marshal.ReleaseComObject(fg);
                 fg = null;
             }
         }

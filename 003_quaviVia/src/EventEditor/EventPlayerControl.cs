@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace quaviVia.EventEditor
+namespace quaviVia.EventEditor.Player
 {
     /// <summary>
     /// The instance of the panel for the <see cref="EventPlayerControl"/>

@@ -8,7 +8,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace quaviVia.EventEditor
+namespace quaviVia.EventEditor.Player
 {
     internal class EventPlayerScheduler : SchedulerControl
     {

@@ -10,7 +10,6 @@ using DevExpress.XtraLayout.Utils;
 
 using jalbeNex.PlayerActions;
 
-using quaviVia.EventEditor.PlayerActions;
 using quaviVia.EventEditor.Player;
 
 namespace quaviVia.EventEditor.Filters
