@@ -17,25 +17,25 @@ namespace Tests.Decoding
     /// </summary>
     public class DecodingTests : IDisposable
     {
-        const string Rmc1 = "$GPRMC,083000.00,A,4807.0380,N,01131.0000,E,10.0,84.4,150124,,,A*6A";
-        const string Rmc2 = "$GPRMC,083001.00,A,4807.0400,N,01131.0020,E,20.0,84.4,150124,,,A*6A";
+        internal const string Rmc1 = "$GPRMC,083000.00,A,4807.0380,N,01131.0000,E,10.0,84.4,150124,,,A*6A";
+        internal const string Rmc2 = "$GPRMC,083001.00,A,4807.0400,N,01131.0020,E,20.0,84.4,150124,,,A*6A";
         readonly string folder = Path.Combine(Path.GetTempPath(), "decoding_" + Guid.NewGuid().ToString("N"));
 
         public DecodingTests() { Directory.CreateDirectory(folder); }
         public void Dispose() { try { Directory.Delete(folder, true); } catch { } }
 
         // ---- writers of the binary layout ----
-        static void Block(BinaryWriter w, byte[] data) { w.Write(data.Length); w.Write(data); }
-        static byte[] Ascii(string s) { return Encoding.ASCII.GetBytes(s); }
+        internal static void Block(BinaryWriter w, byte[] data) { w.Write(data.Length); w.Write(data); }
+        internal static byte[] Ascii(string s) { return Encoding.ASCII.GetBytes(s); }
 
         /// <summary>TYPE, device, header block: version, type, impact, sound, channels, inside,
         /// continuous, trigger, max g (1/100), width, height, gps-gforce size, additional gps,
         /// separators, driver id.</summary>
-        static void Header(BinaryWriter w, int device, int version, int eventType, int impact)
+        internal static void Header(BinaryWriter w, int device, int version, int eventType, int impact, int sound = 0)
         {
             var h = new MemoryStream();
             var hw = new BinaryWriter(h);
-            foreach (int v in new[] { version, eventType, impact, 0, 1, 0, 0, 150, 230, 640, 480, 0, 0, 0 })
+            foreach (int v in new[] { version, eventType, impact, sound, 1, 0, 0, 150, 230, 640, 480, 0, 0, 0 })
                 hw.Write(v);
             Block(hw, Ascii("DRV1"));
             w.Write(Ascii("TYPE"));
@@ -44,7 +44,7 @@ namespace Tests.Decoding
         }
 
         /// <summary>One g-force sample: Z, Y, X at 32 steps a g.</summary>
-        static byte[] Samples(int count, sbyte z, sbyte y, sbyte x)
+        internal static byte[] Samples(int count, sbyte z, sbyte y, sbyte x)
         {
             var b = new List<byte>();
             for (int i = 0; i < count; i++) b.AddRange(new[] { (byte)z, (byte)y, (byte)x });
