@@ -84,9 +84,10 @@ namespace torsaRia.ViewModel
             {
                 editorControl.Clear();
                 // Removing with a new delegate works because delegates to the same method and
-                // target are equal. The control stays set, so a later EditorControl assignment is
-                // ignored.
+                // target are equal. The control is let go, so the next EditorControl assignment
+                // is subscribed again.
                 editorControl.EventLoaded -= new EventHandler<EventLoadedArgs>(OnEventLoaded);
+                editorControl = null;
             }
         }
 

@@ -73,11 +73,11 @@ namespace torsaRia.ViewModel
             }
 
             string dest_folder = folder;
-            // A trailing backslash is added so the file name is not joined onto the folder name;
+            // A trailing separator is added so the file name is not joined onto the folder name;
             // e.g. C:\out plus a.ev gives C:\out\a.ev. An empty folder is left as is.
-            if (dest_folder.Length > 0 && dest_folder[dest_folder.Length - 1] != '\\')
+            if (dest_folder.Length > 0 && dest_folder[dest_folder.Length - 1] != Path.DirectorySeparatorChar)
             {
-                dest_folder += "\\";
+                dest_folder += Path.DirectorySeparatorChar;
             }
 
             string destEventPath = dest_folder + fileName;

@@ -173,8 +173,7 @@ namespace quaviVia.EventEditor.Player
                 if (cellViewInfo.Interval.End > ReferenceTimeEnd)
                     return;
 
-                // This uses the seconds component of the offset, not TotalSeconds.
-                int cellSecond = (cellViewInfo.Interval.Start - ReferenceTimeStart).Seconds;
+                int cellSecond = (int)(cellViewInfo.Interval.Start - ReferenceTimeStart).TotalSeconds;
                 if (cellSecond == player.CurrentSecond)
                 {
                     double cellMilliseconds = (cellViewInfo.Interval.Start - ReferenceTimeStart).TotalMilliseconds;
@@ -225,7 +224,7 @@ namespace quaviVia.EventEditor.Player
                 if (cellViewInfo.Interval.End > ReferenceTimeEnd)
                     return;
 
-                int cellSecond = (cellViewInfo.Interval.Start - ReferenceTimeStart).Seconds;
+                int cellSecond = (int)(cellViewInfo.Interval.Start - ReferenceTimeStart).TotalSeconds;
                 if (cellSecond == player.CurrentSecond)
                 {
                     // A drag of the selection bar may only start on the current second.
@@ -327,7 +326,7 @@ namespace quaviVia.EventEditor.Player
                 if (cellViewInfo.Interval.End > ReferenceTimeEnd)
                     return;
 
-                int cellSecond = (cellViewInfo.Interval.Start - ReferenceTimeStart).Seconds;
+                int cellSecond = (int)(cellViewInfo.Interval.Start - ReferenceTimeStart).TotalSeconds;
                 if (cellSecond == player.CurrentSecond)
                 {
                     double cellMilliseconds = (cellViewInfo.Interval.Start - ReferenceTimeStart).TotalMilliseconds;
