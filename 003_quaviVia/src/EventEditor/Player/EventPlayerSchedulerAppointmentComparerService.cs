@@ -1,6 +1,5 @@
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Services.Internal;
-using quaviVia.EventEditor.PlayerActions;
 using System;
 using System.Collections.Generic;
 
