@@ -252,21 +252,7 @@ namespace DevExpress.XtraCharts
     }
 
     public class AxisX : Axis { }
-    /// <summary>A break of the value axis: the range between its edges is left out (kept as a list here).</summary>
-    public class ScaleBreak
-    {
-        public ScaleBreak(string name, object edge1, object edge2) { Name = name; Edge1 = edge1; Edge2 = edge2; }
-        public string Name { get; set; }
-        public object Edge1 { get; set; }
-        public object Edge2 { get; set; }
-    }
-    public class ScaleBreakOptions { public ScaleBreakStyle Style { get; set; } public int SizeInPixels { get; set; } public Color Color { get; set; } }
-
-    public class AxisY : Axis
-    {
-        public ScaleBreakOptions ScaleBreakOptions { get; } = new ScaleBreakOptions();
-        public List<ScaleBreak> ScaleBreaks { get; } = new List<ScaleBreak>();
-    }
+    public class AxisY : Axis { }
 
     public class DiagramCoordinates
     {

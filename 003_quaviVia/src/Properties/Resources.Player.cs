@@ -25,11 +25,7 @@ namespace quaviVia.Properties
         internal static Bitmap player_volume_mute { get { return Blank(16); } }
         internal static Bitmap distractions_event { get { return Blank(24); } }
         internal static Bitmap drowsiness_event { get { return Blank(24); } }
-        internal static Bitmap eye_normal { get { return Blank(24); } }
-        internal static Bitmap eye_pressed { get { return Blank(24); } }
         internal static Bitmap face_recognized_event { get { return Blank(24); } }
-        internal static Bitmap road_original { get { return Blank(24); } }
-        internal static Bitmap road_snap { get { return Blank(24); } }
         internal static Bitmap vehicle_detected { get { return Blank(24); } }
     }
 }
