@@ -1,4 +1,4 @@
-using System;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
@@ -6,8 +6,9 @@ namespace quabeNor
 {
     /// <summary>
     /// The main window, created by SingleAppInstance; a second start of the program is handed to it.
+    /// It hosts the home menu and the install screens (FormMain.Screens.cs).
     /// </summary>
-    public class FormMain : XtraForm
+    public partial class FormMain : XtraForm
     {
         public delegate void DlgProcessSecondInstanceOfApplication();
 
@@ -15,8 +16,13 @@ namespace quabeNor
         {
             Text = "brivedor Factory Tools";
             StartPosition = FormStartPosition.CenterScreen;
-            Size = new System.Drawing.Size(1024, 768);
+            Size = new Size(800, 720);
+
+            InitScreens();
         }
+
+        /// <summary>Creates the screens and their one controller (FormMain.Screens.cs).</summary>
+        partial void InitScreens();
 
         /// <summary>A second start brings the running window to the front.</summary>
         public void ProcessSecondInstanceOfApplication()

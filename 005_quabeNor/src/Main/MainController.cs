@@ -401,7 +401,7 @@ namespace quabeNor.Main
                     // Only Rma asks for a password. RmaBack reopens the RMA form without one.
                     if (mainModule == MainModules.Rma)
                     {
-                        if (UnlockModules("RMA_UNLOCK_PASSWORD") == false) return;
+                        if (UnlockModules(MainSettings.C_PASSWORD_RMA) == false) return;
                     }
 
                     Rma.FormRma formRma = new Rma.FormRma();
@@ -426,11 +426,11 @@ namespace quabeNor.Main
                     break;
 
                 case MainModules.NewDevicesManual:
-                    if (UnlockModules("MANUAL_UNLOCK_PASSWORD") == false) return;
+                    if (UnlockModules(MainSettings.C_PASSWORD_MANUAL) == false) return;
                     break;
 
                 case MainModules.BrivedorDevelopment:
-                    if (UnlockModules("DEV_UNLOCK_PASSWORD") == false) return;
+                    if (UnlockModules(MainSettings.C_PASSWORD_DEVELOPMENT) == false) return;
                     break;
             }
 
@@ -469,7 +469,7 @@ namespace quabeNor.Main
         {
             switch (installModule)
             {
-                case InstallModules.Auto:
+                case InstallModules.AutomaticInstall:
                 case InstallModules.ManualBootLoader:
                 case InstallModules.ManualFileSystem:
                 case InstallModules.ManualKernel:
@@ -551,7 +551,7 @@ namespace quabeNor.Main
 
             switch (installModule)
             {
-                case InstallModules.Auto: formInstall.InstallationType = DeviceInstall.InstallationSteps.Auto; break;
+                case InstallModules.AutomaticInstall: formInstall.InstallationType = DeviceInstall.InstallationSteps.Auto; break;
                 case InstallModules.ManualBootLoader: formInstall.InstallationType = DeviceInstall.InstallationSteps.BootLoader; break;
                 case InstallModules.ManualFileSystem: formInstall.InstallationType = DeviceInstall.InstallationSteps.FileSystem; break;
                 // Every other value reaching the X1 form, including ManualKernel, ManualAospX3 and
@@ -588,7 +588,7 @@ namespace quabeNor.Main
             // keeps its own default.
             switch (installModule)
             {
-                case InstallModules.Auto: formInstall.InstallationType = DeviceInstallX2.InstallationStepsX2.Auto; break;
+                case InstallModules.AutomaticInstall: formInstall.InstallationType = DeviceInstallX2.InstallationStepsX2.Auto; break;
                 case InstallModules.ManualBootLoader: formInstall.InstallationType = DeviceInstallX2.InstallationStepsX2.BootLoader; break;
             }
 
@@ -623,7 +623,7 @@ namespace quabeNor.Main
             // Only the automatic Auto install warns about a device that is already configured. A
             // status of 4 or more counts as configured, the same threshold IsDeviceConfigured
             // uses. Choosing No also clears the current serial.
-            if (installModule == InstallModules.Auto && mainModule == MainModules.NewDevicesAuto && MainSettings.DeviceConfigStatus >= 4)
+            if (installModule == InstallModules.AutomaticInstall && mainModule == MainModules.NewDevicesAuto && MainSettings.DeviceConfigStatus >= 4)
             {
                 string message = "This device has already been configure." + System.Environment.NewLine;
                 message += "Are you sure you want to reconfigure it again ?";
@@ -637,7 +637,7 @@ namespace quabeNor.Main
 
             switch (installModule)
             {
-                case InstallModules.Auto: formInstall.InstallationType = DeviceInstallX3.InstallationStepsX3.Auto; break;
+                case InstallModules.AutomaticInstall: formInstall.InstallationType = DeviceInstallX3.InstallationStepsX3.Auto; break;
                 case InstallModules.ManualAospX3: formInstall.InstallationType = DeviceInstallX3.InstallationStepsX3.Aosp; break;
                 case InstallModules.ManualFirmwareX3: formInstall.InstallationType = DeviceInstallX3.InstallationStepsX3.Firmware; break;
             }

@@ -6,10 +6,6 @@ namespace quabeNor.Main
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
     using quaviVia.DevExpressEx;
-    using global::Main;
-    using quaviVia.LogHelper;
-    using Controller;
-    using Controller.Console;
     using quaviVia.Settings;
 
     /// <summary>

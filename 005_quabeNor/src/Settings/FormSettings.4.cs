@@ -448,25 +448,4 @@ namespace quabeNor.Settings
 
         #endregion
     }
-
-    partial class FormSettings
-    {
-        #region IDisposable Membri di
-
-        /// <summary>
-        /// Disposes the designer components only when called from Dispose(), not from a finalizer,
-        /// then lets the base form release its own resources.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-
-            base.Dispose(disposing);
-        }
-
-        #endregion
-    }
 }

@@ -7,7 +7,7 @@ namespace quabeNor.Settings
     /// <summary>
     /// Default is 0, so an unset value selects Default.
     /// </summary>
-    public enum TabPageSelected { Default = 0, Install = 1, DriverKey = 2, Gsm = 3 };
+    public enum TabPageSelected { Default = 0, Install = 1, DriverKey = 2, Gsm = 3, BarCode = 4 };
 
 	#endregion
 
