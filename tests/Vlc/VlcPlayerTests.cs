@@ -18,8 +18,11 @@ namespace Tests.Vlc
 {
     /// <summary>
     /// quaviVia.VLC over Debian's libvlc, driven as CameraPlayers (files) and quabeNor's CameraX2
-    /// (live tcp streams) drive it, drawing into a WinForms panel under Xvfb.
+    /// (live tcp streams) drive it, drawing into a WinForms panel under Xvfb. libVLC's codec
+    /// plugin crashes in a process where OpenCvSharp's native library (the editor) is loaded, so
+    /// these run in a test process of their own (Process=libvlc).
     /// </summary>
+    [Trait("Process", "libvlc")]
     public class VlcPlayerTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "vlc-test-" + Guid.NewGuid().ToString("N"));
