@@ -1,6 +1,6 @@
 // Stand-in for DevExpress (DevExpress.XtraReports.UI, DevExpress.XtraPrinting, .BarCode): report
 // bands holding labels, pictures and barcodes placed in report units (Dpi units an inch), printed
-// through a PrintDocument. Code 128 barcodes are encoded by the ZXing.Net package.
+// through a PrintDocument (with no printer installed, into a PostScript file: PrintToFile). Code 128 barcodes are encoded by the ZXing.Net package.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -109,6 +109,24 @@ namespace DevExpress.XtraReports.UI
                 }
         }
         protected abstract void DrawContent(Graphics g);
+
+        /// <summary>Draws text in a box given in inches. libgdiplus rounds a text's box to whole page units
+        /// and measures glyphs on the device's pixel grid, so the text is laid out on a grid of 1/600 inch.</summary>
+        protected static void DrawText(Graphics g, string text, Font font, Brush brush, RectangleF inches, StringFormat format)
+        {
+            const float grid = 600f;
+            var corners = new[] { inches.Location, new PointF(inches.Right, inches.Bottom) };
+            var transform = g.Transform;
+            var unit = g.PageUnit;
+            transform.TransformPoints(corners);
+            g.ResetTransform();
+            g.PageUnit = GraphicsUnit.Pixel;
+            g.ScaleTransform(g.DpiX / grid, g.DpiY / grid);
+            using (var fine = new Font(font.FontFamily, font.SizeInPoints * grid / 72f, font.Style, GraphicsUnit.Pixel))
+                g.DrawString(text, fine, brush, RectangleF.FromLTRB(corners[0].X * grid, corners[0].Y * grid, corners[1].X * grid, corners[1].Y * grid), format);
+            g.PageUnit = unit;
+            g.Transform = transform;
+        }
     }
 
     public class XRLabel : XRControl
@@ -119,8 +137,10 @@ namespace DevExpress.XtraReports.UI
             using (var b = new SolidBrush(ForeColor))
             using (var f = new StringFormat { LineAlignment = StringAlignment.Near, Trimming = StringTrimming.Character })
             {
+                // A line a little taller than its box is still drawn whole (libgdiplus leaves it out).
+                f.FormatFlags |= StringFormatFlags.NoClip;
                 if (!WordWrap) f.FormatFlags |= StringFormatFlags.NoWrap;
-                g.DrawString(Text ?? "", Font, b, InchContent, f);
+                DrawText(g, Text ?? "", Font, b, InchContent, f);
             }
         }
     }
@@ -179,7 +199,7 @@ namespace DevExpress.XtraReports.UI
                     if (bars[i]) g.FillRectangle(b, r.X + i * module, r.Y, module, barHeight);
                 if (ShowText)
                     using (var f = new StringFormat { Alignment = StringAlignment.Center })
-                        g.DrawString(Text, Font, b, new RectangleF(r.X, r.Y + barHeight, r.Width, textHeight), f);
+                        DrawText(g, Text, Font, b, new RectangleF(r.X, r.Y + barHeight, r.Width, textHeight), f);
             }
         }
     }
@@ -224,8 +244,9 @@ namespace DevExpress.XtraReports.UI
         /// <summary>Draws the bands onto a graphics (in inches, from the page's top-left corner).</summary>
         public void Draw(Graphics g)
         {
-            var unit = g.PageUnit; var scale = g.PageScale;
+            var unit = g.PageUnit; var scale = g.PageScale; var hint = g.TextRenderingHint;
             g.PageUnit = GraphicsUnit.Inch; g.PageScale = 1f;
+            g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias; // glyphs as wide as the font says, not fitted to a pixel grid
             var state = g.Save();
             g.TranslateTransform(Margins.Left / Dpi, Margins.Top / Dpi);
             foreach (var band in Bands)
@@ -235,7 +256,7 @@ namespace DevExpress.XtraReports.UI
                 g.TranslateTransform(0, band.HeightF / band.Dpi);
             }
             g.Restore(state);
-            g.PageUnit = unit; g.PageScale = scale;
+            g.PageUnit = unit; g.PageScale = scale; g.TextRenderingHint = hint;
         }
 
         public PrintDocument CreatePrintDocument()
@@ -253,7 +274,39 @@ namespace DevExpress.XtraReports.UI
         public void Print(string printerName)
         {
             PrinterName = printerName;
-            using (var doc = CreatePrintDocument()) { doc.PrintController = new StandardPrintController(); doc.Print(); }
+            using (var doc = CreatePrintDocument())
+            {
+                // Mono prints only to an installed (CUPS) printer: with none, the page goes to a file.
+                if (!doc.PrinterSettings.IsValid) { PrintToFile(); return; }
+                doc.PrintController = new StandardPrintController(); doc.Print();
+            }
+        }
+
+        /// <summary>The folder that a page printed with no printer installed is written to, as PostScript
+        /// (environment variable PRINT_TO_FILE, default the temp folder's "prints").</summary>
+        public static string PrintFolder
+        {
+            get { return Environment.GetEnvironmentVariable("PRINT_TO_FILE") ?? Path.Combine(Path.GetTempPath(), "prints"); }
+        }
+
+        [System.Runtime.InteropServices.DllImport("gdiplus")]
+        static extern int GdipGetPostScriptGraphicsContext([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPStr)] string file, int width, int height, double dpix, double dpiy, ref IntPtr graphics);
+
+        /// <summary>Prints the page into a PostScript file in PrintFolder through libgdiplus (the way Mono's own
+        /// print-to-file does) and returns its path.</summary>
+        public string PrintToFile()
+        {
+            Directory.CreateDirectory(PrintFolder);
+            string file = Path.Combine(PrintFolder, DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + "-" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".ps");
+            new Bitmap(1, 1).Dispose(); // starts GDI+
+            IntPtr handle = IntPtr.Zero;
+            int width = (int)Math.Ceiling((PageWidth > 0 ? PageWidth : 850 * Dpi / 100) * 72 / Dpi);
+            int height = (int)Math.Ceiling((PageHeight > 0 ? PageHeight : 1100 * Dpi / 100) * 72 / Dpi);
+            if (GdipGetPostScriptGraphicsContext(file, width, height, 72, 72, ref handle) != 0)
+                throw new IOException("Can't print to " + file);
+            var ctor = typeof(Graphics).GetConstructor(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(IntPtr) }, null);
+            using (var g = (Graphics)ctor.Invoke(new object[] { handle })) Draw(g);
+            return file;
         }
     }
 }

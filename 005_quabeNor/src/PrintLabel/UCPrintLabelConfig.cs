@@ -101,7 +101,7 @@ namespace quabeNor.PrintLabel
 			this.cb_FontSize_Custom1.DataBindings.Add("EditValue", this.config, "FontSize_Custom1", true, DataSourceUpdateMode.OnPropertyChanged);
 			this.textEdit_Width_Custom2.DataBindings.Add("EditValue", this.config, "Width_Custom2", true, DataSourceUpdateMode.OnPropertyChanged);
 			this.textEdit_DX_Custom2.DataBindings.Add("EditValue", this.config, "DX_Custom2", true, DataSourceUpdateMode.OnPropertyChanged);
-			this.textEdit_DY_Custom2.DataBindings.Add("EditValue", this.config, "Dy_Custom2", true, DataSourceUpdateMode.OnPropertyChanged);
+			this.textEdit_DY_Custom2.DataBindings.Add("EditValue", this.config, "DY_Custom2", true, DataSourceUpdateMode.OnPropertyChanged);
 			this.cb_FontSize_Custom2.DataBindings.Add("EditValue", this.config, "FontSize_Custom2", true, DataSourceUpdateMode.OnPropertyChanged);
 			this.textEdit_Width_Image1.DataBindings.Add("EditValue", this.config, "Width_Image1", true, DataSourceUpdateMode.OnPropertyChanged);
 			this.textEdit_Height_Image1.DataBindings.Add("EditValue", this.config, "Height_Image1", true, DataSourceUpdateMode.OnPropertyChanged);

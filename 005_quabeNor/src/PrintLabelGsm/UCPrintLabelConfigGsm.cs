@@ -2253,7 +2253,7 @@ namespace quabeNor.PrintLabelGsm
 
 			textEdit_Width_Custom2.DataBindings.Add("EditValue", config, "Width_Custom2", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
 			textEdit_DX_Custom2.DataBindings.Add("EditValue", config, "DX_Custom2", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
-			textEdit_DY_Custom2.DataBindings.Add("EditValue", config, "Dy_Custom2", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
+			textEdit_DY_Custom2.DataBindings.Add("EditValue", config, "DY_Custom2", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
 			cb_FontSize_Custom2.DataBindings.Add("EditValue", config, "FontSize_Custom2", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
 
             textEdit_Width_Image1.DataBindings.Add("EditValue", config, "Width_Image1", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);

@@ -322,7 +322,7 @@ namespace quabeNor.PrintLabelX3
 
 			textEdit_Width_Custom2.DataBindings.Add("EditValue", config, "Width_Custom2", true, DataSourceUpdateMode.OnPropertyChanged);
 			textEdit_DX_Custom2.DataBindings.Add("EditValue", config, "DX_Custom2", true, DataSourceUpdateMode.OnPropertyChanged);
-			textEdit_DY_Custom2.DataBindings.Add("EditValue", config, "Dy_Custom2", true, DataSourceUpdateMode.OnPropertyChanged);
+			textEdit_DY_Custom2.DataBindings.Add("EditValue", config, "DY_Custom2", true, DataSourceUpdateMode.OnPropertyChanged);
 			cb_FontSize_Custom2.DataBindings.Add("EditValue", config, "FontSize_Custom2", true, DataSourceUpdateMode.OnPropertyChanged);
 
 			textEdit_Width_Image1.DataBindings.Add("EditValue", config, "Width_Image1", true, DataSourceUpdateMode.OnPropertyChanged);
@@ -350,9 +350,9 @@ namespace quabeNor.PrintLabelX3
 			{
 				// The wait dialog is shown before the save runs on the UI thread and is hidden
 				// before the result message appears, so the message box is never covered by it.
-				Settings.WaitDialog.Show("");
+				quaviVia.Settings.WaitDialog.Show("");
 				bool ret = config.SaveSettings();
-				Settings.WaitDialog.Hide();
+				quaviVia.Settings.WaitDialog.Hide();
 				// The outcome depends only on the bool returned by SaveSettings. "Done !" is shown
 				// only when it returns true.
 				if (ret)

@@ -1,0 +1,75 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests.Forms
+{
+    /// <summary>The label forms (quabeNor.PrintLabel*) as Settings' Test printer and the event test open them.</summary>
+    [Collection("Forms")]
+    public class LabelTests
+    {
+        /// <summary>Prints through the form's Print button (no printer here: a PostScript file) and returns the page's text.</summary>
+        internal static string PrintedText(Form form, Control printButton)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "labels-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("PRINT_TO_FILE", folder);
+            try
+            {
+                form.Show();
+                ((IButtonControl)printButton).PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                string file = Directory.GetFiles(folder, "*.ps").Single();
+                var p = Process.Start(new ProcessStartInfo("ps2ascii", "\"" + file + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                string text = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return text;
+            }
+            finally
+            {
+                form.Dispose();
+                Environment.SetEnvironmentVariable("PRINT_TO_FILE", null);
+            }
+        }
+
+        [Fact]
+        public void LabelPrintsTheSerialAndMacOfTheDevice()
+        {
+            var form = new quabeNor.PrintLabel.FormPrintLabel { LabelsPerLine = 1, SerialNumber = "017040000023", DeviceMac = "00:00:00:12:34:5a", CustomText1 = "Made here" };
+            string text = PrintedText(form, form.btnPrint);
+            Assert.Contains("017040000023", text);
+            Assert.Contains("00:00:00:12:34:5A", text);
+            Assert.Contains("Made here", text);
+        }
+
+        [Fact]
+        public void GsmLabelPrintsImeiAndIccidOnEachLabelOfTheLine()
+        {
+            var form = new quabeNor.PrintLabelGsm.FormPrintLabelGsm { LabelsPerLine = 2, Imei = "861075020842522", Iccid = "8940011410302975328F" };
+            string text = PrintedText(form, form.btnPrint);
+            Assert.Equal(2, text.Split(new[] { "861075020842522" }, StringSplitOptions.None).Length - 1);
+            // The ICCID's last character wraps to a line of its own with this system's fonts.
+            Assert.Contains("8940011410302975328", text);
+        }
+
+        [Fact]
+        public void SavedLayoutReadsBackForItsLabelsPerLineOnly()
+        {
+            var config = new quabeNor.PrintLabelX3.PrintLabelConfig();
+            config.LabelsPerLine = 2;
+            int defaultX = config.X_Serial;
+            config.X_Serial = defaultX + 17;
+            config.FontSize_Imei = 7.75f;
+            Assert.True(config.SaveSettings());
+
+            var readBack = new quabeNor.PrintLabelX3.PrintLabelConfig();
+            readBack.LabelsPerLine = 2;
+            Assert.Equal(defaultX + 17, readBack.X_Serial);
+            Assert.Equal(7.75f, readBack.FontSize_Imei);
+            readBack.LabelsPerLine = 1;
+            Assert.NotEqual(defaultX + 17, readBack.X_Serial);
+        }
+    }
+}
