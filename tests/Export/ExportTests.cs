@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
@@ -84,12 +85,36 @@ namespace Tests.Export
             return Run("ffprobe", "-v error " + entries + " -of default=noprint_wrappers=1:nokey=1 \"" + video + "\"");
         }
 
+        /// <summary>Mean colour difference of two videos' frames at a second, in the note's corner.</summary>
+        private double NoteCornerDifference(string a, string b, double second)
+        {
+            var frames = new List<Bitmap>();
+            foreach (string video in new[] { a, b })
+            {
+                string png = Path.Combine(folder, Guid.NewGuid().ToString("N") + ".png");
+                Run("ffmpeg", "-v error -y -ss " + second.ToString(CultureInfo.InvariantCulture) + " -i \"" + video + "\" -frames:v 1 \"" + png + "\"");
+                frames.Add(new Bitmap(png));
+            }
+            double sum = 0; int n = 0;
+            for (int y = 205; y < 235; y += 2)
+                for (int x = 10; x < 150; x += 2, n++)
+                {
+                    Color p = frames[0].GetPixel(x, y), q = frames[1].GetPixel(x, y);
+                    sum += Math.Abs(p.R - q.R) + Math.Abs(p.G - q.G) + Math.Abs(p.B - q.B);
+                }
+            frames.ForEach(f => f.Dispose());
+            return sum / n;
+        }
+
         [Fact]
-        public void EventIsExportedToAPlayableVideoWithSound()
+        public void EventIsExportedToAPlayableVideoWithSoundAndNotes()
         {
             string target = Path.Combine(folder, "export.mp4");
             string status;
             Assert.Equal(DialogResult.OK, ExportThroughDialog(MakeEvent(), target, out status));
+            string movie = Path.Combine(folder, "movie.avi");
+            Assert.InRange(NoteCornerDifference(movie, target, 1.5), 40, 765);   // the note over its second
+            Assert.InRange(NoteCornerDifference(movie, target, 2.5), 0, 15);
 
             Assert.InRange(double.Parse(Probe("-show_entries format=duration", target), CultureInfo.InvariantCulture), 3.8, 4.3);
             Assert.Equal("video\naudio", Probe("-show_entries stream=codec_type", target).Replace("\r", ""));
