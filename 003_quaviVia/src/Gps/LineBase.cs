@@ -116,6 +116,9 @@ namespace quaviVia.Gps
     {
         public double latitude { get; set; }
         public double longitude { get; set; }
+        /// <summary>The position as the player's info line shows it: degrees with six decimals.</summary>
+        public string latitudeFormatted { get { return latitude.ToString("0.000000"); } }
+        public string longitudeFormatted { get { return longitude.ToString("0.000000"); } }
         /// <summary>The fix put on the road by MapsServices.SnapToRoad.</summary>
         public double roadLatitude { get; set; }
         public double roadLongitude { get; set; }

@@ -16,6 +16,8 @@ namespace quaviVia.Player
         {
             set 
             {
+                if (!PlayerBaseX1.CanDraw)
+                    return;
                 Camera1.ImageEffects = value;
                 Camera0.ImageEffects = value;
             }
@@ -48,15 +50,16 @@ namespace quaviVia.Player
             base.Dispose();
 
             // Setting the fields to null keeps a second Dispose from disposing the panels again.
+            // Without WPF the cameras are plain panels (see InitializeCamera).
             if (Camera1 != null)
             {
-                DisposeCamera(Camera1);
+                if (PlayerBaseX1.CanDraw) DisposeCamera(Camera1); else Camera1.Dispose();
                 Camera1 = null;
             }
 
             if (Camera0 != null)
             {
-                DisposeCamera(Camera0);
+                if (PlayerBaseX1.CanDraw) DisposeCamera(Camera0); else Camera0.Dispose();
                 Camera0 = null;
             }
 
@@ -68,6 +71,14 @@ namespace quaviVia.Player
         }
 
         protected override object InitializeCamera()
+        {
+            // Where WPF can't run, a black panel holds the camera's place and nothing is drawn.
+            if (!PlayerBaseX1.CanDraw)
+                return new Panel { BackColor = Color.Black };
+            return InitializeCameraHost();
+        }
+
+        private object InitializeCameraHost()
         {
             CameraHost Camera = new CameraHost();
 
@@ -83,8 +94,8 @@ namespace quaviVia.Player
             Action playAction = () =>
             {
                 // Only Camera0 shows the caption in the two-panel case.
-                this.Camera1.SetImage(sourceCamera1, string.Empty);
-                this.Camera0.SetImage(sourceCamera0, cameraText);
+                this.Camera1.SetImage((dynamic)sourceCamera1, string.Empty);
+                this.Camera0.SetImage((dynamic)sourceCamera0, cameraText);
             };
 
             parentControl.SafeInvoke(playAction, true);
@@ -95,9 +106,9 @@ namespace quaviVia.Player
                 {
                     // Any number other than 1 goes to Camera0.
                     if (nrCamera == 1)
-                        this.Camera1.SetImage(sourceCamera, cameraText);
+                        this.Camera1.SetImage((dynamic)sourceCamera, cameraText);
                     else
-                        this.Camera0.SetImage(sourceCamera, cameraText);
+                        this.Camera0.SetImage((dynamic)sourceCamera, cameraText);
                 };
 
             parentControl.SafeInvoke(playAction, true);

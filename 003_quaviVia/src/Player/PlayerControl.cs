@@ -1,13 +1,10 @@
 using DevExpress.XtraEditors;
 using quaviVia.DevExpressEx;
 using quaviVia.Gps;
-using quaviVia.Player.CustomImage;
 using quaviVia.Player.Effects;
 using quaviVia.Player.Notes;
-using quaviVia.Player.Track;
 using quaviVia.Properties;
 using quaviVia.Settings;
-using ImageCutter;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,19 +1,21 @@
 using System;
+using System.ComponentModel;
 
 namespace quaviVia.Player.Effects
 {
     /// <summary>
     /// Image settings of the X1 cameras (applied to each drawn picture): hue (0..359 degrees),
     /// saturation, lightness and contrast (factors), alpha (0..1), brightness (-255..255).
-    /// Changed is raised on each change.
+    /// Changed (and PropertyChanged, which the WPF camera listens to) is raised on each change.
     /// </summary>
-    public class ImageAdjustX1
+    public class ImageAdjustX1 : INotifyPropertyChanged
     {
         private bool enabled;
         private int hue, brightness;
         private double saturation, lightness, alpha, contrast;
 
         public event EventHandler Changed;
+        public event PropertyChangedEventHandler PropertyChanged;
 
         public ImageAdjustX1() { Reset(); }
 
@@ -25,6 +27,9 @@ namespace quaviVia.Player.Effects
         public int Brightness { get { return brightness; } set { brightness = value; OnChanged(); } }
         public double Contrast { get { return contrast; } set { contrast = value; OnChanged(); } }
 
+        /// <summary>The colour the picture is blended into as Alpha goes from 1 to 0.</summary>
+        public System.Windows.Media.Color BlendColor { get { return System.Windows.Media.Colors.Black; } }
+
         /// <summary>Back to the picture as recorded; Enabled stays.</summary>
         public void Reset()
         {
@@ -32,7 +37,11 @@ namespace quaviVia.Player.Effects
             OnChanged();
         }
 
-        private void OnChanged() { if (Changed != null) Changed(this, EventArgs.Empty); }
+        private void OnChanged()
+        {
+            if (Changed != null) Changed(this, EventArgs.Empty);
+            if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs(null));
+        }
     }
 
     /// <summary>

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
-namespace quaviVia.Player.Track
+namespace quaviVia.Player
 {
     /// <summary>
     /// The player's position bar: follows the second playing (1..total) and seeks the player to

@@ -30,7 +30,7 @@ namespace quaviVia.VLC.Implementation
             events = new PlayerEvents(this);
             cropFilter = new CropFilter(player);
             renderer = new MemoryRenderer(player);
-            Adjust = new AdjustFilter();
+            Adjust = new AdjustFilter(player);
             Marquee = new MarqueeFilter();
         }
 

@@ -135,6 +135,13 @@ namespace quaviVia.VLC.LibVlcWrapper
         [DllImport(LibVlc, CallingConvention = CallingConvention.Cdecl)]
         public static extern void libvlc_video_set_crop_geometry(IntPtr player, string geometry);
 
+        /// <summary>option: libvlc_video_adjust_option_t (0 Enable, 1 Contrast, 2 Brightness, 3 Hue, 4 Saturation, 5 Gamma).</summary>
+        [DllImport(LibVlc, CallingConvention = CallingConvention.Cdecl)]
+        public static extern void libvlc_video_set_adjust_int(IntPtr player, uint option, int value);
+
+        [DllImport(LibVlc, CallingConvention = CallingConvention.Cdecl)]
+        public static extern void libvlc_video_set_adjust_float(IntPtr player, uint option, float value);
+
         [DllImport(LibVlc, CallingConvention = CallingConvention.Cdecl)]
         public static extern void libvlc_video_set_callbacks(IntPtr player, LibVlcLockCallback lockCallback, LibVlcUnlockCallback unlockCallback, LibVlcDisplayCallback displayCallback, IntPtr opaque);
 

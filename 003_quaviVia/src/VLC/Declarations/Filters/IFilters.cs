@@ -17,6 +17,14 @@ namespace quaviVia.VLC.Declarations.Filters
     /// </summary>
     public interface IAdjustFilter
     {
+        bool Enabled { get; set; }
+        /// <summary>Degrees, 0..360.</summary>
+        int Hue { get; set; }
+        /// <summary>Factors, 1 = as recorded.</summary>
+        float Brightness { get; set; }
+        float Contrast { get; set; }
+        float Saturation { get; set; }
+        float Gamma { get; set; }
     }
 
     /// <summary>
