@@ -6,16 +6,16 @@ using torsaRia.View;
 namespace torsaRia
 {
     /// <summary>
-    /// Hands each start's argument to the window that opens it: a .gps file to the GPS viewer, a
-    /// folder to the event list, anything else (an event file, or nothing) to the single-event
-    /// player, the main form. While another window is in front, the player runs in background and
-    /// closing that window ends the program.
+    /// Hands each start's argument to the window that opens it: a .gps file to the GPS viewer,
+    /// anything else (an event file, or nothing) to the single-event player, the main form. While
+    /// the GPS viewer is in front, the player runs in background and closing the viewer ends the
+    /// program. (The start hands on one argument only, so nothing here opens the event list,
+    /// FormMainAllPlayer: no caller in the code names it.)
     /// </summary>
     class Launcher
     {
         private readonly FormMainPlayer formMainPlayer;
         private FormMainGps formMainGps;
-        private FormMainAllPlayer formMainAllPlayer;
         private bool playerInBackground;
 
         public Launcher(FormMainPlayer formMainPlayer)
@@ -35,12 +35,6 @@ namespace torsaRia
                 formMainGps.Launch(argument);
                 formMainGps.Activate();
             }
-            else if (argument != string.Empty && Directory.Exists(argument))
-            {
-                if (formMainAllPlayer == null || formMainAllPlayer.IsDisposed)
-                    formMainAllPlayer = Open(new FormMainAllPlayer());
-                formMainAllPlayer.Activate();
-            }
             else
             {
                 if (playerInBackground)
@@ -54,7 +48,7 @@ namespace torsaRia
         }
 
         /// <summary>
-        /// Shows another main window; the player, if not shown yet (first start), goes to background.
+        /// Shows the GPS viewer; the player, if not shown yet (first start), goes to background.
         /// </summary>
         private T Open<T>(T form) where T : FormBaseMdi
         {
@@ -72,9 +66,7 @@ namespace torsaRia
         {
             // The player is the program's main form: hidden, it would keep the program running
             // with no window left.
-            bool otherOpen = (formMainGps != null && !formMainGps.IsDisposed && formMainGps != sender && formMainGps.Visible)
-                          || (formMainAllPlayer != null && !formMainAllPlayer.IsDisposed && formMainAllPlayer != sender && formMainAllPlayer.Visible);
-            if (playerInBackground && !otherOpen)
+            if (playerInBackground)
                 formMainPlayer.Close();
         }
     }

@@ -383,6 +383,11 @@ namespace torsaRia.View
             this.barButtonItem_ClearList.Id = 12;
             this.barButtonItem_ClearList.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.C));
             this.barButtonItem_ClearList.Name = "barButtonItem_ClearList";
+            // The Clear menu joins the bar manager and the main bar (Clear list, Ctrl+C).
+            this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.barSubItem_Clear,
+            this.barButtonItem_ClearList});
+            this.barMain.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem_Clear, true));
             // 
             // panelContainer1
             // 

@@ -33,7 +33,7 @@ namespace torsaRia.View
                 // Leaving background mode shows the child player form as well as this one.
                 formPlayer.Visible = true;
                 this.Visible     = true;
-                this.Opacity     = 100;
+                this.Opacity     = 1;
             }
         }
         #endregion
@@ -233,9 +233,9 @@ namespace torsaRia.View
                 if (playerView.CurrentEvent != null)
                 {
                     barButtonItem_Export.Enabled    = playerView.CurrentEvent.IsValid;
-                    // Editing is allowed only for a valid event of the Events player type; export
+                    // Editing is allowed only for a valid event of the X2 player type (the editor writes X2 events); export
                     // needs validity alone.
-                    barButtonItem_EditEvent.Enabled = playerView.CurrentEvent.IsValid && (playerView.playerEventType == PlayerControl.PlayerEventType.Events);
+                    barButtonItem_EditEvent.Enabled = playerView.CurrentEvent.IsValid && (playerView.playerEventType == PlayerControl.PlayerEventType.X2Event);
                 }
                 else
                 {

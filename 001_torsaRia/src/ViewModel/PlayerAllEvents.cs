@@ -11,8 +11,8 @@ namespace torsaRia.ViewModel
 {
 	internal class PlayerAllEvents : PlayerBase		
 	{
-		private Settings.SyncList<Event> eventsList;
-		private bool clear;
+		private quaviVia.Settings.SyncList<Event> eventsList;
+		private volatile bool clear;
 
 
         public delegate void OnLoadFinishedHandler();
@@ -20,11 +20,11 @@ namespace torsaRia.ViewModel
         public event OnLoadFinishedHandler OnLoadStarted;
 
 
-        public Settings.SyncList<Event> EventsList { get { return eventsList; } }
+        public quaviVia.Settings.SyncList<Event> EventsList { get { return eventsList; } }
 
-        public PlayerAllEvents(Control control, Player.PlayerControl player) : base (player) 
+        public PlayerAllEvents(Control control, quaviVia.Player.PlayerControl player) : base (player) 
         {
-            eventsList = new Settings.SyncList<Event>(control);
+            eventsList = new quaviVia.Settings.SyncList<Event>(control);
 		}
 
 		public void Load(String[] files)

@@ -2,7 +2,6 @@ using quaviVia.Events;
 using quaviVia.ExportMovie;
 using quaviVia.Player;
 using quaviVia.Player.Notes;
-using quaviVia.Statistics;
 using torsaRia.Model;
 using torsaRia.View;
 using System;

@@ -23,7 +23,7 @@ namespace torsaRia.ViewModel
         public String GetPreviousPath { get { return prevEvent == null ? String.Empty : !prevEvent.IsValid ? String.Empty : prevEvent.EventPath; } }
 
 
-        public PlayerEvent(Player.PlayerControl player) : base(player) { }
+        public PlayerEvent(quaviVia.Player.PlayerControl player) : base(player) { }
 		
 
 		public void Load(String eventPath)
