@@ -169,14 +169,21 @@ namespace DevExpress.XtraBars
                 tb.TextChanged += (s, e) => { if (!syncing) { editValue = tb.Text; if (EditValueChanged != null) EditValueChanged(this, e); } };
                 host = tb;
             }
-            host.AutoSize = false;
+            host.OwnerChanged += (s, e) => FitWidth(host);
             return host;
+        }
+        void FitWidth(ToolStripItem link)
+        {
+            int w = EditWidth > 0 ? EditWidth : Width > 0 ? Width : 100;
+            link.AutoSize = false;
+            link.Size = new Size(w, link.Height);
         }
         protected override void UpdateLink(ToolStripItem link)
         {
             base.UpdateLink(link);
             int w = EditWidth > 0 ? EditWidth : Width > 0 ? Width : 100;
-            link.Width = w;
+            link.Size = new Size(w, link.Height);
+            ((ToolStripControlHost)link).Control.Width = w;
             var tb = link as ToolStripTextBox;
             if (tb != null && Edit != null) tb.ReadOnly = Edit.ReadOnly;
             syncing = true;
@@ -302,7 +309,7 @@ namespace DevExpress.XtraBars
             built = true;
             foreach (var bar in Bars.OrderBy(b => b.DockRow).ThenBy(b => b.DockCol))
             {
-                var strip = bar == MainMenu ? new MenuStrip() : new ToolStrip();
+                var strip = new ToolStrip();
                 strip.Dock = DockStyle.Top;
                 strip.GripStyle = ToolStripGripStyle.Hidden;
                 strip.Text = bar.Text ?? bar.BarName;
@@ -320,8 +327,6 @@ namespace DevExpress.XtraBars
                 host.Controls.Add(strip);
                 strip.SizeChanged += (s, e) => { var d = host as BarDockControl; if (d != null) d.Fit(); };
             }
-            var f = form as Form;
-            if (f != null && MainMenu != null && MainMenu.Strip is MenuStrip) f.MainMenuStrip = (MenuStrip)MainMenu.Strip;
         }
 
         Control DockControlFor(BarDockStyle style)
@@ -584,11 +589,13 @@ namespace DevExpress.XtraTabbedMdi
         void OnChildActivate(object sender, EventArgs e)
         {
             var active = mdiParent.ActiveMdiChild;
-            if (active != null && active.WindowState != FormWindowState.Maximized)
+            if (active != null && active.Dock != DockStyle.Fill)
             {
                 active.FormBorderStyle = FormBorderStyle.None;
-                active.WindowState = FormWindowState.Maximized;
+                active.Dock = DockStyle.Fill;
             }
+            if (active != null) active.BringToFront();
+            strip.BringToFront();
             strip.Items.Clear();
             foreach (var child in mdiParent.MdiChildren)
             {

@@ -90,6 +90,7 @@ namespace DevExpress.XtraGrid
             grid.KeyDown += (s, e) => { if (mainView != null) mainView.RaiseKeyDown(e); };
             grid.CellClick += (s, e) => { var t = mainView as TileView; if (t != null && e.RowIndex >= 0) t.RaiseItemClick(e.RowIndex); };
             grid.DataError += (s, e) => e.ThrowException = false;
+            grid.Resize += (s, e) => FitColumns();
         }
 
         internal DataGridView Grid { get { return grid; } }
@@ -179,13 +180,7 @@ namespace DevExpress.XtraGrid
                 if (c.AppearanceHeader.Font != null) col.HeaderCell.Style.Font = c.AppearanceHeader.Font;
                 grid.Columns.Add(col);
             }
-            bool fill = gv != null && gv.OptionsView.ColumnAutoWidth;
-            foreach (DataGridViewColumn col in grid.Columns)
-            {
-                var c = col.Tag as GridColumn;
-                col.AutoSizeMode = fill && (c == null || !c.OptionsColumn.FixedWidth) ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.None;
-                if (col.AutoSizeMode == DataGridViewAutoSizeColumnMode.Fill) col.FillWeight = Math.Max(1, col.Width);
-            }
+            FitColumns();
             var sort = view.SortInfo.FirstOrDefault();
             if (sort != null && grid.DataSource != null)
             {
@@ -197,6 +192,23 @@ namespace DevExpress.XtraGrid
                 }
             }
             ApplyViewOptions();
+            UpdateFooter();
+        }
+
+        /// <summary>With ColumnAutoWidth the columns share the grid's width in proportion to their widths (fixed ones keep theirs).</summary>
+        void FitColumns()
+        {
+            var gv = mainView as GridView;
+            if (gv == null || !gv.OptionsView.ColumnAutoWidth || grid.Columns.Count == 0) return;
+            var cols = grid.Columns.Cast<DataGridViewColumn>().ToList();
+            Func<DataGridViewColumn, bool> isFixed = col => { var c = col.Tag as GridColumn; return c != null && c.OptionsColumn.FixedWidth; };
+            int room = grid.ClientSize.Width - (grid.RowHeadersVisible ? grid.RowHeadersWidth : 0) - SystemInformation.VerticalScrollBarWidth - 2;
+            room -= cols.Where(isFixed).Sum(c => ((GridColumn)c.Tag).Width);
+            var flexible = cols.Where(c => !isFixed(c)).ToList();
+            double total = flexible.Sum(c => Math.Max(1, (c.Tag as GridColumn ?? new GridColumn()).Width));
+            if (room <= 0 || total <= 0) return;
+            foreach (var col in flexible)
+                col.Width = Math.Max(col.MinimumWidth, (int)(room * Math.Max(1, (col.Tag as GridColumn ?? new GridColumn()).Width) / total));
             UpdateFooter();
         }
 
