@@ -80,27 +80,34 @@ namespace DevExpress.XtraReports.UI
         public StylePriority StylePriority { get; private set; }
         public object Tag { get; set; }
 
-        /// <summary>The control's area in inches.</summary>
-        protected RectangleF InchBounds { get { return new RectangleF(LocationF.X / Dpi, LocationF.Y / Dpi, WidthF / Dpi, HeightF / Dpi); } }
-        protected RectangleF InchContent
+        // Where the control is drawn: its band's top (in inches) and the device's pixels an inch.
+        PointF origin; private protected SizeF device;
+        RectangleF ToPixels(float x, float y, float w, float h) { return new RectangleF((origin.X + x) * device.Width, (origin.Y + y) * device.Height, w * device.Width, h * device.Height); }
+        /// <summary>The control's area in device pixels.</summary>
+        protected RectangleF PixelBounds { get { return ToPixels(LocationF.X / Dpi, LocationF.Y / Dpi, WidthF / Dpi, HeightF / Dpi); } }
+        /// <summary>The area inside the padding, in device pixels.</summary>
+        protected RectangleF PixelContent
         {
             get
             {
-                var r = InchBounds;
                 float d = Padding.Dpi > 0 ? Padding.Dpi : Dpi;
-                return new RectangleF(r.X + Padding.Left / d, r.Y + Padding.Top / d, Math.Max(0, r.Width - (Padding.Left + Padding.Right) / d), Math.Max(0, r.Height - (Padding.Top + Padding.Bottom) / d));
+                return ToPixels(LocationF.X / Dpi + Padding.Left / d, LocationF.Y / Dpi + Padding.Top / d,
+                    Math.Max(0, WidthF / Dpi - (Padding.Left + Padding.Right) / d), Math.Max(0, HeightF / Dpi - (Padding.Top + Padding.Bottom) / d));
             }
         }
+        /// <summary>Pixels a report unit of the control, across.</summary>
+        protected float PixelsPerUnit { get { return device.Width / Dpi; } }
 
-        /// <summary>Draws the control on a graphics measured in inches.</summary>
-        internal void Draw(Graphics g)
+        /// <summary>Draws the control on a graphics measured in pixels.</summary>
+        internal void Draw(Graphics g, PointF bandOrigin, SizeF pixelsPerInch)
         {
+            origin = bandOrigin; device = pixelsPerInch;
             if (!Visible) return;
-            var r = InchBounds;
+            var r = PixelBounds;
             if (!BackColor.IsEmpty && BackColor != Color.Transparent) using (var b = new SolidBrush(BackColor)) g.FillRectangle(b, r);
             DrawContent(g);
             if (Borders != BorderSide.None)
-                using (var p = new Pen(ForeColor, 1f / 96f))
+                using (var p = new Pen(ForeColor, 1f))
                 {
                     if ((Borders & BorderSide.Left) != 0) g.DrawLine(p, r.Left, r.Top, r.Left, r.Bottom);
                     if ((Borders & BorderSide.Top) != 0) g.DrawLine(p, r.Left, r.Top, r.Right, r.Top);
@@ -120,7 +127,7 @@ namespace DevExpress.XtraReports.UI
             using (var f = new StringFormat { LineAlignment = StringAlignment.Near, Trimming = StringTrimming.Character })
             {
                 if (!WordWrap) f.FormatFlags |= StringFormatFlags.NoWrap;
-                g.DrawString(Text ?? "", Font, b, InchContent, f);
+                g.DrawString(Text ?? "", Font, b, PixelContent, f);
             }
         }
     }
@@ -145,7 +152,7 @@ namespace DevExpress.XtraReports.UI
         protected override void DrawContent(Graphics g)
         {
             if (Image == null) return;
-            var r = InchContent;
+            var r = PixelContent;
             if (Sizing == ImageSizeMode.ZoomImage || Sizing == ImageSizeMode.Squeeze)
             {
                 float scale = Math.Min(r.Width / Image.Width, r.Height / Image.Height);
@@ -153,7 +160,7 @@ namespace DevExpress.XtraReports.UI
                 r = new RectangleF(r.X + (r.Width - w) / 2, r.Y + (r.Height - h) / 2, w, h);
             }
             else if (Sizing != ImageSizeMode.StretchImage)
-                r = new RectangleF(r.X, r.Y, Image.Width / Image.HorizontalResolution, Image.Height / Image.VerticalResolution);
+                r = new RectangleF(r.X, r.Y, Image.Width / Image.HorizontalResolution * device.Width, Image.Height / Image.VerticalResolution * device.Height);
             g.DrawImage(Image, r);
         }
     }
@@ -169,9 +176,9 @@ namespace DevExpress.XtraReports.UI
         {
             var bars = Symbology.Encode(Text);
             if (bars.Length == 0) return;
-            var r = InchContent;
+            var r = PixelContent;
             float textHeight = ShowText ? Font.GetHeight(g) : 0;
-            float module = AutoModule ? r.Width / bars.Length : Module / Dpi;
+            float module = AutoModule ? r.Width / bars.Length : Module * PixelsPerUnit;
             float barHeight = Math.Max(0, r.Height - textHeight);
             using (var b = new SolidBrush(ForeColor))
             {
@@ -221,20 +228,19 @@ namespace DevExpress.XtraReports.UI
         public string PrinterName { get; set; }
         public bool ShowPrintStatusDialog { get; set; }
 
-        /// <summary>Draws the bands onto a graphics (in inches, from the page's top-left corner).</summary>
+        /// <summary>Draws the bands one under the other onto a graphics, from the page's top-left corner.</summary>
         public void Draw(Graphics g)
         {
             var unit = g.PageUnit; var scale = g.PageScale;
-            g.PageUnit = GraphicsUnit.Inch; g.PageScale = 1f;
-            var state = g.Save();
-            g.TranslateTransform(Margins.Left / Dpi, Margins.Top / Dpi);
+            g.PageUnit = GraphicsUnit.Pixel; g.PageScale = 1f;
+            var device = new SizeF(g.DpiX, g.DpiY);
+            var origin = new PointF(Margins.Left / Dpi, Margins.Top / Dpi);
             foreach (var band in Bands)
             {
                 if (!band.Visible) continue;
-                foreach (var c in band.Controls) c.Draw(g);
-                g.TranslateTransform(0, band.HeightF / band.Dpi);
+                foreach (var c in band.Controls) c.Draw(g, origin, device);
+                origin.Y += band.HeightF / band.Dpi;
             }
-            g.Restore(state);
             g.PageUnit = unit; g.PageScale = scale;
         }
 
