@@ -417,6 +417,8 @@ namespace DevExpress.XtraEditors
         public RepositoryItemCheckEdit Properties { get { return properties; } }
         public IStyleController StyleController { get; set; }
         public bool AutoSizeInLayoutControl { get; set; }
+        /// <summary>The caption: the same as Properties.Caption.</summary>
+        public override string Text { get { return base.Text; } set { properties.Caption = value ?? ""; } }
         public event EventHandler EditValueChanged;
         [Bindable(true)]
         public object EditValue
@@ -444,7 +446,7 @@ namespace DevExpress.XtraEditors
         }
         public void OnPropertiesChanged()
         {
-            if (Text != properties.Caption) Text = properties.Caption;
+            if (base.Text != properties.Caption) base.Text = properties.Caption;
             AutoCheck = !properties.ReadOnly;
             properties.Appearance.ApplyTo(this);
         }

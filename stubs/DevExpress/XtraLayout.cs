@@ -281,8 +281,8 @@ namespace DevExpress.XtraLayout
             if (rootOwner != null && Size.Width > designW && Padding.Width == 0) left = (Size.Width - designW) / 2;
             if (rootOwner != null && Size.Height > designH && Padding.Height == 0) top = (Size.Height - designH) / 2;
             var inner = new Rectangle(area.X + left, area.Y + top, Math.Max(0, area.Width - 2 * left), Math.Max(0, area.Height - 2 * top));
-            var mx = EdgeMap(Items.Select(i => Tuple.Create(i.Location.X, i.Location.X + i.Width, i.FixedWidth)), designW, inner.Width);
-            var my = EdgeMap(Items.Select(i => Tuple.Create(i.Location.Y, i.Location.Y + i.Height, i.FixedHeight)), designH, inner.Height);
+            var mx = EdgeMap(Items.Select(i => Tuple.Create(i.Location.X, i.Location.X + i.Width, i.FixedWidth, i.Visible)), designW, inner.Width);
+            var my = EdgeMap(Items.Select(i => Tuple.Create(i.Location.Y, i.Location.Y + i.Height, i.FixedHeight, i.Visible)), designH, inner.Height);
             foreach (var i in Items)
             {
                 int x0 = mx(i.Location.X), x1 = mx(i.Location.X + i.Width);
@@ -293,31 +293,36 @@ namespace DevExpress.XtraLayout
 
         /// <summary>
         /// Maps design coordinates to actual ones: the segments between item edges stretch or shrink
-        /// with the room, except segments that only fixed-size items cover.
+        /// with the room, except segments that only fixed-size items cover; segments that only hidden
+        /// items cover close up, so the other items move into the room of the hidden ones.
         /// </summary>
-        static Func<int, int> EdgeMap(IEnumerable<Tuple<int, int, bool>> spans, int design, int actual)
+        static Func<int, int> EdgeMap(IEnumerable<Tuple<int, int, bool, bool>> spans, int design, int actual)
         {
-            var list = spans.ToList();
-            var edges = list.SelectMany(s => new[] { s.Item1, s.Item2 }).Concat(new[] { 0, design }).Distinct().OrderBy(e => e).ToList();
+            var all = spans.ToList();
+            var list = all.Where(s => s.Item4).ToList();
+            var edges = all.SelectMany(s => new[] { s.Item1, s.Item2 }).Concat(new[] { 0, design }).Distinct().OrderBy(e => e).ToList();
             int n = edges.Count - 1;
             var stretch = new bool[n];
-            int stretchLen = 0;
+            var closed = new bool[n];
+            int stretchLen = 0, closedLen = 0;
             for (int k = 0; k < n; k++)
             {
                 int a = edges[k], b = edges[k + 1];
                 var covering = list.Where(s => s.Item1 <= a && s.Item2 >= b).ToList();
+                closed[k] = covering.Count == 0 && all.Any(s => s.Item1 <= a && s.Item2 >= b);
+                if (closed[k]) { closedLen += b - a; continue; }
                 stretch[k] = covering.Count == 0 ? false : covering.Any(s => !s.Item3);
                 if (stretch[k]) stretchLen += b - a;
             }
             if (stretchLen == 0)
-                for (int k = 0; k < n; k++) if (!list.Any(s => s.Item1 <= edges[k] && s.Item2 >= edges[k + 1])) { stretch[k] = true; stretchLen += edges[k + 1] - edges[k]; }
-            int extra = actual - design;
+                for (int k = 0; k < n; k++) if (!closed[k] && !all.Any(s => s.Item1 <= edges[k] && s.Item2 >= edges[k + 1])) { stretch[k] = true; stretchLen += edges[k + 1] - edges[k]; }
+            int extra = actual - (design - closedLen);
             var mapped = new Dictionary<int, int>();
             double pos = 0;
             mapped[edges[0]] = 0;
             for (int k = 0; k < n; k++)
             {
-                double len = edges[k + 1] - edges[k];
+                double len = closed[k] ? 0 : edges[k + 1] - edges[k];
                 if (stretch[k] && stretchLen > 0) len = Math.Max(0, len + extra * len / stretchLen);
                 pos += len;
                 mapped[edges[k + 1]] = (int)Math.Round(pos);
