@@ -179,7 +179,7 @@ namespace DevExpress.XtraEditors
         public override string Text
         {
             get { return base.Text; }
-            set { EditValue = value; }
+            set { if (properties == null) base.Text = value; else EditValue = value; }
         }
 
         protected virtual void OnEditValueChanged()
@@ -321,7 +321,7 @@ namespace DevExpress.XtraEditors
         public override string Text
         {
             get { return DropDownStyle == ComboBoxStyle.DropDownList && SelectedIndex < 0 && editValue != null ? Convert.ToString(editValue) : base.Text; }
-            set { EditValue = value; }
+            set { if (syncing) base.Text = value; else EditValue = value; }
         }
 
         void SetEditValue(object value)

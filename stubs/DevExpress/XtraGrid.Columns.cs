@@ -66,7 +66,8 @@ namespace DevExpress.XtraGrid.Columns
         }
         public string Name { get; set; }
         public string FieldName { get; set; } = "";
-        public string Caption { get; set; }
+        string caption;
+        public string Caption { get { return caption; } set { caption = value; if (View != null && View.GridControl != null) View.GridControl.UpdateCaption(this); } }
         public string ToolTip { get; set; }
         public int Width { get; set; }
         public int MinWidth { get; set; }

@@ -196,8 +196,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsSelection
     {
-        public bool MultiSelect { get; set; }
-        public GridMultiSelectMode MultiSelectMode { get; set; }
+        bool multiSelect; GridMultiSelectMode mode;
+        public bool MultiSelect { get { return multiSelect; } set { multiSelect = value; Changed(); } }
+        public GridMultiSelectMode MultiSelectMode { get { return mode; } set { mode = value; Changed(); } }
+        void Changed() { if (View != null && View.GridControl != null) View.GridControl.ApplyViewOptions(); }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool EnableAppearanceHideSelection { get; set; } = true;

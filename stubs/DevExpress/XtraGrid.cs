@@ -212,7 +212,7 @@ namespace DevExpress.XtraGrid
             UpdateFooter();
         }
 
-        void ApplyViewOptions()
+        internal void ApplyViewOptions()
         {
             var gv = mainView as GridView;
             var tile = mainView as TileView;
@@ -231,6 +231,11 @@ namespace DevExpress.XtraGrid
             else if (!sel.BackColor.IsEmpty) grid.DefaultCellStyle.SelectionForeColor = SystemColors.ControlText;
             if (gv.OptionsView.EnableAppearanceEvenRow && !gv.Appearance.EvenRow.BackColor.IsEmpty)
                 grid.AlternatingRowsDefaultCellStyle.BackColor = gv.Appearance.EvenRow.BackColor;
+        }
+
+        internal void UpdateCaption(GridColumn column)
+        {
+            foreach (DataGridViewColumn col in grid.Columns) if (col.Tag == column) col.HeaderText = column.GetCaption();
         }
 
         internal object GetCellValue(int row, GridColumn column)
