@@ -16,7 +16,6 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraBars
 {
     public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
 
     public class ItemClickEventArgs : EventArgs
     {
@@ -45,7 +44,6 @@ namespace DevExpress.XtraBars
     {
         string caption = "";
         bool enabled = true;
-        BarItemVisibility visibility;
         internal readonly List<ToolStripItem> Links = new List<ToolStripItem>();
         protected BarItem() { ItemAppearance = new BarItemAppearance(); }
         public string Name { get; set; }
@@ -58,10 +56,8 @@ namespace DevExpress.XtraBars
         public BarShortcut ItemShortcut { get; set; }
         public string Caption { get { return caption; } set { caption = value ?? ""; Update(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; Update(); } }
-        public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; Update(); } }
         public event ItemClickEventHandler ItemClick;
 
-        public void PerformClick() { OnClick(null); }
         protected internal void OnClick(object link)
         {
             var e = new ItemClickEventArgs(this, link);
@@ -80,7 +76,6 @@ namespace DevExpress.XtraBars
         protected virtual void UpdateLink(ToolStripItem link)
         {
             link.Enabled = enabled;
-            link.Visible = visibility == BarItemVisibility.Always || visibility == BarItemVisibility.OnlyInRuntime;
             link.ToolTipText = Hint;
             if (ItemAppearance.Normal.Font != null) link.Font = ItemAppearance.Normal.Font;
             if (!ItemAppearance.Normal.ForeColor.IsEmpty) link.ForeColor = ItemAppearance.Normal.ForeColor;
@@ -190,12 +185,6 @@ namespace DevExpress.XtraBars
             try { link.Text = Edit != null ? Edit.GetDisplayText(editValue) : Convert.ToString(editValue); }
             finally { syncing = false; }
         }
-    }
-
-    public class BarStaticItem : BarItem
-    {
-        protected override ToolStripItem CreateLink(bool inMenu) { return new ToolStripLabel(); }
-        protected override void UpdateLink(ToolStripItem link) { base.UpdateLink(link); link.Text = Caption; }
     }
 
     public class LinkPersistInfo
@@ -341,7 +330,6 @@ namespace DevExpress.XtraBars.Docking
 {
     public enum DockingStyle { Float, Top, Bottom, Left, Right, Fill }
     public enum TabsPosition { Bottom, Top, Left, Right }
-    public enum DockVisibility { Visible, Hidden, AutoHide }
 
     public class DockPanelOptions
     {
@@ -371,7 +359,6 @@ namespace DevExpress.XtraBars.Docking
         DockPanel activeChild;
         bool tabbed;
         ToolStrip tabs;
-        DockVisibility visibility;
         public DockPanel() { Options = new DockPanelOptions(); }
         public DockPanelOptions Options { get; private set; }
         public Guid ID { get; set; }
@@ -397,11 +384,6 @@ namespace DevExpress.XtraBars.Docking
             }
         }
         public bool Tabbed { get { return tabbed; } set { tabbed = value; PerformLayout(); } }
-        public DockVisibility Visibility
-        {
-            get { return visibility; }
-            set { visibility = value; Visible = value != DockVisibility.Hidden; }
-        }
         public DockPanel ActiveChild
         {
             get { return activeChild; }
@@ -411,8 +393,6 @@ namespace DevExpress.XtraBars.Docking
         public IEnumerable<DockPanel> ChildPanels { get { return Controls.OfType<DockPanel>(); } }
         public int Count { get { return ChildPanels.Count(); } }
         public ControlContainer ControlContainer { get { return Controls.OfType<ControlContainer>().FirstOrDefault(); } }
-        public void Show() { Visibility = DockVisibility.Visible; }
-        public void Close() { Visibility = DockVisibility.Hidden; }
         bool IsContainer { get { return ChildPanels.Any(); } }
 
         protected override void OnControlAdded(ControlEventArgs e)
@@ -434,7 +414,7 @@ namespace DevExpress.XtraBars.Docking
                 return;
             }
             Padding = System.Windows.Forms.Padding.Empty;
-            var children = ChildPanels.Where(p => p.visibility != DockVisibility.Hidden).ToList();
+            var children = ChildPanels.ToList();
             if (tabbed)
             {
                 if (tabs == null)
@@ -569,9 +549,6 @@ namespace DevExpress.XtraTabbedMdi
         public XtraTabbedMdiManager() { }
         public XtraTabbedMdiManager(IContainer container) { if (container != null) container.Add(this); }
         public DevExpress.XtraTab.TabButtons HeaderButtons { get; set; }
-        public DevExpress.Utils.DefaultBoolean ShowHeaderFocus { get; set; }
-        public event EventHandler SelectedPageChanged;
-        public Form SelectedPage { get { return mdiParent == null ? null : mdiParent.ActiveMdiChild; } }
         public Form MdiParent
         {
             get { return mdiParent; }
@@ -607,7 +584,6 @@ namespace DevExpress.XtraTabbedMdi
                 form.FormClosed += OnChildClosed;
             }
             strip.Visible = strip.Items.Count > 0;
-            if (SelectedPageChanged != null) SelectedPageChanged(this, EventArgs.Empty);
         }
 
         void OnChildClosed(object sender, FormClosedEventArgs e)

@@ -25,7 +25,6 @@ namespace DevExpress.XtraCharts
     public enum DashStyle { Empty, Solid, Dash, Dot, DashDot, DashDotDot }
     public enum FillMode { Empty, Solid, Gradient, Hatch }
     public enum ConstantLineTitleAlignment { Near, Far }
-    public enum ChartElementVisibility { Default, Visible, Hidden }
 
     /// <summary>One point: an argument and its value(s).</summary>
     public class SeriesPoint

@@ -104,13 +104,6 @@ namespace DevExpress.XtraEditors.Mask
         public MaskType MaskType { get; set; }
         public string EditMask { get; set; } = "";
         public bool UseMaskAsDisplayFormat { get; set; }
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public bool ShowPlaceHolders { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
-        public bool SaveLiteral { get; set; } = true;
-        public bool BeepOnError { get; set; }
-        public System.Globalization.CultureInfo Culture { get; set; }
-        public DevExpress.XtraEditors.Controls.AutoCompleteType AutoComplete { get; set; }
 
         /// <summary>True where text is acceptable under the mask (regular-expression masks must match the whole text).</summary>
         public bool IsValid(string text)
@@ -141,11 +134,6 @@ namespace DevExpress.XtraEditors.Mask
             return false;
         }
     }
-}
-
-namespace DevExpress.XtraEditors.Controls
-{
-    public enum AutoCompleteType { Default, None, Strong, Optimistic }
 }
 
 namespace DevExpress.XtraEditors.Repository
@@ -237,14 +225,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public bool WordWrap { get; set; } = true;
-    }
-
-    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
-    {
-        public decimal MinValue { get; set; }
-        public decimal MaxValue { get; set; }
-        public decimal Increment { get; set; } = 1;
-        public bool IsFloatValue { get; set; } = true;
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem

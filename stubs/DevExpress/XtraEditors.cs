@@ -275,13 +275,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class ButtonEdit : TextEdit
-    {
-        public ButtonEdit() : base(new RepositoryItemButtonEdit()) { }
-        protected ButtonEdit(RepositoryItemButtonEdit properties) : base(properties) { }
-        public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
-    }
-
     /// <summary>A combo box: Properties.Items feed the list; DisableTextEditor makes it a drop-down list.</summary>
     public class ComboBoxEdit : ComboBox, IPropertiesOwner, ISupportInitialize
     {
@@ -384,27 +377,6 @@ namespace DevExpress.XtraEditors
             if (properties.ReadOnly) DroppedDown = false;
         }
 
-        public void BeginInit() { }
-        public void EndInit() { OnPropertiesChanged(); }
-    }
-
-    public class SpinEdit : NumericUpDown, IPropertiesOwner
-    {
-        readonly RepositoryItemSpinEdit properties = new RepositoryItemSpinEdit();
-        public SpinEdit() { properties.Owner = this; }
-        public RepositoryItemSpinEdit Properties { get { return properties; } }
-        public IStyleController StyleController { get; set; }
-        public event EventHandler EditValueChanged;
-        [Bindable(true)]
-        public object EditValue { get { return Value; } set { Value = Math.Min(Maximum, Math.Max(Minimum, Convert.ToDecimal(value ?? 0m))); } }
-        protected override void OnValueChanged(EventArgs e) { base.OnValueChanged(e); if (EditValueChanged != null) EditValueChanged(this, e); }
-        public void OnPropertiesChanged()
-        {
-            if (properties.MaxValue > properties.MinValue) { Minimum = properties.MinValue; Maximum = properties.MaxValue; }
-            Increment = properties.Increment;
-            DecimalPlaces = properties.IsFloatValue ? 2 : 0;
-            ReadOnly = properties.ReadOnly;
-        }
         public void BeginInit() { }
         public void EndInit() { OnPropertiesChanged(); }
     }

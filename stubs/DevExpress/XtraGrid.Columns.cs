@@ -108,10 +108,8 @@ namespace DevExpress.XtraGrid.Columns
         readonly ColumnView view;
         public GridColumnCollection(ColumnView view) { this.view = view; }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
-        public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName, Caption = fieldName }; Add(c); c.Visible = true; return c; }
         public GridColumn this[string fieldName] { get { return ColumnByFieldName(fieldName); } }
         public GridColumn ColumnByFieldName(string fieldName) { return this.FirstOrDefault(c => c.FieldName == fieldName); }
-        public GridColumn ColumnByName(string name) { return this.FirstOrDefault(c => c.Name == name); }
         protected override void InsertItem(int index, GridColumn item) { base.InsertItem(index, item); item.View = view; view.LayoutChanged(); }
         protected override void RemoveItem(int index) { this[index].View = null; base.RemoveItem(index); view.LayoutChanged(); }
         protected override void ClearItems() { foreach (var c in this) c.View = null; base.ClearItems(); view.LayoutChanged(); }

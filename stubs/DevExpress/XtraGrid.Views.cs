@@ -45,14 +45,6 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
-    public class FocusedRowChangedEventArgs : EventArgs
-    {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
-        public int PrevFocusedRowHandle { get; private set; }
-        public int FocusedRowHandle { get; private set; }
-    }
-    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
-
     public class ViewOptionsBehavior
     {
         public bool Editable { get; set; } = true;
@@ -106,8 +98,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public ViewOptionsBehavior OptionsBehavior { get; private set; }
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
-        public event FocusedRowChangedEventHandler FocusedRowChanged;
-        public event EventHandler SelectionChanged;
         internal bool HasDisplayTextHandler { get { return CustomColumnDisplayText != null; } }
         internal object RaiseUnboundData(GridColumn column, int row)
         {
@@ -121,20 +111,15 @@ namespace DevExpress.XtraGrid.Views.Base
             if (CustomColumnDisplayText != null) CustomColumnDisplayText(this, e);
             return e.DisplayText;
         }
-        internal void RaiseFocusedRowChanged(int prev, int now) { if (FocusedRowChanged != null) FocusedRowChanged(this, new FocusedRowChangedEventArgs(prev, now)); }
-        internal void RaiseSelectionChanged() { if (SelectionChanged != null) SelectionChanged(this, EventArgs.Empty); }
 
         public int RowCount { get { return Grid == null ? 0 : Grid.Rows.Count; } }
-        public int DataRowCount { get { return RowCount; } }
-        public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
+        internal bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
         public int GetDataSourceRowIndex(int rowHandle) { return IsValidRowHandle(rowHandle) ? rowHandle : -1; }
         public int GetRowHandle(int dataSourceIndex) { return IsValidRowHandle(dataSourceIndex) ? dataSourceIndex : InvalidRowHandle; }
         public int GetFocusedDataSourceRowIndex() { return GetDataSourceRowIndex(FocusedRowHandle); }
         public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? Grid.Rows[rowHandle].DataBoundItem : null; }
-        public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
         public object GetRowCellValue(int rowHandle, GridColumn column) { return GridControl == null ? null : GridControl.GetCellValue(rowHandle, column); }
         public object GetRowCellValue(int rowHandle, string fieldName) { return GetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName)); }
-        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }
 
         public int FocusedRowHandle
         {
@@ -148,10 +133,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (!row.Displayed) Grid.FirstDisplayedScrollingRowIndex = value;
             }
         }
-        public void MoveFirst() { FocusedRowHandle = 0; }
         public void MoveLast() { FocusedRowHandle = RowCount - 1; }
-        public void MoveNext() { FocusedRowHandle = FocusedRowHandle + 1; }
-        public void MovePrev() { FocusedRowHandle = FocusedRowHandle - 1; }
 
         public int[] GetSelectedRows()
         {
@@ -164,7 +146,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) Grid.Rows[rowHandle].Selected = true; }
         public void UnselectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) Grid.Rows[rowHandle].Selected = false; }
         public void ClearSelection() { if (Grid != null) Grid.ClearSelection(); }
-        public void SelectAll() { if (Grid != null) Grid.SelectAll(); }
     }
 }
 
@@ -374,8 +355,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid.ViewInfo
 
 namespace DevExpress.XtraGrid.Views.Tile
 {
-    public enum TileViewOrientation { Horizontal, Vertical }
-
     public class TileViewItemElement
     {
         public GridColumn Column { get; set; }

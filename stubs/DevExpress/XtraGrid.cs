@@ -50,7 +50,6 @@ namespace DevExpress.XtraGrid
         object dataSource;
         ToolTipController toolTipController;
         bool initializing;
-        int lastFocused = ColumnView.InvalidRowHandle;
 
         public GridControl()
         {
@@ -79,8 +78,6 @@ namespace DevExpress.XtraGrid
             grid.DataBindingComplete += (s, e) => UpdateFooter();
             grid.ColumnWidthChanged += (s, e) => UpdateFooter();
             grid.Scroll += (s, e) => UpdateFooter();
-            grid.CurrentCellChanged += (s, e) => OnFocusChanged();
-            grid.SelectionChanged += (s, e) => { var v = mainView as ColumnView; if (v != null) v.RaiseSelectionChanged(); };
             grid.MouseUp += (s, e) => { if (mainView != null) mainView.RaiseMouseUp(e); };
             grid.MouseDown += OnGridMouseDown;
             grid.MouseMove += (s, e) => { if (mainView != null) mainView.RaiseMouseMove(e); };
@@ -119,8 +116,6 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public BaseView DefaultView { get { return mainView; } }
-        public BaseView FocusedView { get { return mainView; } }
         public BaseView GetViewAt(Point point) { return mainView; }
 
         [AttributeProvider(typeof(IListSource))]
@@ -134,8 +129,6 @@ namespace DevExpress.XtraGrid
                 BuildColumns();
             }
         }
-
-        public string DataMember { get { return grid.DataMember; } set { grid.DataMember = value; } }
 
         /// <summary>Makes the DataGridView's columns from the main view's visible columns.</summary>
         internal void BuildColumns()
@@ -335,17 +328,6 @@ namespace DevExpress.XtraGrid
             if (mainView != null) mainView.RaiseMouseDown(e);
         }
 
-        void OnFocusChanged()
-        {
-            var view = mainView as ColumnView;
-            if (view == null) return;
-            int now = view.FocusedRowHandle;
-            if (now == lastFocused) return;
-            int prev = lastFocused;
-            lastFocused = now;
-            view.RaiseFocusedRowChanged(prev, now);
-        }
-
         /// <summary>Shows the rows again: a changed row count rebinds, otherwise the cells repaint.</summary>
         public void RefreshData()
         {
@@ -358,8 +340,6 @@ namespace DevExpress.XtraGrid
             grid.Invalidate();
             UpdateFooter();
         }
-        public void RefreshDataSource() { RefreshData(); }
-        public void ForceInitialize() { BuildColumns(); }
 
         /// <summary>Shows each column's summary under it, when the view's footer is on.</summary>
         internal void UpdateFooter()

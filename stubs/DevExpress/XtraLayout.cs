@@ -41,7 +41,6 @@ namespace DevExpress.XtraLayout
 {
     public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
     public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
-    public enum TextAlignModeGroup { UseParentOptions, AlignLocal, AutoSize, CustomSize, AlignWithChildren }
 
     public class OptionsView
     {
@@ -124,7 +123,6 @@ namespace DevExpress.XtraLayout
         Control control;
         Label caption;
         public LayoutControlItem() { }
-        public LayoutControlItem(LayoutControl layoutControl, Control control) { Control = control; if (layoutControl != null) layoutControl.Root.AddItem(this); }
         public Control Control
         {
             get { return control; }
@@ -226,21 +224,8 @@ namespace DevExpress.XtraLayout
         public bool GroupBordersVisible { get { return bordersVisible; } set { bordersVisible = value; Changed(); } }
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
-        public TextAlignModeGroup TextAlignMode { get; set; }
         public bool ExpandButtonVisible { get; set; }
         public bool Expanded { get; set; } = true;
-
-        public LayoutControlItem AddItem(string text, Control control)
-        {
-            var item = new LayoutControlItem { Text = text, Control = control };
-            var bottom = Items.Count == 0 ? 0 : Items.Max(i => i.Location.Y + i.Height);
-            item.Location = new Point(0, bottom);
-            item.Size = new Size(Math.Max(Size.Width, control.Width), control.Height + item.Padding.Height);
-            AddItem(item);
-            return item;
-        }
-        public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; }
-        public EmptySpaceItem AddEmptySpaceItem() { var e = new EmptySpaceItem(); AddItem(e); return e; }
 
         internal void ItemsChanged()
         {
@@ -376,10 +361,6 @@ namespace DevExpress.XtraLayout
                     }
                 }
             }
-        }
-        public LayoutControlItem GetItemByControl(Control control)
-        {
-            return Items.OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == control);
         }
         public void BeginUpdate() { updating++; }
         public void EndUpdate() { if (updating > 0) updating--; RequestLayout(); }

@@ -208,8 +208,6 @@ namespace DevExpress.XtraReports.UI
     }
 
     public class DetailBand : Band { }
-    public class TopMarginBand : Band { }
-    public class BottomMarginBand : Band { }
 
     public class BandCollection : Collection<Band>
     {

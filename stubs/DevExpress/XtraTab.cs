@@ -9,7 +9,6 @@ using DevExpress.Utils;
 namespace DevExpress.XtraTab
 {
     public enum TabButtons { None = 0, Prev = 1, Next = 2, Close = 4, Default = 8 }
-    public enum TabHeaderLocation { Top, Bottom, Left, Right }
 
     public class PageAppearance
     {
@@ -37,7 +36,6 @@ namespace DevExpress.XtraTab
             get { return pageVisible; }
             set { if (pageVisible == value) return; pageVisible = value; if (TabControl != null) TabControl.SyncPages(); }
         }
-        public bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
     }
 
     /// <summary>All pages of the control, shown or not; the shown ones are the TabControl's pages.</summary>
@@ -66,18 +64,11 @@ namespace DevExpress.XtraTab
         public PageAppearance AppearancePage { get; private set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; private set; }
         public TabButtons HeaderButtons { get; set; }
-        public DevExpress.Utils.DefaultBoolean ShowTabHeader { get; set; }
-        public TabHeaderLocation HeaderLocation { get; set; }
         public event TabPageChangedEventHandler SelectedPageChanged;
         public XtraTabPage SelectedTabPage
         {
             get { return SelectedTab as XtraTabPage; }
             set { SelectedTab = value; }
-        }
-        public int SelectedTabPageIndex
-        {
-            get { return SelectedTabPage == null ? -1 : TabPages.IndexOf(SelectedTabPage); }
-            set { SelectedTabPage = value >= 0 && value < TabPages.Count ? TabPages[value] : null; }
         }
 
         internal void SyncPages()

@@ -133,7 +133,6 @@ namespace DevExpress.XtraTreeList
         public bool CanExpand { get; set; }
     }
     public delegate void BeforeExpandEventHandler(object sender, BeforeExpandEventArgs e);
-    public delegate void NodeEventHandler(object sender, NodeEventArgs e);
 
     public class GetStateImageEventArgs : NodeEventArgs
     {
@@ -157,14 +156,6 @@ namespace DevExpress.XtraTreeList
     }
     public delegate void CustomDrawNodeCellEventHandler(object sender, CustomDrawNodeCellEventArgs e);
 
-    public class FocusedNodeChangedEventArgs : EventArgs
-    {
-        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) { OldNode = oldNode; Node = node; }
-        public TreeListNode OldNode { get; private set; }
-        public TreeListNode Node { get; private set; }
-    }
-    public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
-
     public class TreeListOptionsView { public bool AutoWidth { get; set; } = true; public bool ShowColumns { get; set; } = true; public bool ShowIndicator { get; set; } = true; }
     public class TreeListOptionsBehavior { public bool Editable { get; set; } = true; }
 
@@ -176,7 +167,6 @@ namespace DevExpress.XtraTreeList
         readonly Panel header;
         object stateImageList;
         int nextId;
-        TreeListNode lastFocused;
         public TreeList()
         {
             View = new TreeView { Dock = DockStyle.Fill, DrawMode = TreeViewDrawMode.OwnerDrawText, HideSelection = false, FullRowSelect = true, ShowLines = false };
@@ -192,7 +182,6 @@ namespace DevExpress.XtraTreeList
             View.BeforeExpand += (s, e) => OnViewExpanding(e);
             View.AfterExpand += (s, e) => UpdateImage(e.Node.Tag as TreeListNode);
             View.AfterCollapse += (s, e) => UpdateImage(e.Node.Tag as TreeListNode);
-            View.AfterSelect += (s, e) => OnFocusChanged();
             View.Click += (s, e) => OnClick(e);
             View.DoubleClick += (s, e) => OnDoubleClick(e);
             View.MouseDown += (s, e) => OnMouseDown(e);
@@ -205,7 +194,6 @@ namespace DevExpress.XtraTreeList
         public event BeforeExpandEventHandler BeforeExpand;
         public event GetStateImageEventHandler GetStateImage;
         public event CustomDrawNodeCellEventHandler CustomDrawNodeCell;
-        public event FocusedNodeChangedEventHandler FocusedNodeChanged;
 
         /// <summary>An ImageCollection or an ImageList: the images GetStateImage picks from.</summary>
         public object StateImageList
@@ -254,7 +242,6 @@ namespace DevExpress.XtraTreeList
         public void BeginUnboundLoad() { View.BeginUpdate(); }
         public void EndUnboundLoad() { View.EndUpdate(); }
         public void CollapseAll() { View.CollapseAll(); }
-        public void ExpandAll() { View.ExpandAll(); }
         public void BeginInit() { }
         public void EndInit() { header.Invalidate(); }
 
@@ -362,14 +349,6 @@ namespace DevExpress.XtraTreeList
             var args = new GetStateImageEventArgs(node);
             GetStateImage(this, args);
             node.View.ImageIndex = node.View.SelectedImageIndex = args.NodeImageIndex;
-        }
-
-        void OnFocusChanged()
-        {
-            var now = FocusedNode;
-            var old = lastFocused;
-            lastFocused = now;
-            if (FocusedNodeChanged != null) FocusedNodeChanged(this, new FocusedNodeChangedEventArgs(old, now));
         }
     }
 }
