@@ -129,6 +129,7 @@ namespace DevExpress.XtraLayout
             set
             {
                 control = value;
+                lastShown = null;
                 var o = Owner;
                 if (o != null && value != null && value.Parent != o) o.Controls.Add(value);
                 Changed();
@@ -198,8 +199,11 @@ namespace DevExpress.XtraLayout
             var check = control as CheckEdit;
             if (check != null && check.AutoSizeInLayoutControl) r.Width = Math.Min(r.Width, check.GetPreferredSize(Size.Empty).Width);
             control.Bounds = r;
-            control.Visible = shown;
+            // Only a change of the item's visibility shows or hides the control, so a control that
+            // its form hides itself stays hidden.
+            if (lastShown != shown) { control.Visible = shown; lastShown = shown; }
         }
+        bool? lastShown;
     }
 
     public class LayoutGroupItemCollection : Collection<BaseLayoutItem>
