@@ -1,4 +1,4 @@
-// Stand-in for DevExpress (DevExpress.XtraBars, .Docking, .Docking2010, .Ribbon and
+// Stand-in for DevExpress (DevExpress.XtraBars, .Docking, .Docking2010 and
 // DevExpress.XtraTabbedMdi), written from the project's designer code: a bar manager that puts
 // each bar as a ToolStrip into its dock control and raises ItemClick, dock panels that dock with a
 // caption (and split or tab their child panels), and a tabbed MDI manager that shows the MDI
