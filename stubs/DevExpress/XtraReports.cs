@@ -227,11 +227,11 @@ namespace DevExpress.XtraReports.UI
         public bool ShowPrintStatusDialog { get; set; }
 
         /// <summary>Draws the bands one under the other onto a graphics, from the page's top-left corner.</summary>
-        public void Draw(Graphics g)
+        public void Draw(Graphics g) { Draw(g, new SizeF(g.DpiX, g.DpiY)); }
+        void Draw(Graphics g, SizeF device)
         {
             var unit = g.PageUnit; var scale = g.PageScale;
             g.PageUnit = GraphicsUnit.Pixel; g.PageScale = 1f;
-            var device = new SizeF(g.DpiX, g.DpiY);
             var origin = new PointF(Margins.Left / Dpi, Margins.Top / Dpi);
             foreach (var band in Bands)
             {
@@ -285,10 +285,29 @@ namespace DevExpress.XtraReports.UI
             IntPtr handle = IntPtr.Zero;
             int width = (int)Math.Ceiling((PageWidth > 0 ? PageWidth : 850 * Dpi / 100) * 72 / Dpi);
             int height = (int)Math.Ceiling((PageHeight > 0 ? PageHeight : 1100 * Dpi / 100) * 72 / Dpi);
+            // libgdiplus writes text into PostScript only at 72 dpi, takes a point there for 1/96 inch and lays
+            // text out wider than its font on a grid of points: the page is drawn on a grid of 1/600 inch scaled
+            // down to points, with the fonts sized in that grid's pixels.
+            const float grid = 600f;
             if (GdipGetPostScriptGraphicsContext(file, width, height, 72, 72, ref handle) != 0)
                 throw new IOException("Can't print to " + file);
             var ctor = typeof(Graphics).GetConstructor(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(IntPtr) }, null);
-            using (var g = (Graphics)ctor.Invoke(new object[] { handle })) Draw(g);
+            var controls = new System.Collections.Generic.List<XRControl>();
+            foreach (var band in Bands) controls.AddRange(band.Controls);
+            var fonts = controls.ConvertAll(c => c.Font);
+            try
+            {
+                foreach (var c in controls) c.Font = new Font(c.Font.FontFamily, c.Font.SizeInPoints * grid / 72f, c.Font.Style, GraphicsUnit.Pixel);
+                using (var g = (Graphics)ctor.Invoke(new object[] { handle }))
+                {
+                    g.ScaleTransform(72f / grid, 72f / grid);
+                    Draw(g, new SizeF(grid, grid));
+                }
+            }
+            finally
+            {
+                for (int i = 0; i < controls.Count; i++) { controls[i].Font.Dispose(); controls[i].Font = fonts[i]; }
+            }
             return file;
         }
     }
