@@ -8,7 +8,7 @@ namespace quabeNor.DeviceInstallX3
     /// </summary>
     internal enum InstallationStepsX3 { Auto = 0, Aosp = 1, Firmware = 2, DeviceConfig = 3 };
 
-    internal enum DeviceTypeX3 { Brivedor = 0, Zenlera = 1 };
+    internal enum DeviceTypeX3 { Brivedor = 0, Zenlera = 1, Cartrack = 2 };
 
     internal enum FlagTypeX3 { Aosp = 0, Firmware = 1, DeviceConfig = 2 };
     internal enum FlagStatusX3 { Wait = 0, Start = 1, OK = 2, Failed = 3 };

@@ -94,9 +94,9 @@ namespace quabeNor.DeviceSettings
                 deviceType = value;
                 InitDefaultValuesFactory();
                 // Assigning DeviceType also resets every value to the factory defaults. Set it
-                // before LoadData, or the loaded values are overwritten. Only X0 turns uploading
+                // before LoadData, or the loaded values are overwritten. Only X1 turns uploading
                 // off.
-                if (deviceType != Main.DeviceTypeFactory.X0)
+                if (deviceType != Main.DeviceTypeFactory.X1)
                 {
                     uploadSettings = true;
                 }
@@ -321,7 +321,8 @@ namespace quabeNor.DeviceSettings
                 // led map status
                 string ledStatus = String.Empty;   
                 // This builds a ten-digit LED map, one character per slot in this fixed order,
-                // with the last slot always "0". The gforce slot takes its value from speedLedOn.
+                // with the last slot always "0". The gforce slot takes the shock LED, the one setting of
+                // the g-force (shock) events.
                 ledStatus += Conversion.ToIntFromBool(shockLedOn).ToString();    // shock
                 ledStatus += Conversion.ToIntFromBool(doorLedOn).ToString();     // door
                 ledStatus += Conversion.ToIntFromBool(panicLedOn).ToString();    // panic
@@ -330,7 +331,7 @@ namespace quabeNor.DeviceSettings
                 ledStatus += Conversion.ToIntFromBool(powerOffLedOn).ToString(); // power off
                 ledStatus += Conversion.ToIntFromBool(periodicLedOn).ToString(); // periodic
                 ledStatus += Conversion.ToIntFromBool(speedLedOn).ToString();    // speed
-                ledStatus += Conversion.ToIntFromBool(speedLedOn).ToString();    // gforce
+                ledStatus += Conversion.ToIntFromBool(shockLedOn).ToString();    // gforce
                 ledStatus += "0"; // reserved
                 WriteLinuxLine(sw, ledStatus);
 
@@ -394,10 +395,10 @@ namespace quabeNor.DeviceSettings
                 axisConfig += Conversion.ToIntFromBool(verticalAxisEnabled).ToString();
                 WriteLinuxLine(sw, axisConfig);
 
-                // Only non-X0 files get the continuous recording line and the telematics line. An
-                // X0 file therefore ends after the axis line. The continuous recording minutes are
+                // Only non-X1 files get the continuous recording line and the telematics line. An
+                // X1 file therefore ends after the axis line. The continuous recording minutes are
                 // written as seconds, and the telematics length is written unhalved.
-                if (deviceType != Main.DeviceTypeFactory.X0)
+                if (deviceType != Main.DeviceTypeFactory.X1)
                 {
                     string contRecordingConfig = string.Empty;
                     contRecordingConfig += Conversion.ToIntFromBool(contRecordingEnabled).ToString() + ",";
@@ -406,7 +407,7 @@ namespace quabeNor.DeviceSettings
                     WriteLinuxLine(sw, contRecordingConfig);
                 }
 
-                if (deviceType != Main.DeviceTypeFactory.X0)
+                if (deviceType != Main.DeviceTypeFactory.X1)
                 {
                     string telematicsCfg = string.Empty;
                     telematicsCfg += (telematicsEventLength).ToString() + ",";
@@ -467,13 +468,13 @@ namespace quabeNor.DeviceSettings
             txt = txt + bof + "Periodic: " + periodicEventLength.ToString() + " sec (" + GetLedOn(periodicLedOn) + ")" + eof;
             txt = txt + bof + "Speed: "  + speedEventLength.ToString()     + " sec (" + GetLedOn(speedLedOn)      + ")" + eof;
 
-            if (deviceType == Main.DeviceTypeFactory.X0)
+            if (deviceType == Main.DeviceTypeFactory.X1)
             {
                 txt = txt + bof + "Remote Panic: " + wirePanicEventLength.ToString() + " sec (" + GetLedOn(wirePanicLedOn) + ")" + eof;
                 txt = txt + bof + "Power OFF: "    + powerOffEventLength.ToString()  + " sec (" + GetLedOn(powerOffLedOn)  + ")" + eof;
             }
 
-            if (deviceType != Main.DeviceTypeFactory.X0)
+            if (deviceType != Main.DeviceTypeFactory.X1)
             {
                 txt = txt + bof + "Live Telematics: " + telematicsEventLength.ToString() + " sec (" + GetLedOn(telematicsLedOn) + ")" + eof;
                 txt = txt + bof + "Face Recognized: " + faceRecEventLength.ToString()     + " sec (" + GetLedOn(faceRecLedOn)    + ")" + eof;
@@ -483,7 +484,7 @@ namespace quabeNor.DeviceSettings
                 txt = txt + bof + "Seatbelt: "        + seatbeltEventLength.ToString()   + " sec (" + GetLedOn(seatbeltLedOn)   + ")" + eof;
             }
 
-            if (deviceType == Main.DeviceTypeFactory.X0)
+            if (deviceType == Main.DeviceTypeFactory.X1)
             {
                 txt = txt + bof + "G-Forces: " + gforceValue + separator + gforceValueSleepMode + eof;
                 txt = txt + bof + "Frontal axis: " + GetEnabledDisabled(frontalAxisEnabled) + separator;
@@ -506,21 +507,21 @@ namespace quabeNor.DeviceSettings
                 txt = txt + "Trigger seconds: " + speedTriggerSeconds.ToString() + eof;
             }
 
-            if (deviceType == Main.DeviceTypeFactory.X0)
+            if (deviceType == Main.DeviceTypeFactory.X1)
             {
                 txt = txt + bof + "Resolution: " + GetResolutionName(resolutionMode, true) + eof;
             }
             txt = txt + bof + "Sleep after: " + sleepMinutes.ToString() + " minutes" + eof;
             txt = txt + bof + "Sound enabled: " + GetYesNo(soundEnabled) + eof;
-            // This line has no eof of its own. For non-X0 types it is terminated below, and for X0
+            // This line has no eof of its own. For non-X1 types it is terminated below, and for X1
             // the text ends here without a trailing eof.
             txt = txt + bof + "Inside camera enabled: " + GetYesNo(insideCameraEnabled);
 
-            if (deviceType != Main.DeviceTypeFactory.X0)
+            if (deviceType != Main.DeviceTypeFactory.X1)
             {
                 txt += eof;
                 txt = txt + bof + "Cont recording enabled: " + GetYesNo(contRecordingEnabled) + eof;
-                // Custom pairs appear only for non-X0 types, after a blank line, one key=value per
+                // Custom pairs appear only for non-X1 types, after a blank line, one key=value per
                 // line.
                 if (CustomSettingsList.Count != 0)
                 {
@@ -659,7 +660,7 @@ namespace quabeNor.DeviceSettings
             seatbeltEventLength = settings.SeatbeltEventLength;
             seatbeltLedOn = settings.SeatbeltLedOn;
 
-            // Values used only in X0 devices
+            // Values used only in X1 devices
             powerOffEventLength = 6;
             powerOffLedOn       = true;
             wirePanicEventLength = 10;
@@ -684,7 +685,7 @@ namespace quabeNor.DeviceSettings
             // Resolution depends on deviceType, so this method has to run again whenever
             // DeviceType changes. The setter does that. The constructor runs it while deviceType
             // still holds the enum's default value.
-            resolutionMode = (deviceType == Main.DeviceTypeFactory.X0) ? 3 : 1;
+            resolutionMode = (deviceType == Main.DeviceTypeFactory.X1) ? 3 : 1;
             soundEnabled   = settings.SoundEnabled;
             insideCameraEnabled = settings.InsideCameraEnabled;
             contRecordingEnabled = settings.ContRecordingEnabled;
@@ -955,10 +956,10 @@ namespace quabeNor.DeviceSettings
                 settingsUploader.AddCustomSettings(setting.key, setting.value);
             }
 
-            // This branch covers every type that is neither X0 nor X2. Factory-prepared units,
+            // This branch covers every type that is neither X1 nor X2. Factory-prepared units,
             // where cellularActivated is false, get single-package-on-request instead of cellular
             // download.
-            if ((deviceType != Main.DeviceTypeFactory.X0) && (deviceType != Main.DeviceTypeFactory.X2)) // X3
+            if ((deviceType != Main.DeviceTypeFactory.X1) && (deviceType != Main.DeviceTypeFactory.X2)) // X3
             {
                 if (cellularActivated)
                 {
@@ -972,7 +973,7 @@ namespace quabeNor.DeviceSettings
                 }
             }
 
-            if ((deviceType != Main.DeviceTypeFactory.X0) && (deviceType != Main.DeviceTypeFactory.X2))
+            if ((deviceType != Main.DeviceTypeFactory.X1) && (deviceType != Main.DeviceTypeFactory.X2))
             {
                 settingsUploader.ModuleApn = moduleApnX3;
                 settingsUploader.CartrackIntegrationEnabled = deviceTypeX3 == DeviceInstallX3.DeviceTypeX3.Cartrack;

@@ -1,5 +1,4 @@
 using quaviVia;
-using quaviVia.Track.Configs;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
