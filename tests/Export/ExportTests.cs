@@ -59,6 +59,28 @@ namespace Tests.Export
             return path;
         }
 
+        /// <summary>An X1 event of 4 seconds with sound (a 440 Hz tone, 8000 samples of 16 bits a second) and no pictures.</summary>
+        private string MakeEventX1()
+        {
+            string path = Path.Combine(folder, "AB1234_20240115083000.2");
+            using (var w = new BinaryWriter(File.Create(path)))
+            {
+                W.Header(w, 1, 2, 2, 2, sound: 1);
+                for (int second = 0; second < 4; second++)
+                {
+                    w.Write(new byte[412]);
+                    var text = new byte[400];
+                    W.Ascii(W.Rmc1).CopyTo(text, 0);
+                    w.Write(text);
+                    w.Write(new byte[12]);
+                    for (int i = 0; i < 8000; i++) w.Write((short)(8000 * Math.Sin(2 * Math.PI * 440 * i / 8000)));
+                    w.Write(0);            // frames in this second
+                    W.Block(w, W.Samples(2, 32, 0, 0));
+                }
+            }
+            return path;
+        }
+
         /// <summary>Opens the dialog, types the target and clicks Export; the dialog is closed if it stays open.</summary>
         private static DialogResult ExportThroughDialog(string eventPath, string target, out string status)
         {
@@ -111,7 +133,7 @@ namespace Tests.Export
         {
             string target = Path.Combine(folder, "export.mp4");
             string status;
-            Assert.Equal(DialogResult.OK, ExportThroughDialog(MakeEvent(), target, out status));
+            Assert.True(ExportThroughDialog(MakeEvent(), target, out status) == DialogResult.OK, status);
             string movie = Path.Combine(folder, "movie.avi");
             Assert.InRange(NoteCornerDifference(movie, target, 1.5), 40, 765);   // the note over its second
             Assert.InRange(NoteCornerDifference(movie, target, 2.5), 0, 15);
@@ -119,6 +141,18 @@ namespace Tests.Export
             Assert.InRange(double.Parse(Probe("-show_entries format=duration", target), CultureInfo.InvariantCulture), 3.8, 4.3);
             Assert.Equal("video\naudio", Probe("-show_entries stream=codec_type", target).Replace("\r", ""));
             Assert.Equal("320", Probe("-select_streams v:0 -show_entries stream=width", target));
+        }
+
+        [Fact]
+        public void X1EventIsExportedFromItsFramesAndSound()
+        {
+            string target = Path.Combine(folder, "export.avi");
+            string status;
+            Assert.True(ExportThroughDialog(MakeEventX1(), target, out status) == DialogResult.OK, status);
+
+            Assert.InRange(double.Parse(Probe("-show_entries format=duration", target), CultureInfo.InvariantCulture), 3.8, 4.3);
+            Assert.Equal("video\naudio", Probe("-show_entries stream=codec_type", target).Replace("\r", ""));
+            Assert.Equal("1280", Probe("-select_streams v:0 -show_entries stream=width", target));
         }
 
         [Fact]

@@ -279,7 +279,7 @@ namespace quaviVia.Events
             {
                 if (frameType == FrameType.WPF)
                 {
-                    return AddEmptyBitmapImage(width, height);
+                    return AddEmptyBitmapImageObject(width, height);
                 }
                 else
                 {
@@ -1009,9 +1009,19 @@ namespace quaviVia.Events
 
 
         /// <summary>
+        /// AddEmptyBitmapImage behind an object signature (as GetImgWpf), so GetImage and GetImg
+        /// compile without WPF and the GDI frames are read where WPF is missing (Mono).
+        /// </summary>
+        private static object AddEmptyBitmapImageObject(int width, int height)
+        {
+            return AddEmptyBitmapImage(width, height);
+        }
+
+
+        /// <summary>
         /// Return a RenderTargetBitmap containing the current image from the memory stream
         /// </summary>
-        private static RenderTargetBitmap GetImgWpf(Stream stream, int width, int height)
+        private static object GetImgWpf(Stream stream, int width, int height)
         {
             try
             {

@@ -114,9 +114,10 @@ namespace quaviVia.ExportMovie
                 string audio = null;
                 if (headerEvent.IsX1Event)
                 {
-                    // The pictures are already composed side by side (camera 1, then camera 0).
+                    // The pictures are already composed side by side (camera 1, then camera 0); fps
+                    // gives them the constant rate that AVI needs.
                     cmdLine.Append(" -f concat -safe 0 -i \"" + WriteFramesX1(framesX1, headerEvent, workFolder) + "\"");
-                    filter.Append("[0:v]null");
+                    filter.Append("[0:v]fps=25");
                     if (addAudio && headerEvent.SoundEnabled && File.Exists(headerEvent.AudioPathX1))
                     {
                         cmdLine.Append(" -i \"" + headerEvent.AudioPathX1 + "\"");
@@ -222,8 +223,9 @@ namespace quaviVia.ExportMovie
                 int count = Math.Max(frame.FrameCount, 1);
                 for (int i = 1; i <= count; i++)
                 {
-                    Image imgCamera1 = frame.GetImageGDI(i, 1, imageSize.Width, imageSize.Height);
-                    Image imgCamera0 = headerEvent.InsideCameraEnabled ? frame.GetImageGDI(i, 0, imageSize.Width, imageSize.Height) : null;
+                    // The frames hold GDI images (ExtractToPlayFast), so GetImage returns them as they are.
+                    Image imgCamera1 = (Image)frame.GetImage(i, 1, imageSize.Width, imageSize.Height, false);
+                    Image imgCamera0 = headerEvent.InsideCameraEnabled ? (Image)frame.GetImage(i, 0, imageSize.Width, imageSize.Height, false) : null;
                     last = Path.Combine(workFolder, (index++).ToString("000000") + ".jpg");
                     using (Image image = FrameX1.ComposeImages(imageSize, ref imgCamera1, ref imgCamera0, headerEvent.InsideCameraEnabled, "X", "Tahoma", 8f))
                     {
