@@ -4,17 +4,21 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using quaviVia.ExportMovie;
+using quaviVia.Player;
 using quaviVia.Player.Notes;
+using torsaRia.Model;
+using torsaRia.ViewModel;
 using Xunit;
 using W = Tests.Decoding.DecodingTests;
 
 namespace Tests.Export
 {
     /// <summary>
-    /// The export dialog opened as the player opens it (PlayerBase.LoadExport: eventPath and
-    /// PlayerNotes, then ShowDialog), on an X2 event made here: a 4 s H.264 outside movie with MP3 sound.
+    /// Export of an event through the player (torsaRia's PlayerBase.LoadExport opening FormExport)
+    /// on events made here: X2 with a 4 s H.264 outside movie and MP3 sound, X1 with sound.
     /// </summary>
     public class ExportTests : IDisposable
     {
@@ -81,23 +85,38 @@ namespace Tests.Export
             return path;
         }
 
-        /// <summary>Opens the dialog, types the target and clicks Export; the dialog is closed if it stays open.</summary>
+        /// <summary>
+        /// Fills in the export dialog once it is shown (typing the target, clicking Export) and
+        /// closes it if it stays open; returns the status it showed.
+        /// </summary>
+        private static Func<string> DriveDialog(string target)
+        {
+            string status = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                FormExport form = Application.OpenForms.OfType<FormExport>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Dispose();
+                form.Controls["textEdit_Target"].Text = target;
+                ((Button)form.Controls["simpleButton_Export"]).PerformClick();
+                status = form.Controls["labelControl_Status"].Text;
+                if (form.DialogResult != DialogResult.OK) form.Close();
+            };
+            timer.Start();
+            return () => status;
+        }
+
+        /// <summary>The dialog as the player's export request opens it (PlayerBase.LoadExport with the player's notes).</summary>
         private static DialogResult ExportThroughDialog(string eventPath, string target, out string status)
         {
-            string shownStatus = null;
             using (var form = new FormExport())
             {
                 form.eventPath = eventPath;
                 form.PlayerNotes = new List<PlayerNote> { new PlayerNote(1, "Hard brake: 0.8 g") };
-                form.Shown += (s, e) => form.BeginInvoke((Action)(() =>
-                {
-                    form.Controls["textEdit_Target"].Text = target;
-                    ((Button)form.Controls["simpleButton_Export"]).PerformClick();
-                    shownStatus = form.Controls["labelControl_Status"].Text;
-                    if (form.DialogResult != DialogResult.OK) form.Close();
-                }));
+                Func<string> shown = DriveDialog(target);
                 DialogResult result = form.ShowDialog();
-                status = shownStatus;
+                status = shown();
                 return result;
             }
         }
@@ -128,19 +147,32 @@ namespace Tests.Export
             return sum / n;
         }
 
+        /// <summary>The Export button of the player and the Export cell of the event list: PlayerBase.LoadExport(Event).</summary>
         [Fact]
-        public void EventIsExportedToAPlayableVideoWithSoundAndNotes()
+        public void EventIsExportedFromThePlayerToAPlayableVideoWithSound()
         {
             string target = Path.Combine(folder, "export.mp4");
-            string status;
-            Assert.True(ExportThroughDialog(MakeEvent(), target, out status) == DialogResult.OK, status);
-            string movie = Path.Combine(folder, "movie.avi");
-            Assert.InRange(NoteCornerDifference(movie, target, 1.5), 40, 765);   // the note over its second
-            Assert.InRange(NoteCornerDifference(movie, target, 2.5), 0, 15);
+            Func<string> status = DriveDialog(target);
+            using (var control = new PlayerControl())
+            using (var player = new PlayerEvent(control))
+            using (Event myEvent = Event.CreateEvent(MakeEvent()))
+                player.LoadExport(myEvent);
+            Assert.True(File.Exists(target), status());
 
             Assert.InRange(double.Parse(Probe("-show_entries format=duration", target), CultureInfo.InvariantCulture), 3.8, 4.3);
             Assert.Equal("video\naudio", Probe("-show_entries stream=codec_type", target).Replace("\r", ""));
             Assert.Equal("320", Probe("-select_streams v:0 -show_entries stream=width", target));
+        }
+
+        [Fact]
+        public void NotesAreDrawnOverTheirSecond()
+        {
+            string target = Path.Combine(folder, "export.avi");
+            string status;
+            Assert.True(ExportThroughDialog(MakeEvent(), target, out status) == DialogResult.OK, status);
+            string movie = Path.Combine(folder, "movie.avi");
+            Assert.InRange(NoteCornerDifference(movie, target, 1.5), 40, 765);
+            Assert.InRange(NoteCornerDifference(movie, target, 2.5), 0, 15);
         }
 
         [Fact]
