@@ -113,7 +113,7 @@ namespace Tests.Export
             using (var form = new FormExport())
             {
                 form.eventPath = eventPath;
-                form.PlayerNotes = new List<PlayerNote> { new PlayerNote(1, "Hard brake: 0.8 g") };
+                form.PlayerNotes = new List<PlayerNote> { new PlayerNote(2, "Hard brake: 0.8 g") };
                 Func<string> shown = DriveDialog(target);
                 DialogResult result = form.ShowDialog();
                 status = shown();

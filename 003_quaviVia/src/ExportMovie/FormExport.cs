@@ -156,13 +156,14 @@ namespace quaviVia.ExportMovie
                     {
                         continue;
                     }
-                    // The text goes through a file, so no character of the note needs escaping.
+                    // The text goes through a file, so no character of the note needs escaping. The
+                    // player counts seconds from 1: a note on second 2 shows from 1 s to 2 s.
                     string textPath = Path.Combine(workFolder, "note" + (note++).ToString() + ".txt");
                     File.WriteAllText(textPath, playerNote.Text);
                     filter.Append(",drawtext=expansion=none:textfile='" + FFMpeg.DrawTextFilterFormat(textPath) + "'" +
                         ":fontcolor=white:fontsize=24:box=1:boxcolor=black@0.5:x=10:y=h-th-10" +
-                        ":enable='between(t," + playerNote.Second.ToString(CultureInfo.InvariantCulture) + "," +
-                        (playerNote.Second + 1).ToString(CultureInfo.InvariantCulture) + ")'");
+                        ":enable='between(t," + (playerNote.Second - 1).ToString(CultureInfo.InvariantCulture) + "," +
+                        playerNote.Second.ToString(CultureInfo.InvariantCulture) + ")'");
                 }
                 // H.264 needs even sizes.
                 filter.Append(",scale=trunc(iw/2)*2:trunc(ih/2)*2[video]");
@@ -171,6 +172,12 @@ namespace quaviVia.ExportMovie
                 cmdLine.Append(audio != null ? " -map " + audio : " -an");
                 cmdLine.Append(" -c:v libx264 -pix_fmt yuv420p -y \"" + target + "\"");
 
+                // ffmpeg's exit code is not read, so an older file at the target must not pass for
+                // the export.
+                if (File.Exists(target))
+                {
+                    File.Delete(target);
+                }
                 if (!FFMpeg.RunFFMpeg(cmdLine.ToString(), out error))
                 {
                     return false;
