@@ -38,15 +38,24 @@ namespace Tests.Export
             }
         }
 
-        private string MakeEvent()
+        /// <summary>An X2 event; with inside, the inside camera (a 160x120 movie) is enabled and recorded too.</summary>
+        private string MakeEvent(bool inside = false)
         {
-            string movie = Path.Combine(folder, "movie.avi");
+            string movie = Path.Combine(folder, "movie.avi"), insideMovie = Path.Combine(folder, "inside.avi");
             Run("ffmpeg", "-v error -y -f lavfi -i testsrc=size=320x240:rate=10 -f lavfi -i sine=frequency=440:sample_rate=44100 -t 4 " +
                 "-c:v libx264 -pix_fmt yuv420p -c:a libmp3lame -f avi \"" + movie + "\"");
+            if (inside)
+                Run("ffmpeg", "-v error -y -f lavfi -i testsrc=size=160x120:rate=10 -t 4 -c:v libx264 -pix_fmt yuv420p -f avi \"" + insideMovie + "\"");
             string path = Path.Combine(folder, "AB1234_20240115083000.130");
             using (var w = new BinaryWriter(File.Create(path)))
             {
-                W.Header(w, 2, 5, 2, 1, sound: 1);
+                // W.Header's layout, with the inside camera's flag
+                var h = new BinaryWriter(new MemoryStream());
+                foreach (int v in new[] { 5, 2, 1, 1, 1, inside ? 1 : 0, 0, 150, 230, 640, 480, 0, 0, 0 }) h.Write(v);
+                W.Block(h, W.Ascii("DRV1"));
+                w.Write(W.Ascii("TYPE"));
+                w.Write(2);
+                W.Block(w, ((MemoryStream)h.BaseStream).ToArray());
                 var gps = new BinaryWriter(new MemoryStream());
                 foreach (string rmc in new[] { W.Rmc1, W.Rmc2, W.Rmc2, W.Rmc2 }) W.Block(gps, W.Ascii(rmc + "\r\n"));
                 W.Block(w, ((MemoryStream)gps.BaseStream).ToArray());
@@ -55,10 +64,12 @@ namespace Tests.Export
                 W.Block(w, ((MemoryStream)acc.BaseStream).ToArray());
                 W.Block(w, new byte[] { 1, 2, 3 });   // outside thumbnail
                 W.Block(w, new byte[0]);              // inside thumbnail slot
-                byte[] bytes = File.ReadAllBytes(movie);
-                w.Write((long)bytes.Length);
-                w.Write(bytes);
-                w.Write(0L);                          // inside movie slot
+                foreach (string m in new[] { movie, insideMovie })
+                {
+                    byte[] bytes = m == insideMovie && !inside ? new byte[0] : File.ReadAllBytes(m);
+                    w.Write((long)bytes.Length);
+                    w.Write(bytes);
+                }
             }
             return path;
         }
@@ -155,13 +166,13 @@ namespace Tests.Export
             Func<string> status = DriveDialog(target);
             using (var control = new PlayerControl())
             using (var player = new PlayerEvent(control))
-            using (Event myEvent = Event.CreateEvent(MakeEvent()))
+            using (Event myEvent = Event.CreateEvent(MakeEvent(inside: true)))
                 player.LoadExport(myEvent);
             Assert.True(File.Exists(target), status());
 
             Assert.InRange(double.Parse(Probe("-show_entries format=duration", target), CultureInfo.InvariantCulture), 3.8, 4.3);
             Assert.Equal("video\naudio", Probe("-show_entries stream=codec_type", target).Replace("\r", ""));
-            Assert.Equal("320", Probe("-select_streams v:0 -show_entries stream=width", target));
+            Assert.Equal("640\n240", Probe("-select_streams v:0 -show_entries stream=width,height", target).Replace("\r", ""));   // both cameras side by side
         }
 
         [Fact]
