@@ -83,7 +83,7 @@ namespace quabeNor.DeviceConfigX2
       int right = (int)Rescale(0, FrameRectangle.Width, ZoomRectangle.X + ZoomRectangle.Width, 0, CameraRectangle.Width);
       int bottom = (int)Rescale(0, FrameRectangle.Height, ZoomRectangle.Y + ZoomRectangle.Height, 0, CameraRectangle.Height);
 
-      this.player.CropGeometry.CropArea = new Rectangle(left, top, right, bottom);
+      this.player.CropGeometry.CropArea = Rectangle.FromLTRB(left, top, right, bottom);
       this.player.CropGeometry.Enabled = true;
     }
 

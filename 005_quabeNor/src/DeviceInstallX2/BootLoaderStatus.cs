@@ -96,6 +96,14 @@ namespace quabeNor.DeviceInstallX2
             :this (receiveRetries, receiveValidationString, sendEnterAfterValidation, string.Empty, string.Empty)
         {            
         }
+
+        //
+        //Steps marked with retries and the expected text only send Enter after validation
+        //
+        public ReceiveStatusAttribute(int receiveRetries, string receiveValidationString)
+            :this (receiveRetries, receiveValidationString, true)
+        {
+        }
     }
 
     class ReceiveError

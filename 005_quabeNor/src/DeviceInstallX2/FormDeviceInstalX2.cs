@@ -124,7 +124,7 @@ namespace quabeNor.DeviceInstallX2
                     uDeviceInstall.SetInstallFlags(value);
                 }
                 // Any other step keeps the title set before, which starts as "Install".
-                if (value == InstallationStepsX2.auto)
+                if (value == InstallationStepsX2.Auto)
                 {
                     this.Text = "Automatic Install";
                 }

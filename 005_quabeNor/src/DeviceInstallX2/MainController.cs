@@ -78,7 +78,7 @@ namespace quabeNor.DeviceInstallX2
         {
             set
             {
-                if (value == InstallationStepsX2.auto)
+                if (value == InstallationStepsX2.Auto)
                 {
                     //if auto then current step is BootLoader and isAuto is true
                     this.currentStep = InstallationStepsX2.BootLoader;
