@@ -11,7 +11,15 @@ namespace quabeNor.DeviceInstallX2
             : base()
         {
             serialPort.DataReceived += new SerialDataReceivedEventHandler(DataReceived);
+            // Mono's SerialPort never raises DataReceived: there a timer looks for waiting data
+            // and hands it on the same way.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                monoPoll = new Timer(_ => { try { if (serialPort.IsOpen && serialPort.BytesToRead > 0) DataReceived(this, null); } catch { } }, null, 100, 100);
+            }
         }
+
+        private Timer monoPoll;
 
         #region Public Methods
         public bool WriteSerial(string message, out string error)

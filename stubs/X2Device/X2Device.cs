@@ -1,0 +1,214 @@
+// Stand-in for the X2 device on the factory bench: the programmer board (its serial port), the
+// X2's serial console (u-boot), its USB serial download (the bootstream sb_loader sends) and its
+// two camera streams. Both serial ports are pseudo-terminal pairs made with socat:
+// <folder>/programmer and <folder>/console are the ends the station opens (the settings name
+// them), the stand-in answers on the other ends. sb_loader's stand-in drops the bootstream in
+// <folder>/usb (X2_DEVICE_USB). The cameras are served on 127.0.0.1:9092 (cam 0) and :9091 (cam 1).
+//   mono X2Device.exe <folder> [--flashed] [--no-sd] [--stream clip.ts]
+// --flashed: a bootloader is already in flash (the unit talks at power-on: the NAND-clear path);
+// --no-sd: the SD card holds no u-boot.imx; --stream: the MPEG-TS clip both cameras send.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace Stubs.X2Device
+{
+    class X2Device
+    {
+        const string Prompt = "U-Boot > ";
+        string folder;
+        bool flashed, sdCard = true, powered, ignition, inUBoot, autoboot, fuseConfirm;
+        FileStream console, programmerOut;
+        readonly Dictionary<string, string> env = new Dictionary<string, string>();
+        readonly object sync = new object();
+
+        static int Main(string[] args)
+        {
+            if (args.Length < 1)
+            {
+                Console.Error.WriteLine("usage: X2Device.exe <folder> [--flashed] [--no-sd] [--stream clip.ts]");
+                return 1;
+            }
+            var device = new X2Device { folder = Path.GetFullPath(args[0]) };
+            string stream = null;
+            for (int i = 1; i < args.Length; i++)
+            {
+                if (args[i] == "--flashed") device.flashed = true;
+                else if (args[i] == "--no-sd") device.sdCard = false;
+                else if (args[i] == "--stream" && i + 1 < args.Length) stream = args[++i];
+            }
+            device.Run(stream);
+            return 0;
+        }
+
+        void Run(string stream)
+        {
+            Directory.CreateDirectory(folder);
+            FileStream programmer = Pair("programmer"), consoleIn = Pair("console");
+            programmerOut = Output("programmer");
+            console = Output("console");
+
+            if (stream != null)
+            {
+                Serve(stream, 9092);
+                Serve(stream, 9091);
+            }
+            new Thread(() => Serial(programmer, ProgrammerLine)) { IsBackground = true }.Start();
+            new Thread(() => Serial(consoleIn, ConsoleLine)) { IsBackground = true }.Start();
+            Console.WriteLine("ready " + folder);
+
+            string usb = Path.Combine(folder, "usb");
+            while (true)
+            {
+                Thread.Sleep(200);
+                if (!File.Exists(usb)) continue;
+                File.Delete(usb);
+                lock (sync)
+                    if (powered) Boot();
+            }
+        }
+
+        // A pseudo-terminal pair: <name> for the station, <name>.dev for the device.
+        FileStream Pair(string name)
+        {
+            string station = Path.Combine(folder, name), dev = station + ".dev";
+            File.Delete(station);
+            File.Delete(dev);
+            // socat ends with this process: a shell watches our id.
+            string script = string.Format("socat pty,raw,echo=0,link='{0}' pty,raw,echo=0,link='{1}' & s=$!; while kill -0 {2} 2>/dev/null; do sleep 1; done; kill $s",
+                station, dev, Process.GetCurrentProcess().Id);
+            Process.Start(new ProcessStartInfo("sh", "-c \"" + script + "\"") { UseShellExecute = false });
+            for (int i = 0; i < 50 && !(File.Exists(station) && File.Exists(dev)); i++) Thread.Sleep(100);
+            return new FileStream(dev, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
+        }
+
+        FileStream Output(string name)
+        {
+            return new FileStream(Path.Combine(folder, name + ".dev"), FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
+        }
+
+        // Reads the port and hands on each line ended by CR; Ctrl+C is handed on by itself.
+        void Serial(FileStream port, Action<string> onLine)
+        {
+            var line = new StringBuilder();
+            var buffer = new byte[256];
+            while (true)
+            {
+                int n = port.Read(buffer, 0, buffer.Length);
+                if (n <= 0) { Thread.Sleep(50); continue; }
+                for (int i = 0; i < n; i++)
+                {
+                    char c = (char)buffer[i];
+                    if (c == '\x03') { lock (sync) CtrlC(); line.Clear(); }
+                    else if (c == '\r' || c == '\n') { string l = line.ToString(); line.Clear(); lock (sync) onLine(l); }
+                    else line.Append(c);
+                }
+            }
+        }
+
+        static void Write(FileStream port, string text)
+        {
+            byte[] b = Encoding.ASCII.GetBytes(text);
+            port.Write(b, 0, b.Length);
+            port.Flush();
+        }
+
+        // The programmer answers "<command>_done" and drives the unit's power and wires.
+        void ProgrammerLine(string command)
+        {
+            command = command.Trim();
+            if (command == string.Empty) return;
+            if (command == "brivedor_on") powered = true;
+            else if (command == "brivedor_off") { powered = false; inUBoot = false; autoboot = false; }
+            else if (command == "ignition_on") ignition = true;
+            else if (command == "ignition_off") ignition = false;
+            Write(programmerOut, command + "_done\r\n");
+            if ((command == "brivedor_on" || command == "ignition_on") && powered && ignition && flashed && !inUBoot)
+                Boot();
+        }
+
+        void Boot()
+        {
+            inUBoot = true;
+            autoboot = true;
+            Write(console, "\r\nU-Boot 2015.04 (X2)\r\n\r\nCPU:   Freescale i.MX6\r\nDRAM:  512 MiB\r\nMMC:   FSL_SDHC: 0\r\nHit any key to stop autoboot:  3 ");
+        }
+
+        void CtrlC()
+        {
+            if (!inUBoot) return;
+            autoboot = false;
+            fuseConfirm = false;
+            Write(console, "\r\n" + Prompt);
+        }
+
+        void ConsoleLine(string line)
+        {
+            if (!inUBoot) return;
+            if (autoboot) { autoboot = false; Write(console, "\r\n" + Prompt); return; }
+            line = line.Trim();
+            string reply = string.Empty;
+            if (fuseConfirm)
+            {
+                fuseConfirm = false;
+                reply = line == "y" ? string.Empty : "Fuse programming aborted\r\n";
+                Write(console, "\r\n" + reply + Prompt);
+                return;
+            }
+            foreach (var v in env) line = line.Replace("${" + v.Key + "}", v.Value);
+            string[] w = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            string cmd = string.Join(" ", w, 0, Math.Min(2, w.Length));
+            if (w.Length == 0) { }
+            else if (w[0] == "setenv" && w.Length > 2) env[w[1]] = w[2];
+            else if (cmd == "mmc dev") reply = w.Length > 2 && w[2] == "0" ? "switch to partitions #0, OK\r\nmmc0 is current device\r\n" : "** Bad device mmc " + (w.Length > 2 ? w[2] : "") + " **\r\n";
+            else if (w[0] == "load" && w.Length > 4)
+            {
+                if (sdCard) { env["filesize"] = "0x5c000"; reply = "376832 bytes read in 28 ms (12.8 MiB/s)\r\n"; }
+                else reply = "** Unable to read file " + w[4] + " **\r\n";
+            }
+            else if (cmd == "sf probe") reply = "SF: Detected M25P16 with page size 256 Bytes, erase size 64 KiB, total 2 MiB\r\n";
+            else if (cmd == "sf erase") { flashed = false; reply = "SF: 2097152 bytes @ 0x0 Erased: OK\r\n"; }
+            else if (cmd == "sf write") { flashed = true; reply = "SF: 376832 bytes @ 0x400 Written: OK\r\n"; }
+            else if (cmd == "fuse prog" && w.Length > 4)
+            {
+                fuseConfirm = true;
+                Write(console, "\r\nProgramming bank " + w[2] + " word 0x" + Convert.ToInt32(w[3]).ToString("x8") + " to " + w[4] + "...\r\n" +
+                    "Warning: Programming fuses is an irreversible operation!\r\nReally perform this fuse programming? <y/N>\r\n");
+                return;
+            }
+            else if (w[0] == "reset") { Write(console, "\r\nresetting ...\r\n"); inUBoot = false; if (flashed) Boot(); return; }
+            else reply = "Unknown command '" + w[0] + "' - try 'help'\r\n";
+            Write(console, "\r\n" + reply + Prompt);
+        }
+
+        // Each camera sends the clip to whoever connects, a few times over, then closes.
+        static void Serve(string clip, int port)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            new Thread(() =>
+            {
+                byte[] data = File.ReadAllBytes(clip);
+                while (true)
+                {
+                    TcpClient client = listener.AcceptTcpClient();
+                    new Thread(() =>
+                    {
+                        try
+                        {
+                            using (client)
+                            using (var s = client.GetStream())
+                                for (int i = 0; i < 20; i++) s.Write(data, 0, data.Length);
+                        }
+                        catch { }
+                    }) { IsBackground = true }.Start();
+                }
+            }) { IsBackground = true }.Start();
+        }
+    }
+}
