@@ -127,7 +127,7 @@ namespace quabeNor
                     // DETECT PORT
                     int totalPorts;
                     // Matched against the Caption, ignoring case, and the Caption must also
-                    // contain "(COM".
+                    // contain "(COM" (or "(/dev/", a port off Windows).
                     string portName = DetectPort("USB AT Port", out totalPorts);                    
 
                     // The query can take long enough for Dispose to run in the meantime.
@@ -193,8 +193,9 @@ namespace quabeNor
                         // so any device that is added or removed counts as a change.
                         totalPorts = list.Count;
 
+                        // A port is named "(COMn)" on Windows and by its device path, "(/dev/ttyUSBn)", elsewhere.
                         List<ManagementBaseObject> devices = list.Where(query =>
-                            quaviVia.Settings.Conversion.ToString(query["Caption"]) != string.Empty && quaviVia.Settings.Conversion.ToString(query["Caption"]).ToUpper().Contains("(COM")
+                            quaviVia.Settings.Conversion.ToString(query["Caption"]) != string.Empty && (quaviVia.Settings.Conversion.ToString(query["Caption"]).ToUpper().Contains("(COM") || quaviVia.Settings.Conversion.ToString(query["Caption"]).ToUpper().Contains("(/DEV/"))
                             && quaviVia.Settings.Conversion.ToString(query["Caption"]).ToUpper().Contains(upperDescription)
                             ).ToList();
 

@@ -1,6 +1,7 @@
 // Stand-in for Windows' WMI (System.Management), which Mono does not implement.
 // Win32_Process lists this machine's processes from /proc (name, ProcessId, GetOwner, Terminate);
-// every other class (e.g. Win32_PnPEntity) has no instances here.
+// Win32_PnPEntity lists the devices that the device stand-ins announce (stubs/GsmModem): one file each
+// in $WMI_PNP_DIR (default <temp>/wmi-pnp) holding its Caption; every other class has no instances here.
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -110,10 +111,39 @@ namespace System.Management
             {
                 return new ManagementObjectCollection(ProcessTable.List());
             }
+            if (string.Equals(query.ClassName, "Win32_PnPEntity", StringComparison.OrdinalIgnoreCase))
+            {
+                return new ManagementObjectCollection(PnpTable.List());
+            }
             return new ManagementObjectCollection(new List<ManagementObject>());
         }
 
         public void Dispose() { }
+    }
+
+    internal static class PnpTable
+    {
+        internal static List<ManagementObject> List()
+        {
+            var result = new List<ManagementObject>();
+            string dir = Environment.GetEnvironmentVariable("WMI_PNP_DIR") ?? Path.Combine(Path.GetTempPath(), "wmi-pnp");
+            if (!Directory.Exists(dir)) return result;
+            foreach (string file in Directory.GetFiles(dir))
+            {
+                try
+                {
+                    var device = new ManagementObject();
+                    device.Properties["Caption"] = File.ReadAllText(file).Trim();
+                    device.Properties["ConfigManagerErrorCode"] = 0;
+                    result.Add(device);
+                }
+                catch (IOException)
+                {
+                    // The device was unplugged while it was read.
+                }
+            }
+            return result;
+        }
     }
 
     internal static class ProcessTable

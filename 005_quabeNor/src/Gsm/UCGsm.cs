@@ -4,11 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using quaviVia.Settings;
-using model.Configurator.Common;
-using model.Configurator.Services;
-using model.Configurator.GsmShield;
-using model.Configurator.GsmShield.UnitModel;
-using model.Configurator.GsmShield.UnitModel.Operations;
 using quabeNor.Gsm;
 
 namespace quabeNor.Gsm
