@@ -40,7 +40,6 @@ namespace quabeNor.DriverKey
 		{
 			InitializeComponent();
 
-			layoutControlItem_StartConfiguration.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
 			// The LED confirmation buttons stay hidden until ActivateLedHelper(true) shows them.
 			layoutControlItem_LedOk.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
 			layoutControlItem_LedNotOk.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;

@@ -19,6 +19,8 @@ namespace quabeNor.DriverKey  {
         }
         public bool ShowDriverIdValidation {
             set {
+                layoutControlItem_ValidateDriverKey.Visibility = value ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+                emptySpaceItem_ValidateDriverKey.Visibility = value ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             }
         }
 
