@@ -1,6 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using quaviVia.Wifi;
 using quabeNor.DeviceSettings;
 using quabeNor.Main;
 using Xunit;
@@ -25,6 +29,39 @@ namespace Tests.Forms
             var device = new DeviceSettings { DeviceType = DeviceTypeFactory.X2 };
             Assert.Equal(config.ShockEventLength, device.shockEventLength);
             Assert.True(device.UploadSettings);
+        }
+
+        [Fact]
+        public void NewDeviceGetsTheDefaultsAndItsSerialOverWifi()
+        {
+            var config = new DeviceSettingsConfig();
+            config.ShockEventLength = 14;
+            Assert.True(config.SaveSettings());
+            string dir = Path.Combine(Path.GetTempPath(), "upload-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "device"));
+            File.WriteAllLines(Path.Combine(dir, "identity.txt"), new[] { "ProductType=2", "SerialNumber=020000000001" });
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var stub = new Stubs.WlanDevice.WlanDevice(Path.Combine(dir, "device"), Path.Combine(dir, "identity.txt"));
+            var device = new Thread(() => stub.Run("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
+            device.Start();
+            var wlan = new WlanFileInterface(listener.AcceptSocket());
+            listener.Stop();
+            try
+            {
+                string error, value;
+                var settings = new DeviceSettings { DeviceType = DeviceTypeFactory.X2 };
+                Assert.True(settings.DoUploadNewDevices(wlan, "020000000001", "127.0.0.1", "255.255.255.0", "127.0.0.1", out error), error);
+                Assert.True(UploadSettings.GetValue(wlan, "SIZE_EVENT_SHOCK", out value, out error), error);
+                Assert.Equal("14", value);
+            }
+            finally
+            {
+                wlan.StopCameraConnecting(true);
+                wlan.Close();
+                device.Join(5000);
+                Directory.Delete(dir, true);
+            }
         }
 
         [Fact]
