@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlTypes;
 using System.IO;
 using System.Diagnostics;
-using quaviVia.DatabaseSql;
 
 namespace quaviVia.Database
 {
