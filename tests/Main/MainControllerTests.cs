@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using quabeNor.Main;
+using quabeNor.Util;
+using Tests.Data;
+using Xunit;
+
+namespace Tests.Main
+{
+    /// <summary>
+    /// quabeNor's start as FormMain joins it: one MainController behind the home menu and the install
+    /// screens, with the admin-center database (MariaDB) and the local settings database.
+    /// </summary>
+    [Collection("quabeNor settings")]
+    public class MainControllerTests : IClassFixture<AdminCenterFixture>
+    {
+        private readonly AdminCenterFixture server;
+
+        public MainControllerTests(AdminCenterFixture server)
+        {
+            this.server = server;
+            MainSettings.UseMySqlConection = true;
+            MainSettings.DeviceConfigMode = 0;
+        }
+
+        /// <summary>
+        /// Runs action while a timer on this thread hands each window that opens (the controller's
+        /// modal forms and message boxes) to onWindow; returns the message boxes' texts.
+        /// </summary>
+        private static List<string> WithWindows(Action action, Action<Form> onWindow)
+        {
+            var messages = new List<string>();
+            var seen = new HashSet<Form>();
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!form.Visible || !form.Modal || !seen.Add(form)) continue;
+                        if (form.GetType().Name.Contains("MessageBox"))
+                        {
+                            // Mono's message box draws its text itself, from this field.
+                            var text = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                            messages.Add(text != null ? (string)text.GetValue(form) : form.Text);
+                            form.Close();
+                        }
+                        else
+                        {
+                            // Posted, so that the timer goes on closing message boxes the window opens.
+                            Form window = form;
+                            window.BeginInvoke((Action)(() => onWindow(window)));
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return messages;
+        }
+
+        private static Control Find(Form form, string name)
+        {
+            return form.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void SerialIsValidatedAgainstTheAdminCenter()
+        {
+            string serial = server.AddDevice("x3", 2);
+            var results = new List<bool>();
+            using (var controller = new MainController())
+            {
+                controller.OnSerialNumberValidated += (validated, value) => results.Add(validated);
+
+                WithWindows(() => controller.ValidateSerialNumber(serial), form => { });
+                Assert.Equal(new[] { true }, results);
+                Assert.Equal(DeviceTypeFactory.X3, controller.DeviceType);
+                Assert.Equal(serial, MainSettings.SerialNumber);
+                Assert.Equal("192.168.1.50", MainSettings.DeviceIP);
+                Assert.Equal("255.255.255.0", MainSettings.SubnetMask);
+
+                // Unknown and empty serials are refused with the server's message.
+                foreach (string refused in new[] { "UNKNOWN00000", "" })
+                {
+                    results.Clear();
+                    var messages = WithWindows(() => controller.ValidateSerialNumber(refused), form => { });
+                    Assert.Equal(new[] { false }, results);
+                    Assert.Contains(messages, m => m.Contains("invalid serial number"));
+                }
+            }
+        }
+
+        [Fact]
+        public void DevelopmentModeTakesTheTypeFromTheSerial()
+        {
+            MainSettings.EnablePasswords = false;
+            using (var controller = new MainController())
+            {
+                controller.MainModule = MainModules.BrivedorDevelopment;
+                Assert.False(controller.ConnectAdminCenter);
+
+                controller.ValidateSerialNumber("020000000001");
+                Assert.Equal(DeviceTypeFactory.X2, controller.DeviceType);
+                controller.ValidateSerialNumber("UNKNOWN00000");
+                Assert.Equal(DeviceTypeFactory.X1, controller.DeviceType);
+            }
+        }
+
+        [Fact]
+        public void WrongUnlockPasswordKeepsTheModuleClosed()
+        {
+            MainSettings.EnablePasswords = true;
+            using (var controller = new MainController())
+            {
+                int launched = 0;
+                controller.OnLaunchMainModule += () => launched++;
+                bool stayedOpen = false;
+
+                WithWindows(() => controller.MainModule = MainModules.NewDevicesManual, form =>
+                {
+                    Find(form, "textEdit_Password").Text = "wrong";
+                    ((Button)Find(form, "btnOk")).PerformClick();
+                    stayedOpen = form.Visible && !form.IsDisposed && form.DialogResult == DialogResult.None;
+                    ((Button)Find(form, "btnCancel")).PerformClick();
+                });
+                Assert.True(stayedOpen);
+                Assert.Equal(0, launched);
+
+                WithWindows(() => controller.MainModule = MainModules.NewDevicesManual, form =>
+                {
+                    Find(form, "textEdit_Password").Text = MainSettings.C_PASSWORD_MANUAL;
+                    ((Button)Find(form, "btnOk")).PerformClick();
+                });
+                Assert.Equal(1, launched);
+            }
+        }
+
+        [Fact]
+        public void SettingSavedFromItsTabIsKeptAfterRestart()
+        {
+            using (var controller = new MainController())
+            {
+                var messages = WithWindows(() => controller.MainModule = MainModules.Settings, form =>
+                {
+                    ((DevExpress.XtraTab.XtraTabControl)Find(form, "xtraTabControl_Settings")).SelectedTabPage =
+                        (DevExpress.XtraTab.XtraTabPage)Find(form, "xtraTabPage_EventTest");
+                    Find(form, "textEdit_EventTest_ListenIP").Text = "127.0.0.2";
+                    ((Button)Find(form, "btnSaveEventTest")).PerformClick();
+                    form.Close();
+                });
+                Assert.Contains(messages, m => m.Contains("Done"));
+            }
+
+            MainSettings.EventTestListenIP = "changed";
+            DbLocal.GetAllSettings();
+            Assert.Equal("127.0.0.2", MainSettings.EventTestListenIP);
+        }
+    }
+}
