@@ -16,7 +16,7 @@ namespace quabeNor
         {
             Text = "brivedor Factory Tools";
             StartPosition = FormStartPosition.CenterScreen;
-            Size = new Size(800, 720);
+            Size = new Size(820, 900);
 
             InitScreens();
         }
