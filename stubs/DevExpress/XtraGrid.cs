@@ -50,7 +50,6 @@ namespace DevExpress.XtraGrid
         object dataSource;
         ToolTipController toolTipController;
         bool initializing;
-        int lastFocused = ColumnView.InvalidRowHandle;
 
         public GridControl()
         {
@@ -79,8 +78,6 @@ namespace DevExpress.XtraGrid
             grid.DataBindingComplete += (s, e) => UpdateFooter();
             grid.ColumnWidthChanged += (s, e) => UpdateFooter();
             grid.Scroll += (s, e) => UpdateFooter();
-            grid.CurrentCellChanged += (s, e) => OnFocusChanged();
-            grid.SelectionChanged += (s, e) => { var v = mainView as ColumnView; if (v != null) v.RaiseSelectionChanged(); };
             grid.MouseUp += (s, e) => { if (mainView != null) mainView.RaiseMouseUp(e); };
             grid.MouseDown += OnGridMouseDown;
             grid.MouseMove += (s, e) => { if (mainView != null) mainView.RaiseMouseMove(e); };
@@ -90,6 +87,7 @@ namespace DevExpress.XtraGrid
             grid.KeyDown += (s, e) => { if (mainView != null) mainView.RaiseKeyDown(e); };
             grid.CellClick += (s, e) => { var t = mainView as TileView; if (t != null && e.RowIndex >= 0) t.RaiseItemClick(e.RowIndex); };
             grid.DataError += (s, e) => e.ThrowException = false;
+            grid.Resize += (s, e) => FitColumns();
         }
 
         internal DataGridView Grid { get { return grid; } }
@@ -118,8 +116,6 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public BaseView DefaultView { get { return mainView; } }
-        public BaseView FocusedView { get { return mainView; } }
         public BaseView GetViewAt(Point point) { return mainView; }
 
         [AttributeProvider(typeof(IListSource))]
@@ -133,8 +129,6 @@ namespace DevExpress.XtraGrid
                 BuildColumns();
             }
         }
-
-        public string DataMember { get { return grid.DataMember; } set { grid.DataMember = value; } }
 
         /// <summary>Makes the DataGridView's columns from the main view's visible columns.</summary>
         internal void BuildColumns()
@@ -181,13 +175,7 @@ namespace DevExpress.XtraGrid
                 // Mono's setter fails on a column that is not yet in a grid.
                 if (col is DataGridViewLinkColumn) ((DataGridViewLinkColumn)col).TrackVisitedState = false;
             }
-            bool fill = gv != null && gv.OptionsView.ColumnAutoWidth;
-            foreach (DataGridViewColumn col in grid.Columns)
-            {
-                var c = col.Tag as GridColumn;
-                col.AutoSizeMode = fill && (c == null || !c.OptionsColumn.FixedWidth) ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.None;
-                if (col.AutoSizeMode == DataGridViewAutoSizeColumnMode.Fill) col.FillWeight = Math.Max(1, col.Width);
-            }
+            FitColumns();
             var sort = view.SortInfo.FirstOrDefault();
             if (sort != null && grid.DataSource != null)
             {
@@ -202,7 +190,24 @@ namespace DevExpress.XtraGrid
             UpdateFooter();
         }
 
-        void ApplyViewOptions()
+        /// <summary>With ColumnAutoWidth the columns share the grid's width in proportion to their widths (fixed ones keep theirs).</summary>
+        void FitColumns()
+        {
+            var gv = mainView as GridView;
+            if (gv == null || !gv.OptionsView.ColumnAutoWidth || grid.Columns.Count == 0) return;
+            var cols = grid.Columns.Cast<DataGridViewColumn>().ToList();
+            Func<DataGridViewColumn, bool> isFixed = col => { var c = col.Tag as GridColumn; return c != null && c.OptionsColumn.FixedWidth; };
+            int room = grid.ClientSize.Width - (grid.RowHeadersVisible ? grid.RowHeadersWidth : 0) - SystemInformation.VerticalScrollBarWidth - 2;
+            room -= cols.Where(isFixed).Sum(c => ((GridColumn)c.Tag).Width);
+            var flexible = cols.Where(c => !isFixed(c)).ToList();
+            double total = flexible.Sum(c => Math.Max(1, (c.Tag as GridColumn ?? new GridColumn()).Width));
+            if (room <= 0 || total <= 0) return;
+            foreach (var col in flexible)
+                col.Width = Math.Max(col.MinimumWidth, (int)(room * Math.Max(1, (col.Tag as GridColumn ?? new GridColumn()).Width) / total));
+            UpdateFooter();
+        }
+
+        internal void ApplyViewOptions()
         {
             var gv = mainView as GridView;
             var tile = mainView as TileView;
@@ -221,6 +226,11 @@ namespace DevExpress.XtraGrid
             else if (!sel.BackColor.IsEmpty) grid.DefaultCellStyle.SelectionForeColor = SystemColors.ControlText;
             if (gv.OptionsView.EnableAppearanceEvenRow && !gv.Appearance.EvenRow.BackColor.IsEmpty)
                 grid.AlternatingRowsDefaultCellStyle.BackColor = gv.Appearance.EvenRow.BackColor;
+        }
+
+        internal void UpdateCaption(GridColumn column)
+        {
+            foreach (DataGridViewColumn col in grid.Columns) if (col.Tag == column) col.HeaderText = column.GetCaption();
         }
 
         internal object GetCellValue(int row, GridColumn column)
@@ -320,17 +330,6 @@ namespace DevExpress.XtraGrid
             if (mainView != null) mainView.RaiseMouseDown(e);
         }
 
-        void OnFocusChanged()
-        {
-            var view = mainView as ColumnView;
-            if (view == null) return;
-            int now = view.FocusedRowHandle;
-            if (now == lastFocused) return;
-            int prev = lastFocused;
-            lastFocused = now;
-            view.RaiseFocusedRowChanged(prev, now);
-        }
-
         /// <summary>Shows the rows again: a changed row count rebinds, otherwise the cells repaint.</summary>
         public void RefreshData()
         {
@@ -343,8 +342,6 @@ namespace DevExpress.XtraGrid
             grid.Invalidate();
             UpdateFooter();
         }
-        public void RefreshDataSource() { RefreshData(); }
-        public void ForceInitialize() { BuildColumns(); }
 
         /// <summary>Shows each column's summary under it, when the view's footer is on.</summary>
         internal void UpdateFooter()
