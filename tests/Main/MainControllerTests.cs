@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using quabeNor.Main;
 using quabeNor.Util;
@@ -33,7 +37,7 @@ namespace Tests.Main
         {
             var messages = new List<string>();
             var seen = new HashSet<Form>();
-            using (var timer = new Timer { Interval = 200 })
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
             {
                 timer.Tick += (s, e) =>
                 {
@@ -90,6 +94,53 @@ namespace Tests.Main
                     Assert.Equal(new[] { false }, results);
                     Assert.Contains(messages, m => m.Contains("invalid serial number"));
                 }
+            }
+        }
+
+        [DllImport("__Internal")]
+        static extern void mono_dllmap_insert(IntPtr assembly, string dll, string func, string tdll, string tfunc);
+
+        [Fact]
+        public void SerialReadByTheBarcodeScannerReachesTheScreens()
+        {
+            // The scanner on a pseudo-terminal pair; pseudo-terminals have no DTR/RTS lines, so
+            // Mono's SerialPort must not fail setting them.
+            mono_dllmap_insert(IntPtr.Zero, "MonoPosixHelper", "set_signal", "libMonoPosixHelper.so", "isatty");
+            string folder = Path.Combine(Path.GetTempPath(), "scanner-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Directory.CreateDirectory(folder);
+            string port = Path.Combine(folder, "port"), scanner = Path.Combine(folder, "scanner");
+            var socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + port + " pty,raw,echo=0,link=" + scanner) { UseShellExecute = false });
+            try
+            {
+                for (int i = 0; i < 50 && !(File.Exists(port) && File.Exists(scanner)); i++) Thread.Sleep(100);
+                Assert.True(DbLocal.UpdateSettings(DbLocalSettings.CommPortBarCodeEnabled, "1"));
+                Assert.True(DbLocal.UpdateSettings(DbLocalSettings.CommPortBarCode, port));
+                MainSettings.EnablePasswords = false;
+
+                using (var controller = new MainController())
+                {
+                    var opened = new List<bool>();
+                    var scanned = new System.Collections.Concurrent.BlockingCollection<string>();
+                    controller.OnBarCodeOpen += open => opened.Add(open);
+                    controller.OnBarCodeDataReceived += data => scanned.Add(data);
+
+                    controller.InitSettings();
+                    for (int i = 0; i < 50 && MainSettings.CommPortBarCode != port; i++) Thread.Sleep(100);
+                    Thread.Sleep(200);
+                    controller.MainModule = MainModules.NewDevicesAuto;
+                    Assert.Equal(new[] { true }, opened);
+
+                    File.WriteAllText(scanner, "x3dem-o000001\r");
+                    string serial;
+                    Assert.True(scanned.TryTake(out serial, 5000));
+                    Assert.Equal("X3DEMO000001", serial);
+                }
+            }
+            finally
+            {
+                DbLocal.UpdateSettings(DbLocalSettings.CommPortBarCodeEnabled, "0");
+                MainSettings.CommPortBarCodeEnabled = false;
+                socat.Kill();
             }
         }
 

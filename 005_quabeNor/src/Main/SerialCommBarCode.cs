@@ -117,7 +117,15 @@ namespace quabeNor.Main
             serialPort.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(DataReceived);
             serialPort.ReadTimeout = 5000;
             serialPort.WriteTimeout = 5000;
+            // Mono's SerialPort never raises DataReceived: there a timer looks for waiting data
+            // and hands it on the same way.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                monoPoll = new System.Threading.Timer(_ => { try { if (serialPort.IsOpen && serialPort.BytesToRead > 0) DataReceived(this, null); } catch { } }, null, 100, 100);
+            }
         }
+
+        private System.Threading.Timer monoPoll;
 
         /// <summary>
         /// Abre a comunicação serial
@@ -208,6 +216,7 @@ namespace quabeNor.Main
             }
             catch
             { }
+            if (monoPoll != null) monoPoll.Dispose();
             serialPort.Dispose();
         }
 
