@@ -255,7 +255,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         PictureSizeMode sizeMode;
         public PictureSizeMode SizeMode { get { return sizeMode; } set { sizeMode = value; OnChanged(); } }
-        public int ZoomAccelerationFactor { get; set; }
+        public double ZoomAccelerationFactor { get; set; }
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
         public bool ShowMenu { get; set; } = true;
         public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;

@@ -1,6 +1,7 @@
 using quaviVia.ActivityMonitor;
 using quaviVia.ActivityMonitor.WinApi;
 using quaviVia.DevExpressEx;
+using quaviVia.Maps;
 using quaviVia.Player;
 using quaviVia.Settings;
 using System;
