@@ -134,7 +134,7 @@ namespace quabeNor.EventTest
         /// </summary>
         private static String GetEventPath(Event myEvent)
         {
-            return (PathSettings.EventsExtractedPath).GetSettings() + myEvent.SerialNumber + @"\" + myEvent.FileName;
+            return (PathSettings.Download).GetSettings() + myEvent.SerialNumber + @"\" + myEvent.FileName;
         }
         /// <summary>
         /// Deletion runs as a thread-pool task, so Dispose returns without waiting for it.
@@ -154,7 +154,7 @@ namespace quabeNor.EventTest
         /// </summary>
         private void DeleteEventsPath()
         {
-            String eventPath = (PathSettings.EventsExtractedPath).GetSettings();
+            String eventPath = (PathSettings.Download).GetSettings();
             if (Directory.Exists(eventPath))
             {
                 try { Directory.Delete(eventPath, true); }
