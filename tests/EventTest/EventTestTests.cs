@@ -106,7 +106,7 @@ namespace Tests.EventTest
                 StartDevice(serial, 2);
                 BindingSource rows = FindGrid(form);
                 DateTime end = DateTime.Now.AddSeconds(60);
-                while (DateTime.Now < end && !(rows.Count == 1 && ((WlanConnection)rows[0]).AdminCenterUploadStatus == "OK"))
+                while (DateTime.Now < end && !(rows.Count == 1 && ((WlanConnection)rows[0]).ConnectionStatus != WlanConnectionStatusType.Running))
                 {
                     Application.DoEvents();
                     Thread.Sleep(20);
