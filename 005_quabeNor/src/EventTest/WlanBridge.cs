@@ -635,6 +635,7 @@ namespace quabeNor.EventTest
             }
 
             var gb = Conversion.ToSizeGB(diskSize).ToString("N0") + " GB";
+            logger.WriteLog(gb, true);
 
             return true;
         }
