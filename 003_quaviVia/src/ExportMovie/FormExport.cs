@@ -114,9 +114,10 @@ namespace quaviVia.ExportMovie
                 string audio = null;
                 if (headerEvent.IsX1Event)
                 {
-                    // The pictures are already composed side by side (camera 1, then camera 0).
+                    // The pictures are already composed side by side (camera 1, then camera 0); fps
+                    // gives them the constant rate that AVI needs.
                     cmdLine.Append(" -f concat -safe 0 -i \"" + WriteFramesX1(framesX1, headerEvent, workFolder) + "\"");
-                    filter.Append("[0:v]null");
+                    filter.Append("[0:v]fps=25");
                     if (addAudio && headerEvent.SoundEnabled && File.Exists(headerEvent.AudioPathX1))
                     {
                         cmdLine.Append(" -i \"" + headerEvent.AudioPathX1 + "\"");
@@ -155,13 +156,14 @@ namespace quaviVia.ExportMovie
                     {
                         continue;
                     }
-                    // The text goes through a file, so no character of the note needs escaping.
+                    // The text goes through a file, so no character of the note needs escaping. The
+                    // player counts seconds from 1: a note on second 2 shows from 1 s to 2 s.
                     string textPath = Path.Combine(workFolder, "note" + (note++).ToString() + ".txt");
                     File.WriteAllText(textPath, playerNote.Text);
                     filter.Append(",drawtext=expansion=none:textfile='" + FFMpeg.DrawTextFilterFormat(textPath) + "'" +
                         ":fontcolor=white:fontsize=24:box=1:boxcolor=black@0.5:x=10:y=h-th-10" +
-                        ":enable='between(t," + playerNote.Second.ToString(CultureInfo.InvariantCulture) + "," +
-                        (playerNote.Second + 1).ToString(CultureInfo.InvariantCulture) + ")'");
+                        ":enable='between(t," + (playerNote.Second - 1).ToString(CultureInfo.InvariantCulture) + "," +
+                        playerNote.Second.ToString(CultureInfo.InvariantCulture) + ")'");
                 }
                 // H.264 needs even sizes.
                 filter.Append(",scale=trunc(iw/2)*2:trunc(ih/2)*2[video]");
@@ -170,6 +172,12 @@ namespace quaviVia.ExportMovie
                 cmdLine.Append(audio != null ? " -map " + audio : " -an");
                 cmdLine.Append(" -c:v libx264 -pix_fmt yuv420p -y \"" + target + "\"");
 
+                // ffmpeg's exit code is not read, so an older file at the target must not pass for
+                // the export.
+                if (File.Exists(target))
+                {
+                    File.Delete(target);
+                }
                 if (!FFMpeg.RunFFMpeg(cmdLine.ToString(), out error))
                 {
                     return false;
@@ -222,8 +230,9 @@ namespace quaviVia.ExportMovie
                 int count = Math.Max(frame.FrameCount, 1);
                 for (int i = 1; i <= count; i++)
                 {
-                    Image imgCamera1 = frame.GetImageGDI(i, 1, imageSize.Width, imageSize.Height);
-                    Image imgCamera0 = headerEvent.InsideCameraEnabled ? frame.GetImageGDI(i, 0, imageSize.Width, imageSize.Height) : null;
+                    // The frames hold GDI images (ExtractToPlayFast), so GetImage returns them as they are.
+                    Image imgCamera1 = (Image)frame.GetImage(i, 1, imageSize.Width, imageSize.Height, false);
+                    Image imgCamera0 = headerEvent.InsideCameraEnabled ? (Image)frame.GetImage(i, 0, imageSize.Width, imageSize.Height, false) : null;
                     last = Path.Combine(workFolder, (index++).ToString("000000") + ".jpg");
                     using (Image image = FrameX1.ComposeImages(imageSize, ref imgCamera1, ref imgCamera0, headerEvent.InsideCameraEnabled, "X", "Tahoma", 8f))
                     {
