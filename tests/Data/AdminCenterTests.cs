@@ -42,6 +42,7 @@ namespace Tests.Data
     /// quabeNor's DbServer against the admin-center database, and DbLocal's settings. One class, as
     /// both go through the static MainSettings.
     /// </summary>
+    [Collection("AdminCenter")]
     public class AdminCenterTests : IClassFixture<AdminCenterFixture>
     {
         private readonly AdminCenterFixture server;
