@@ -43,6 +43,7 @@ namespace Tests.Data
     /// both go through the static MainSettings.
     /// </summary>
     [Collection("quabeNor settings")]
+    [Collection("AdminCenter")]
     public class AdminCenterTests : IClassFixture<AdminCenterFixture>
     {
         private readonly AdminCenterFixture server;
