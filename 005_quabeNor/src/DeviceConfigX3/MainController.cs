@@ -16,7 +16,7 @@ namespace quabeNor.DeviceConfigX3
     /// Drives one device through configuration and then lens focus, and reports each outcome to the
     /// admin service when that connection is enabled.
     /// </summary>
-    internal class MainController : MainControllerBase
+    internal class MainController : DeviceInstallX3.MainControllerBase
     {
         #region Private Members
 

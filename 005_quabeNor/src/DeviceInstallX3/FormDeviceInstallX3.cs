@@ -1,6 +1,5 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using quaviVia.ServerManager;
 using quaviVia.Settings;
 using quabeNor.DeviceInstallX2;
 using quabeNor.DeviceSettings;
@@ -176,7 +175,7 @@ namespace quabeNor.DeviceInstallX3
                     uDeviceInstall.SetInstallFlags(value);
                 switch (value)
                 {
-                    case InstallationStepsX3.Automatic:
+                    case InstallationStepsX3.Auto:
                         Text = "Automatic Install";
                         break;
                     case InstallationStepsX3.Aosp:

@@ -507,7 +507,7 @@ namespace quabeNor.DeviceInstallX3 {
 
         private bool CheckAospFile(AospStatus status) {
             string installPath = status.GetInstallPath();
-            return InstallBase.IsValidFile(installPath);
+            return IsValidFile(installPath);
         }
     }
 }

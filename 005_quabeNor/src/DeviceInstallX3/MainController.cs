@@ -118,9 +118,9 @@ namespace quabeNor.DeviceInstallX3
         {
             set
             {
-                // None restores auto mode, starting at Aosp unless Aosp is skipped. Any other
+                // Auto restores auto mode, starting at Aosp unless Aosp is skipped. Any other
                 // value runs that single step only.
-                if (value == InstallationStepsX3.None)
+                if (value == InstallationStepsX3.Auto)
                 {
                     currentStep = !skipAosp ?
                         InstallationStepsX3.Aosp :
@@ -221,7 +221,7 @@ namespace quabeNor.DeviceInstallX3
         }
 
         /// <summary>
-        /// Always returns true; the outcome is reported through installationStatus and LastError.
+        /// Returns false when an upload to the admin center failed (see LastError).
         /// </summary>
         public bool LensFocusConfigured(LensFocusConfiguredArgs args)
         {
@@ -231,7 +231,7 @@ namespace quabeNor.DeviceInstallX3
             adb.StopTethering();
             Thread.Sleep(2000);
 
-            var snapPath3 = quaviVia.Settings.PathSettingsExt.GetSettings(quaviVia.Settings.PathSettings.lens_focus_backup_3);
+            var snapPath3 = quaviVia.Settings.PathSettingsExt.GetSettings(quaviVia.Settings.PathSettings.temp);
 
             // Without the admin center, only the local status is set and the snapshot folder is
             // cleared.
@@ -299,7 +299,7 @@ namespace quabeNor.DeviceInstallX3
                 catch { }
             }
 
-            return true;
+            return res;
         }
         protected override void Disposing()
         {

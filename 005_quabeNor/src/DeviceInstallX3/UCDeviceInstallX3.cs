@@ -105,7 +105,7 @@ namespace quabeNor.DeviceInstallX3
         /// </summary>
         public void WriteFlagStatus(FlagTypeX3 flagType, FlagStatusX3 flagStatus)
         {
-            if (flagType == FlagTypeX3.BootLoader)
+            if (flagType == FlagTypeX3.Aosp)
             {
                 this.uFlags.ShowFlag(DeviceInstall.FlagType.BootLoader, GetFlagStatus(flagStatus));
             }
@@ -144,7 +144,7 @@ namespace quabeNor.DeviceInstallX3
         /// </summary>
         public void SetInstallFlags(InstallationStepsX3 installationType)
         {
-            if (installationType == InstallationStepsX3.Unknown)
+            if (installationType == InstallationStepsX3.Auto)
             {
                 this.uFlags.ShowBootLoader = true;
                 this.uFlags.ShowKernel = true;

@@ -975,7 +975,7 @@ namespace quabeNor.DeviceSettings
             if ((deviceType != Main.DeviceTypeFactory.X0) && (deviceType != Main.DeviceTypeFactory.X2))
             {
                 settingsUploader.ModuleApn = moduleApnX3;
-                settingsUploader.CartrackIntegrationEnabled = deviceTypeX3 == DeviceInstallX3.DeviceTypeX3.Cartrack;
+                settingsUploader.CartrackIntegrationEnabled = deviceTypeX3 == DeviceInstallX3.DeviceTypeX3.Zenlera;
             }
 
             return settingsUploader;
