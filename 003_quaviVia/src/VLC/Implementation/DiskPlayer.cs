@@ -20,6 +20,7 @@ namespace quaviVia.VLC.Implementation
         private readonly PlayerEvents events;
         private readonly CropFilter cropFilter;
         private readonly MemoryRenderer renderer;
+        private IMedia media;
 
         public DiskPlayer(IntPtr instance)
         {
@@ -119,6 +120,9 @@ namespace quaviVia.VLC.Implementation
 
         public void Open(IMedia media)
         {
+            // The media is kept while it plays: its event callback (StateChanged) stays reachable
+            // while libVLC can still call it.
+            this.media = media;
             LibVlcMethods.libvlc_media_player_set_media(player, ((BasicMedia)media).Handle);
         }
 
