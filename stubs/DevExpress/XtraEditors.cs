@@ -179,7 +179,7 @@ namespace DevExpress.XtraEditors
         public override string Text
         {
             get { return base.Text; }
-            set { EditValue = value; }
+            set { if (properties == null) base.Text = value; else EditValue = value; }
         }
 
         protected virtual void OnEditValueChanged()
@@ -275,13 +275,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class ButtonEdit : TextEdit
-    {
-        public ButtonEdit() : base(new RepositoryItemButtonEdit()) { }
-        protected ButtonEdit(RepositoryItemButtonEdit properties) : base(properties) { }
-        public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
-    }
-
     /// <summary>A combo box: Properties.Items feed the list; DisableTextEditor makes it a drop-down list.</summary>
     public class ComboBoxEdit : ComboBox, IPropertiesOwner, ISupportInitialize
     {
@@ -321,7 +314,7 @@ namespace DevExpress.XtraEditors
         public override string Text
         {
             get { return DropDownStyle == ComboBoxStyle.DropDownList && SelectedIndex < 0 && editValue != null ? Convert.ToString(editValue) : base.Text; }
-            set { EditValue = value; }
+            set { if (syncing) base.Text = value; else EditValue = value; }
         }
 
         void SetEditValue(object value)
@@ -388,27 +381,6 @@ namespace DevExpress.XtraEditors
         public void EndInit() { OnPropertiesChanged(); }
     }
 
-    public class SpinEdit : NumericUpDown, IPropertiesOwner
-    {
-        readonly RepositoryItemSpinEdit properties = new RepositoryItemSpinEdit();
-        public SpinEdit() { properties.Owner = this; }
-        public RepositoryItemSpinEdit Properties { get { return properties; } }
-        public IStyleController StyleController { get; set; }
-        public event EventHandler EditValueChanged;
-        [Bindable(true)]
-        public object EditValue { get { return Value; } set { Value = Math.Min(Maximum, Math.Max(Minimum, Convert.ToDecimal(value ?? 0m))); } }
-        protected override void OnValueChanged(EventArgs e) { base.OnValueChanged(e); if (EditValueChanged != null) EditValueChanged(this, e); }
-        public void OnPropertiesChanged()
-        {
-            if (properties.MaxValue > properties.MinValue) { Minimum = properties.MinValue; Maximum = properties.MaxValue; }
-            Increment = properties.Increment;
-            DecimalPlaces = properties.IsFloatValue ? 2 : 0;
-            ReadOnly = properties.ReadOnly;
-        }
-        public void BeginInit() { }
-        public void EndInit() { OnPropertiesChanged(); }
-    }
-
     /// <summary>A check box: Properties.Caption is its text; check edits sharing a RadioGroupIndex act as radio buttons.</summary>
     public class CheckEdit : CheckBox, IPropertiesOwner, ISupportInitialize
     {
@@ -417,6 +389,8 @@ namespace DevExpress.XtraEditors
         public RepositoryItemCheckEdit Properties { get { return properties; } }
         public IStyleController StyleController { get; set; }
         public bool AutoSizeInLayoutControl { get; set; }
+        /// <summary>The caption: the same as Properties.Caption.</summary>
+        public override string Text { get { return base.Text; } set { properties.Caption = value ?? ""; } }
         public event EventHandler EditValueChanged;
         [Bindable(true)]
         public object EditValue
@@ -444,7 +418,7 @@ namespace DevExpress.XtraEditors
         }
         public void OnPropertiesChanged()
         {
-            if (Text != properties.Caption) Text = properties.Caption;
+            if (base.Text != properties.Caption) base.Text = properties.Caption;
             AutoCheck = !properties.ReadOnly;
             properties.Appearance.ApplyTo(this);
         }
