@@ -43,7 +43,6 @@ namespace Tests.Data
     /// both go through the static MainSettings.
     /// </summary>
     [Collection("quabeNor settings")]
-    [Collection("AdminCenter")]
     public class AdminCenterTests : IClassFixture<AdminCenterFixture>
     {
         private readonly AdminCenterFixture server;

@@ -14,7 +14,7 @@ namespace Tests.X1
     /// <summary>
     /// The X1 bench for one test: a socat pty pair (the programmer's port) and the device stand-in
     /// (stubs/X1Device) on its far end. Opening the pty with Mono's SerialPort needs
-    /// stubs/SerialPty/libptyserial.so in LD_PRELOAD (.ci/run sets it).
+    /// MONO_CONFIG from stubs/SerialPorts/mono-config.sh (.ci/run sets it).
     /// </summary>
     sealed class X1Bench : IDisposable
     {
@@ -54,7 +54,7 @@ namespace Tests.X1
     /// <summary>
     /// The X1 configuration job through DeviceConfig.MainController, as FormDeviceConfig drives it.
     /// </summary>
-    [Collection("AdminCenter")]
+    [Collection("quabeNor settings")]
     public class X1ConfigTests : IClassFixture<AdminCenterFixture>
     {
         readonly AdminCenterFixture server;
