@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests.Forms
 {
     /// <summary>The factory defaults (FormDeviceSettingsConfig's editor) and what a new device gets from them.</summary>
-    [Collection("Forms")]
+    [Collection("quabeNor settings")]
     public class DeviceSettingsTests
     {
         [Fact]

@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests.Forms
 {
     /// <summary>The Driver ID station (FormDriverKey as MainController opens it) on the reader stand-in (stubs/DriverKeyReader).</summary>
-    [Collection("Forms")]
+    [Collection("quabeNor settings")]
     public class DriverKeyTests
     {
         [Fact]

@@ -15,7 +15,7 @@ namespace Tests.Forms
     /// The GSM Modules station (FormGsm as MainController opens it) with a module stand-in plugged in
     /// (stubs/GsmModem: its AT port on a pseudo-terminal, announced to the WMI stand-in).
     /// </summary>
-    [Collection("Forms")]
+    [Collection("quabeNor settings")]
     public class GsmTests : IClassFixture<AdminCenterFixture>
     {
         public GsmTests(AdminCenterFixture server)

@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests.Forms
 {
     /// <summary>The label forms (quabeNor.PrintLabel*) as Settings' Test printer and the event test open them.</summary>
-    [Collection("Forms")]
+    [Collection("quabeNor settings")]
     public class LabelTests
     {
         /// <summary>Prints through the form's Print button (no printer here: a PostScript file) and returns the page's text.</summary>
