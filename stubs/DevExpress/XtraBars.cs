@@ -1,4 +1,4 @@
-// Stand-in for DevExpress (DevExpress.XtraBars, .Docking, .Docking2010, .Ribbon and
+// Stand-in for DevExpress (DevExpress.XtraBars, .Docking, .Docking2010 and
 // DevExpress.XtraTabbedMdi), written from the project's designer code: a bar manager that puts
 // each bar as a ToolStrip into its dock control and raises ItemClick, dock panels that dock with a
 // caption (and split or tab their child panels), and a tabbed MDI manager that shows the MDI
@@ -16,7 +16,6 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraBars
 {
     public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
 
     public class ItemClickEventArgs : EventArgs
     {
@@ -45,7 +44,6 @@ namespace DevExpress.XtraBars
     {
         string caption = "";
         bool enabled = true;
-        BarItemVisibility visibility;
         internal readonly List<ToolStripItem> Links = new List<ToolStripItem>();
         protected BarItem() { ItemAppearance = new BarItemAppearance(); }
         public string Name { get; set; }
@@ -58,10 +56,8 @@ namespace DevExpress.XtraBars
         public BarShortcut ItemShortcut { get; set; }
         public string Caption { get { return caption; } set { caption = value ?? ""; Update(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; Update(); } }
-        public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; Update(); } }
         public event ItemClickEventHandler ItemClick;
 
-        public void PerformClick() { OnClick(null); }
         protected internal void OnClick(object link)
         {
             var e = new ItemClickEventArgs(this, link);
@@ -80,7 +76,6 @@ namespace DevExpress.XtraBars
         protected virtual void UpdateLink(ToolStripItem link)
         {
             link.Enabled = enabled;
-            link.Visible = visibility == BarItemVisibility.Always || visibility == BarItemVisibility.OnlyInRuntime;
             link.ToolTipText = Hint;
             if (ItemAppearance.Normal.Font != null) link.Font = ItemAppearance.Normal.Font;
             if (!ItemAppearance.Normal.ForeColor.IsEmpty) link.ForeColor = ItemAppearance.Normal.ForeColor;
@@ -169,26 +164,27 @@ namespace DevExpress.XtraBars
                 tb.TextChanged += (s, e) => { if (!syncing) { editValue = tb.Text; if (EditValueChanged != null) EditValueChanged(this, e); } };
                 host = tb;
             }
-            host.AutoSize = false;
+            host.OwnerChanged += (s, e) => FitWidth(host);
             return host;
+        }
+        void FitWidth(ToolStripItem link)
+        {
+            int w = EditWidth > 0 ? EditWidth : Width > 0 ? Width : 100;
+            link.AutoSize = false;
+            link.Size = new Size(w, link.Height);
         }
         protected override void UpdateLink(ToolStripItem link)
         {
             base.UpdateLink(link);
             int w = EditWidth > 0 ? EditWidth : Width > 0 ? Width : 100;
-            link.Width = w;
+            link.Size = new Size(w, link.Height);
+            ((ToolStripControlHost)link).Control.Width = w;
             var tb = link as ToolStripTextBox;
             if (tb != null && Edit != null) tb.ReadOnly = Edit.ReadOnly;
             syncing = true;
             try { link.Text = Edit != null ? Edit.GetDisplayText(editValue) : Convert.ToString(editValue); }
             finally { syncing = false; }
         }
-    }
-
-    public class BarStaticItem : BarItem
-    {
-        protected override ToolStripItem CreateLink(bool inMenu) { return new ToolStripLabel(); }
-        protected override void UpdateLink(ToolStripItem link) { base.UpdateLink(link); link.Text = Caption; }
     }
 
     public class LinkPersistInfo
@@ -304,7 +300,7 @@ namespace DevExpress.XtraBars
             built = true;
             foreach (var bar in Bars.OrderBy(b => b.DockRow).ThenBy(b => b.DockCol))
             {
-                var strip = bar == MainMenu ? new MenuStrip() : new ToolStrip();
+                var strip = new ToolStrip();
                 strip.Dock = DockStyle.Top;
                 strip.GripStyle = ToolStripGripStyle.Hidden;
                 strip.Text = bar.Text ?? bar.BarName;
@@ -322,8 +318,6 @@ namespace DevExpress.XtraBars
                 host.Controls.Add(strip);
                 strip.SizeChanged += (s, e) => { var d = host as BarDockControl; if (d != null) d.Fit(); };
             }
-            var f = form as Form;
-            if (f != null && MainMenu != null && MainMenu.Strip is MenuStrip) f.MainMenuStrip = (MenuStrip)MainMenu.Strip;
         }
 
         void OnFormHandleCreated(object sender, EventArgs e) { form.HandleCreated -= OnFormHandleCreated; Build(); }
@@ -340,7 +334,6 @@ namespace DevExpress.XtraBars.Docking
 {
     public enum DockingStyle { Float, Top, Bottom, Left, Right, Fill }
     public enum TabsPosition { Bottom, Top, Left, Right }
-    public enum DockVisibility { Visible, Hidden, AutoHide }
 
     public class DockPanelOptions
     {
@@ -370,7 +363,6 @@ namespace DevExpress.XtraBars.Docking
         DockPanel activeChild;
         bool tabbed;
         ToolStrip tabs;
-        DockVisibility visibility;
         public DockPanel() { Options = new DockPanelOptions(); }
         public DockPanelOptions Options { get; private set; }
         public Guid ID { get; set; }
@@ -396,11 +388,6 @@ namespace DevExpress.XtraBars.Docking
             }
         }
         public bool Tabbed { get { return tabbed; } set { tabbed = value; PerformLayout(); } }
-        public DockVisibility Visibility
-        {
-            get { return visibility; }
-            set { visibility = value; Visible = value != DockVisibility.Hidden; }
-        }
         public DockPanel ActiveChild
         {
             get { return activeChild; }
@@ -410,8 +397,6 @@ namespace DevExpress.XtraBars.Docking
         public IEnumerable<DockPanel> ChildPanels { get { return Controls.OfType<DockPanel>(); } }
         public int Count { get { return ChildPanels.Count(); } }
         public ControlContainer ControlContainer { get { return Controls.OfType<ControlContainer>().FirstOrDefault(); } }
-        public void Show() { Visibility = DockVisibility.Visible; }
-        public void Close() { Visibility = DockVisibility.Hidden; }
         bool IsContainer { get { return ChildPanels.Any(); } }
 
         protected override void OnControlAdded(ControlEventArgs e)
@@ -433,7 +418,7 @@ namespace DevExpress.XtraBars.Docking
                 return;
             }
             Padding = System.Windows.Forms.Padding.Empty;
-            var children = ChildPanels.Where(p => p.visibility != DockVisibility.Hidden).ToList();
+            var children = ChildPanels.ToList();
             if (tabbed)
             {
                 if (tabs == null)
@@ -568,9 +553,6 @@ namespace DevExpress.XtraTabbedMdi
         public XtraTabbedMdiManager() { }
         public XtraTabbedMdiManager(IContainer container) { if (container != null) container.Add(this); }
         public DevExpress.XtraTab.TabButtons HeaderButtons { get; set; }
-        public DevExpress.Utils.DefaultBoolean ShowHeaderFocus { get; set; }
-        public event EventHandler SelectedPageChanged;
-        public Form SelectedPage { get { return mdiParent == null ? null : mdiParent.ActiveMdiChild; } }
         public Form MdiParent
         {
             get { return mdiParent; }
@@ -588,11 +570,13 @@ namespace DevExpress.XtraTabbedMdi
         void OnChildActivate(object sender, EventArgs e)
         {
             var active = mdiParent.ActiveMdiChild;
-            if (active != null && active.WindowState != FormWindowState.Maximized)
+            if (active != null && active.Dock != DockStyle.Fill)
             {
                 active.FormBorderStyle = FormBorderStyle.None;
-                active.WindowState = FormWindowState.Maximized;
+                active.Dock = DockStyle.Fill;
             }
+            if (active != null) active.BringToFront();
+            strip.BringToFront();
             strip.Items.Clear();
             foreach (var child in mdiParent.MdiChildren)
             {
@@ -604,7 +588,6 @@ namespace DevExpress.XtraTabbedMdi
                 form.FormClosed += OnChildClosed;
             }
             strip.Visible = strip.Items.Count > 0;
-            if (SelectedPageChanged != null) SelectedPageChanged(this, EventArgs.Empty);
         }
 
         void OnChildClosed(object sender, FormClosedEventArgs e)
