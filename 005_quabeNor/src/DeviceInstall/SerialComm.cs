@@ -159,7 +159,10 @@ namespace quabeNor.DeviceInstall
             try
             {
                 if (!serialPort.IsOpen)
+                {
+                    serialPort.PortName = serialPortName;
                     serialPort.Open();
+                }
 
                 serialPort.DiscardInBuffer();
                 serialPort.Write(command.ToString());
