@@ -1,6 +1,6 @@
 // Stand-in for DevExpress (DevExpress.XtraReports.UI, DevExpress.XtraPrinting, .BarCode): report
 // bands holding labels, pictures and barcodes placed in report units (Dpi units an inch), printed
-// through a PrintDocument. Code 128 barcodes are encoded by the ZXing.Net package.
+// through a PrintDocument (with no printer installed, into a PostScript file: PrintToFile). Code 128 barcodes are encoded by the ZXing.Net package.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -227,11 +227,11 @@ namespace DevExpress.XtraReports.UI
         public bool ShowPrintStatusDialog { get; set; }
 
         /// <summary>Draws the bands one under the other onto a graphics, from the page's top-left corner.</summary>
-        public void Draw(Graphics g)
+        public void Draw(Graphics g) { Draw(g, new SizeF(g.DpiX, g.DpiY)); }
+        void Draw(Graphics g, SizeF device)
         {
             var unit = g.PageUnit; var scale = g.PageScale;
             g.PageUnit = GraphicsUnit.Pixel; g.PageScale = 1f;
-            var device = new SizeF(g.DpiX, g.DpiY);
             var origin = new PointF(Margins.Left / Dpi, Margins.Top / Dpi);
             foreach (var band in Bands)
             {
@@ -257,7 +257,58 @@ namespace DevExpress.XtraReports.UI
         public void Print(string printerName)
         {
             PrinterName = printerName;
-            using (var doc = CreatePrintDocument()) { doc.PrintController = new StandardPrintController(); doc.Print(); }
+            using (var doc = CreatePrintDocument())
+            {
+                // Mono prints only to an installed (CUPS) printer: with none, the page goes to a file.
+                if (!doc.PrinterSettings.IsValid) { PrintToFile(); return; }
+                doc.PrintController = new StandardPrintController(); doc.Print();
+            }
+        }
+
+        /// <summary>The folder that a page printed with no printer installed is written to, as PostScript
+        /// (environment variable PRINT_TO_FILE, default the temp folder's "prints").</summary>
+        public static string PrintFolder
+        {
+            get { return Environment.GetEnvironmentVariable("PRINT_TO_FILE") ?? Path.Combine(Path.GetTempPath(), "prints"); }
+        }
+
+        [System.Runtime.InteropServices.DllImport("gdiplus")]
+        static extern int GdipGetPostScriptGraphicsContext([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPStr)] string file, int width, int height, double dpix, double dpiy, ref IntPtr graphics);
+
+        /// <summary>Prints the page into a PostScript file in PrintFolder through libgdiplus (the way Mono's own
+        /// print-to-file does) and returns its path.</summary>
+        public string PrintToFile()
+        {
+            Directory.CreateDirectory(PrintFolder);
+            string file = Path.Combine(PrintFolder, DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + "-" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".ps");
+            new Bitmap(1, 1).Dispose(); // starts GDI+
+            IntPtr handle = IntPtr.Zero;
+            int width = (int)Math.Ceiling((PageWidth > 0 ? PageWidth : 850 * Dpi / 100) * 72 / Dpi);
+            int height = (int)Math.Ceiling((PageHeight > 0 ? PageHeight : 1100 * Dpi / 100) * 72 / Dpi);
+            // libgdiplus writes text into PostScript only at 72 dpi, takes a point there for 1/96 inch and lays
+            // text out wider than its font on a grid of points: the page is drawn on a grid of 1/600 inch scaled
+            // down to points, with the fonts sized in that grid's pixels.
+            const float grid = 600f;
+            if (GdipGetPostScriptGraphicsContext(file, width, height, 72, 72, ref handle) != 0)
+                throw new IOException("Can't print to " + file);
+            var ctor = typeof(Graphics).GetConstructor(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(IntPtr) }, null);
+            var controls = new System.Collections.Generic.List<XRControl>();
+            foreach (var band in Bands) controls.AddRange(band.Controls);
+            var fonts = controls.ConvertAll(c => c.Font);
+            try
+            {
+                foreach (var c in controls) c.Font = new Font(c.Font.FontFamily, c.Font.SizeInPoints * grid / 72f, c.Font.Style, GraphicsUnit.Pixel);
+                using (var g = (Graphics)ctor.Invoke(new object[] { handle }))
+                {
+                    g.ScaleTransform(72f / grid, 72f / grid);
+                    Draw(g, new SizeF(grid, grid));
+                }
+            }
+            finally
+            {
+                for (int i = 0; i < controls.Count; i++) { controls[i].Font.Dispose(); controls[i].Font = fonts[i]; }
+            }
+            return file;
         }
     }
 }

@@ -54,7 +54,7 @@ namespace Tests.X1
     /// <summary>
     /// The X1 configuration job through DeviceConfig.MainController, as FormDeviceConfig drives it.
     /// </summary>
-    [Collection("AdminCenter")]
+    [Collection("quabeNor settings")]
     public class X1ConfigTests : IClassFixture<AdminCenterFixture>
     {
         readonly AdminCenterFixture server;
