@@ -97,6 +97,7 @@ namespace Tests.X1
                 SerialPortName = bench.Port,
                 SerialStandardCommandSleep = 200,
                 ValidateGpsConnected = true,
+                UploadSettings = new quabeNor.DeviceSettings.DeviceSettings { DeviceType = DeviceTypeFactory.X1 },
             };
             controller.OnWriteConfigLog += m => { lock (run.Log) run.Log.Add(m); };
             controller.OnWriteConfigStatus += s => { run.Status = s; run.Done.Set(); };
@@ -147,7 +148,9 @@ namespace Tests.X1
                 foreach (string step in new[] { "device connected", "Writing device settings: OK", "door wire status: OK",
                     "panic wire status: OK", "alarm wire status: OK", "GPS Line: $GPRMC", "Upload data in Admin Center: OK", "Configuration succeeded !" })
                     Assert.True(run.Text.Contains(step), run.Text);
-                Assert.Contains("serial=" + serial, File.ReadAllText(Path.Combine(bench.Folder, "fs", "config.txt")));
+                string config = File.ReadAllText(Path.Combine(bench.Folder, "fs", "config.txt"));
+                Assert.Contains("serial=" + serial, config);
+                Assert.Contains("  door", config); // the settings file (size.cfg) follows the network lines
                 Assert.Equal(1, Steps(deviceID, 4, 1));
 
                 // Lens focus follows: the device's camera images arrive, and the verdict is sent.
