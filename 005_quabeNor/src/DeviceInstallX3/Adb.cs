@@ -15,6 +15,8 @@ namespace quabeNor.DeviceInstallX3
     {
         private readonly string program;
         private readonly object sync = new object();
+        // Mono's Process.WaitForExit fails when two threads wait for the same process at once.
+        private readonly object waitSync = new object();
         private Process process;
         private Func<string, int, bool> judge;
         private string output = string.Empty;
@@ -76,12 +78,14 @@ namespace quabeNor.DeviceInstallX3
             var p = Run(arguments, judge);
             if (p == null)
                 return false;
-            if (!p.WaitForExit(timeout))
+            bool exited;
+            lock (waitSync)
+                exited = p.WaitForExit(timeout);
+            if (!exited)
             {
                 Kill(p);
                 return false;
             }
-            p.WaitForExit();
             Finished(p);
             return CommandOk;
         }
@@ -108,8 +112,14 @@ namespace quabeNor.DeviceInstallX3
             {
                 if (p != process)
                     return;
-                // Drains the asynchronous output before judging it.
+            }
+            // Drains the asynchronous output (outside the lock, which its readers take).
+            lock (waitSync)
                 p.WaitForExit();
+            lock (sync)
+            {
+                if (p != process)
+                    return;
                 process = null;
                 CommandOk = judge(output, p.ExitCode);
             }

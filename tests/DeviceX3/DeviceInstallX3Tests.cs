@@ -1,0 +1,121 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using quabeNor.DeviceInstallX3;
+using quaviVia.Settings;
+using Xunit;
+
+namespace Tests.DeviceX3
+{
+    /// <summary>
+    /// The X3 install as Main.MainController opens it (FormDeviceInstallX3, no programmer), started
+    /// with its Start button, against the adb/fastboot stand-ins (stubs/Android, first on PATH)
+    /// whose device is a folder of the test.
+    /// </summary>
+    [Collection("DeviceX3")]
+    public class DeviceInstallX3Tests : IDisposable
+    {
+        private readonly string device = Path.Combine(Path.GetTempPath(), "x3-device-" + Guid.NewGuid().ToString("N"));
+        private readonly string firmwareFolder = PathSettings.brivedor_root.GetSettings();
+        private readonly string path = Environment.GetEnvironmentVariable("PATH");
+
+        public DeviceInstallX3Tests()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(root, "stubs", "Android")))
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(root, "stubs", "Android") + ":" + path);
+            Environment.SetEnvironmentVariable("ANDROID_DEVICE", device);
+            Directory.CreateDirectory(Path.Combine(device, "packages"));
+            File.WriteAllText(Path.Combine(device, "serial"), "X3TEST0001");
+            if (Directory.Exists(firmwareFolder))
+                Directory.Delete(firmwareFolder, true);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("PATH", path);
+            Directory.Delete(device, true);
+            if (Directory.Exists(firmwareFolder))
+                Directory.Delete(firmwareFolder, true);
+        }
+
+        private static void WriteFile(PathSettings setting)
+        {
+            string file = setting.GetSettings();
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, setting.ToString());
+        }
+
+        /// <summary>Runs the install of the given type from the form and returns its log.</summary>
+        private static string Install(InstallationStepsX3 type, Func<string, bool> finished)
+        {
+            using (var form = new FormDeviceInstallX3())
+            {
+                form.InstallationType = type;
+                form.ConnectAdminCenter = false;
+                form.WriteInternalLog = true;
+                form.SerialPortNameProgrammer = string.Empty;
+                form.SerialPortNameX3 = string.Empty;
+                form.FormatSdCard = false;
+                form.SkipAosp = false;
+                form.DeviceType = DeviceTypeX3.Brivedor;
+                form.Show();
+                Application.DoEvents();
+                var start = (Button)form.Controls.Find("btnStartInstallation", true).Single();
+                Assert.True(start.Enabled);
+                start.PerformClick();
+                var log = form.Controls.Find("memoEditLog", true).Single();
+                var watch = Stopwatch.StartNew();
+                while (!finished(log.Text) && watch.Elapsed < TimeSpan.FromSeconds(120))
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                string text = log.Text;
+                form.Close();
+                return text;
+            }
+        }
+
+        [Fact]
+        public void FirmwareInstallPushesTheRootAndInstallsUpdaterThenFirmware()
+        {
+            WriteFile(PathSettings.fw_upgrade_file_updater_x3);
+            WriteFile(PathSettings.fw_upgrade_file_x3);
+            File.WriteAllText(Path.Combine(device, "packages", "com.brivedor.firmware"), "old");
+            File.WriteAllText(Path.Combine(device, "packages", "com.brivedor.updater"), "old");
+
+            string log = Install(InstallationStepsX3.Firmware, l => l.Contains("Installation succeeded !") || l.Contains("Installation failed !"));
+
+            Assert.True(log.Contains("Installing Firmware") && log.Contains("Installation succeeded !"), log);
+            Assert.Equal(new[] { "firmware.apk", "updater.apk" },
+                Directory.GetFiles(Path.Combine(device, "packages")).Select(Path.GetFileName).OrderBy(f => f));
+            Assert.True(File.Exists(Path.Combine(device, "fs", "sdcard", "brivedor", "firmware.apk")));
+            var commands = File.ReadAllLines(Path.Combine(device, "commands"));
+            int updater = Array.FindIndex(commands, c => c.StartsWith("adb install") && c.EndsWith("updater.apk"));
+            int run = Array.FindIndex(commands, c => c.StartsWith("adb shell am start -n com.brivedor.updater/"));
+            int firmware = Array.FindIndex(commands, c => c.StartsWith("adb install") && c.EndsWith("firmware.apk"));
+            Assert.True(updater >= 0 && updater < run && run < firmware, string.Join("\n", commands));
+        }
+
+        [Fact]
+        public void AospInstallStopsOnAMissingImageBeforeTouchingTheDevice()
+        {
+            foreach (PathSettings image in Enum.GetValues(typeof(PathSettings)).Cast<PathSettings>()
+                .Where(s => s.ToString().StartsWith("AOSP_FLASH_") && s != PathSettings.AOSP_FLASH_VENDOR))
+                WriteFile(image);
+
+            string log = Install(InstallationStepsX3.Aosp, l => l.Contains("Installation failed !") && l.Contains("Missing AOSP Files"));
+
+            Assert.Contains("Installing Aosp", log);
+            Assert.Contains("Installation failed !", log);
+            Assert.Contains("Missing AOSP Files", log);
+            Assert.DoesNotContain("succeeded", log);
+            string commands = Path.Combine(device, "commands");
+            Assert.False(File.Exists(commands) && File.ReadAllText(commands).Contains("fastboot"));
+        }
+    }
+}
