@@ -14,7 +14,8 @@ namespace quabeNor.DeviceInstallX3
 {
     class DeviceConfig: InstallBase
     {
-        private const string CAMERA_IP = "192.168.42.129";
+        // The camera's address on the USB tethered network; quabeNor.exe.config (CameraIPX3) may point it elsewhere.
+        private static readonly string CAMERA_IP = System.Configuration.ConfigurationManager.AppSettings["CameraIPX3"] ?? "192.168.42.129";
 
         private bool formatSdCard = true;
         private string remoteIP = string.Empty;
