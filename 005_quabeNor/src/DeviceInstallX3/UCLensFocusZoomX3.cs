@@ -44,12 +44,12 @@ namespace quabeNor.DeviceInstallX3 {
         private void BtnZoom_Click(object sender, EventArgs e) {
             
             if(sender.Equals(btnZoomIn)) {
-                if (trackBarControl_Zoom.Value <= trackBarControl_Zoom.Properties .Maximum) {
+                if (trackBarControl_Zoom.Value < trackBarControl_Zoom.Properties .Maximum) {
                     trackBarControl_Zoom.Value += trackBarControl_Zoom.Properties.TickFrequency;
                 }
             }
             else if (sender.Equals(btnZoomOut)) {
-                if (trackBarControl_Zoom.Value >= trackBarControl_Zoom.Properties.Minimum) {
+                if (trackBarControl_Zoom.Value > trackBarControl_Zoom.Properties.Minimum) {
                     trackBarControl_Zoom.Value -= trackBarControl_Zoom.Properties.TickFrequency;
                 }
             }
