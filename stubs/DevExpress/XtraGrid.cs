@@ -124,10 +124,22 @@ namespace DevExpress.XtraGrid
             get { return dataSource; }
             set
             {
+                var oldSource = dataSource as BindingSource;
+                if (oldSource != null) oldSource.DataSourceChanged -= OnBindingSourceChanged;
                 dataSource = value;
                 grid.DataSource = value;
+                var source = value as BindingSource;
+                if (source != null) source.DataSourceChanged += OnBindingSourceChanged;
                 BuildColumns();
             }
+        }
+
+        /// <summary>Mono's DataGridView keeps the item properties of the list a BindingSource held when it was
+        /// bound (none, when it was empty): bound again, it reads the new list's properties.</summary>
+        void OnBindingSourceChanged(object sender, EventArgs e)
+        {
+            grid.DataSource = null;
+            grid.DataSource = dataSource;
         }
 
         /// <summary>Makes the DataGridView's columns from the main view's visible columns.</summary>
