@@ -69,7 +69,8 @@ namespace torsaRia.View
             {
                 EventSaved(this, e);
             }
-            Close();
+            // Raised from the save dialog, which is still open over this one: closed once it is gone.
+            BeginInvoke(new Action(Close));
         }
     }
 }

@@ -9,8 +9,8 @@ using quaviVia.Settings;
 namespace torsaRia.View
 {
     /// <summary>
-    /// Writes the edited event with a progress bar and the write log. A finished write hands the
-    /// written event's path to EventWriteFinished, then closes; a failed one leaves the log up.
+    /// Writes the edited event with a progress bar and the write log. A finished write closes the
+    /// form, then hands the written event's path to EventWriteFinished; a failed one leaves the log up.
     /// </summary>
     public class FormEventEditorWrite : XtraForm
     {
@@ -91,11 +91,12 @@ namespace torsaRia.View
                 }, false);
                 return;
             }
+            // Closed first: the save dialog that the handler opens then stands over the editor alone.
+            this.SafeInvoke(Close, true);
             if (EventWriteFinished != null)
             {
                 EventWriteFinished(e.eventPath);
             }
-            this.SafeInvoke(Close, false);
         }
     }
 }
