@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using quabeNor.DeviceInstallX3;
 using quaviVia.Settings;
@@ -10,9 +11,9 @@ using Xunit;
 namespace Tests.DeviceX3
 {
     /// <summary>
-    /// The X3 install as Main.MainController opens it (FormDeviceInstallX3, no programmer), started
-    /// with its Start button, against the adb/fastboot stand-ins (stubs/Android, first on PATH)
-    /// whose device is a folder of the test.
+    /// The X3 install as Main.MainController opens it (FormDeviceInstallX3), started with its Start
+    /// button, against the adb/fastboot stand-ins (stubs/Android, first on PATH) whose device is a
+    /// folder of the test; the programmer, where used, is X2Device's (same board and protocol).
     /// </summary>
     [Collection("DeviceX3")]
     public class DeviceInstallX3Tests : IDisposable
@@ -42,6 +43,9 @@ namespace Tests.DeviceX3
                 Directory.Delete(firmwareFolder, true);
         }
 
+        [DllImport("__Internal")]
+        static extern void mono_dllmap_insert(IntPtr assembly, string dll, string func, string tdll, string tfunc);
+
         private static void WriteFile(PathSettings setting)
         {
             string file = setting.GetSettings();
@@ -50,21 +54,27 @@ namespace Tests.DeviceX3
         }
 
         /// <summary>Runs the install of the given type from the form and returns its log.</summary>
-        private static string Install(InstallationStepsX3 type, Func<string, bool> finished)
+        private static string Install(InstallationStepsX3 type, Func<string, bool> finished, string bench = null)
         {
             using (var form = new FormDeviceInstallX3())
             {
                 form.InstallationType = type;
                 form.ConnectAdminCenter = false;
                 form.WriteInternalLog = true;
-                form.SerialPortNameProgrammer = string.Empty;
-                form.SerialPortNameX3 = string.Empty;
+                form.SerialPortNameProgrammer = bench == null ? string.Empty : Path.Combine(bench, "programmer");
+                form.SerialPortNameX3 = bench == null ? string.Empty : Path.Combine(bench, "console");
                 form.FormatSdCard = false;
                 form.SkipAosp = false;
                 form.DeviceType = DeviceTypeX3.Brivedor;
                 form.Show();
-                Application.DoEvents();
                 var start = (Button)form.Controls.Find("btnStartInstallation", true).Single();
+                // Enabled once both serial ports report open.
+                var opening = Stopwatch.StartNew();
+                while (!start.Enabled && opening.Elapsed < TimeSpan.FromSeconds(20))
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
                 Assert.True(start.Enabled);
                 start.PerformClick();
                 var log = form.Controls.Find("memoEditLog", true).Single();
@@ -88,7 +98,26 @@ namespace Tests.DeviceX3
             File.WriteAllText(Path.Combine(device, "packages", "com.brivedor.firmware"), "old");
             File.WriteAllText(Path.Combine(device, "packages", "com.brivedor.updater"), "old");
 
-            string log = Install(InstallationStepsX3.Firmware, l => l.Contains("Installation succeeded !") || l.Contains("Installation failed !"));
+            // Pseudo-terminals have no DTR/RTS lines: Mono's SerialPort must not fail setting them.
+            mono_dllmap_insert(IntPtr.Zero, "MonoPosixHelper", "set_signal", "libMonoPosixHelper.so", "isatty");
+            string bench = Path.Combine(device, "bench");
+            Directory.CreateDirectory(bench);
+            string here = Path.GetDirectoryName(typeof(DeviceInstallX3Tests).Assembly.Location);
+            string log;
+            using (var programmer = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(here, "X2Device.exe") + "\" \"" + bench + "\"")
+                { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                try
+                {
+                    programmer.StandardOutput.ReadLine(); // "ready"
+                    log = Install(InstallationStepsX3.Firmware, l => l.Contains("Installation succeeded !") || l.Contains("Installation failed !"), bench);
+                }
+                finally
+                {
+                    programmer.Kill();
+                    programmer.WaitForExit();
+                }
+            }
 
             Assert.True(log.Contains("Installing Firmware") && log.Contains("Installation succeeded !"), log);
             Assert.Equal(new[] { "firmware.apk", "updater.apk" },
