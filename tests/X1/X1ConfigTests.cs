@@ -5,6 +5,7 @@ using System.IO;
 using System.Threading;
 using quabeNor.DeviceConfig;
 using quabeNor.Main;
+using MainController = quabeNor.DeviceConfig.MainController;
 using quabeNor.Util;
 using Tests.Data;
 using Xunit;

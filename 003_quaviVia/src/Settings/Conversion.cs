@@ -56,7 +56,7 @@ namespace quaviVia.Settings
         /// <summary>
         /// A number is true when it isn't 0; text may be a number, "true" or "false".
         /// </summary>
-        public static bool ToBool(object value, bool defaultValue)
+        public static bool ToBool(this object value, bool defaultValue)
         {
             if (value is bool) return (bool)value;
             string text = ToString(value).Trim();
