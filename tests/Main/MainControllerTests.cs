@@ -36,7 +36,8 @@ namespace Tests.Main
         private static List<string> WithWindows(Action action, Action<Form> onWindow)
         {
             var messages = new List<string>();
-            var seen = new HashSet<Form>();
+            // Windows left open before the action (by other tests) are not the controller's.
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
             {
                 timer.Tick += (s, e) =>
