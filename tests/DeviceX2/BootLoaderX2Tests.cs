@@ -1,7 +1,7 @@
 using System;
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using quabeNor.DeviceInstallX2;
@@ -11,10 +11,38 @@ namespace Tests.DeviceX2
 {
     // The X2 bootloader install (InstallBootLoader, as MainController starts it) against the
     // X2Device stand-in: programmer and u-boot console on pseudo-terminals, sb_loader's stand-in.
+    // Mono's WinForms ticks a Timer only on the first thread of the process that used WinForms,
+    // as the program's one UI thread is: the install's timer runs on one UI thread kept for the
+    // process, and these tests run in their own process (Trait Process=ui-timer, see .ci/run).
+    [Trait("Process", "ui-timer")]
     public class BootLoaderX2Tests
     {
-        [DllImport("__Internal")]
-        static extern void mono_dllmap_insert(IntPtr assembly, string dll, string func, string tdll, string tfunc);
+        static readonly BlockingCollection<Action> uiWork = new BlockingCollection<Action>();
+        static readonly Thread ui = StartUi();
+
+        static Thread StartUi()
+        {
+            var thread = new Thread(() =>
+            {
+                while (true)
+                {
+                    Action action;
+                    while (uiWork.TryTake(out action)) action();
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return thread;
+        }
+
+        static void OnUiThread(Action action)
+        {
+            var done = new ManualResetEventSlim();
+            uiWork.Add(() => { try { action(); } finally { done.Set(); } });
+            done.Wait();
+        }
 
         [Fact]
         public void BootLoaderDialogueRunsToItsEnd()
@@ -33,9 +61,6 @@ namespace Tests.DeviceX2
 
         static bool Install(bool sdCard, out string error)
         {
-            // Pseudo-terminals have no DTR/RTS lines: Mono's SerialPort must not fail setting them.
-            mono_dllmap_insert(IntPtr.Zero, "MonoPosixHelper", "set_signal", "libMonoPosixHelper.so", "isatty");
-
             string here = Path.GetDirectoryName(typeof(BootLoaderX2Tests).Assembly.Location);
             string folder = Path.Combine(Path.GetTempPath(), "x2device-" + Guid.NewGuid().ToString("N").Substring(0, 8));
             Directory.CreateDirectory(folder);
@@ -53,28 +78,33 @@ namespace Tests.DeviceX2
                 device.StandardOutput.ReadLine(); // "ready"
                 bool result = false;
                 string lastError = null;
-                var thread = new Thread(() =>
+                var finished = new ManualResetEventSlim();
+                SerialCommProgrammer programmer = null;
+                SerialCommX2 console = null;
+                InstallBootLoader install = null;
+                OnUiThread(() =>
                 {
-                    var programmer = new SerialCommProgrammer { SerialPortName = Path.Combine(folder, "programmer") };
-                    var console = new SerialCommX2 { SerialPortName = Path.Combine(folder, "console") };
+                    programmer = new SerialCommProgrammer { SerialPortName = Path.Combine(folder, "programmer") };
+                    console = new SerialCommX2 { SerialPortName = Path.Combine(folder, "console") };
                     programmer.Open();
                     console.Open();
-                    var install = new InstallBootLoader(programmer, console);
+                    install = new InstallBootLoader(programmer, console);
                     install.OnInstallFinsihed += (s, e) =>
                     {
                         result = e.status;
                         lastError = install.LastError;
-                        Application.ExitThread();
+                        finished.Set();
                     };
                     install.StartInstallation();
-                    Application.Run();
+                });
+                bool ended = finished.Wait(TimeSpan.FromSeconds(90));
+                OnUiThread(() =>
+                {
                     install.Dispose();
                     programmer.Dispose();
                     console.Dispose();
                 });
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start();
-                Assert.True(thread.Join(TimeSpan.FromMinutes(3)), "the install did not end");
+                Assert.True(ended, "the install did not end");
                 error = lastError;
                 return result;
             }
