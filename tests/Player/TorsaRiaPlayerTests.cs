@@ -102,6 +102,15 @@ namespace Tests.Player
             Application.DoEvents();
         }
 
+        /// <summary>A click on a bar item where it shows on the form's bars (its first link).</summary>
+        private static void Click(DevExpress.XtraBars.BarItem item)
+        {
+            var links = (System.Collections.Generic.List<ToolStripItem>)typeof(DevExpress.XtraBars.BarItem).GetField("Links", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item);
+            Assert.NotEmpty(links);
+            links[0].PerformClick();
+            Application.DoEvents();
+        }
+
         /// <summary>FormMainPlayer started with an event as Program starts it (Launcher).</summary>
         private static FormMainPlayer Start(string argument, out PlayerControl control, out quaviVia.Player.Player player)
         {
@@ -172,14 +181,14 @@ namespace Tests.Player
             var next = Field<DevExpress.XtraBars.BarButtonItem>(form, "barButtonItem_NextEvent");
             Assert.True(prev.Enabled && next.Enabled);
 
-            next.PerformClick();
+            Click(next);
             Assert.Equal(last, player.eventPath.Length > 0 ? Field<string>(form, "eventPath") : null);
             Assert.True(player.eventLoaded);
             Assert.False(next.Enabled);
             Assert.True(prev.Enabled);
 
-            prev.PerformClick();
-            prev.PerformClick();
+            Click(prev);
+            Click(prev);
             Assert.Equal(first, Field<string>(form, "eventPath"));
             Assert.False(prev.Enabled);
             Assert.True(next.Enabled);
@@ -255,7 +264,7 @@ namespace Tests.Player
             Assert.True(player.eventLoaded);
             Assert.Equal(fast, player.eventPath);
 
-            Field<DevExpress.XtraBars.BarButtonItem>(form, "barButtonItem_ClearList").PerformClick();
+            Click(Field<DevExpress.XtraBars.BarButtonItem>(form, "barButtonItem_ClearList"));
             Assert.True(WaitFor(() => grid.RowCount == 0));
             form.Close();
         }
