@@ -11,9 +11,11 @@ namespace Tests.DeviceX2
 {
     // The X2 bootloader install (InstallBootLoader, as MainController starts it) against the
     // X2Device stand-in: programmer and u-boot console on pseudo-terminals, sb_loader's stand-in.
-    // Mono's WinForms ticks a Timer only on the first thread of the process that used WinForms,
-    // as the program's one UI thread is: the install's timer runs on one UI thread kept for the
-    // process, and these tests run in their own process (Trait Process=ui-timer, see .ci/run).
+    // The install runs on one UI thread, as in the program. That thread pumps its messages once
+    // before any work: Mono's WinForms drops a Timer started on a thread that has no message queue
+    // yet (made by its first pump), and the install's state machine steps on such a timer.
+    // Run in a process of their own (Process=ui-timer, see .ci/run): with other WinForms tests
+    // running beside them in one process the install once stalled (not yet understood).
     [Trait("Process", "ui-timer")]
     public class BootLoaderX2Tests
     {
@@ -26,9 +28,9 @@ namespace Tests.DeviceX2
             {
                 while (true)
                 {
+                    Application.DoEvents();
                     Action action;
                     while (uiWork.TryTake(out action)) action();
-                    Application.DoEvents();
                     Thread.Sleep(20);
                 }
             }) { IsBackground = true };
