@@ -125,21 +125,23 @@ namespace DevExpress.XtraGrid
             set
             {
                 var oldSource = dataSource as BindingSource;
-                if (oldSource != null) oldSource.DataSourceChanged -= OnBindingSourceChanged;
+                if (oldSource != null) { oldSource.DataSourceChanged -= OnBindingSourceChanged; oldSource.DataMemberChanged -= OnBindingSourceChanged; }
                 dataSource = value;
-                grid.DataSource = value;
                 var source = value as BindingSource;
-                if (source != null) source.DataSourceChanged += OnBindingSourceChanged;
+                grid.DataSource = source != null ? source.List : value;
+                if (source != null) { source.DataSourceChanged += OnBindingSourceChanged; source.DataMemberChanged += OnBindingSourceChanged; }
                 BuildColumns();
             }
         }
 
-        /// <summary>Mono's DataGridView keeps the item properties of the list a BindingSource held when it was
-        /// bound (none, when it was empty): bound again, it reads the new list's properties.</summary>
+        /// <summary>A BindingSource's list is shown, bound anew each time the source gets another one: Mono's
+        /// DataGridView bound to the BindingSource itself keeps the item properties of the list it held when
+        /// bound (none, when it was empty), and fails when the new list is shorter than the old list's
+        /// current row.</summary>
         void OnBindingSourceChanged(object sender, EventArgs e)
         {
             grid.DataSource = null;
-            grid.DataSource = dataSource;
+            grid.DataSource = ((BindingSource)dataSource).List;
         }
 
         /// <summary>Makes the DataGridView's columns from the main view's visible columns.</summary>
@@ -153,7 +155,7 @@ namespace DevExpress.XtraGrid
             if (view.Columns.Count == 0)
             {
                 grid.AutoGenerateColumns = true;
-                if (dataSource != null) { grid.DataSource = null; grid.DataSource = dataSource; }
+                if (dataSource != null) { grid.DataSource = null; grid.DataSource = dataSource is BindingSource ? ((BindingSource)dataSource).List : dataSource; }
                 return;
             }
             grid.AutoGenerateColumns = false;
@@ -348,8 +350,10 @@ namespace DevExpress.XtraGrid
             var cm = grid.DataSource == null ? null : BindingContext[grid.DataSource, grid.DataMember] as CurrencyManager;
             if (cm != null && cm.Count != grid.Rows.Count)
             {
-                var bs = grid.DataSource as BindingSource;
-                if (bs != null) bs.ResetBindings(false); else cm.Refresh();
+                // Bound again: Mono's reset of a shorter list fails on a current row past its end.
+                object list = grid.DataSource;
+                grid.DataSource = null;
+                grid.DataSource = list;
             }
             grid.Invalidate();
             UpdateFooter();
