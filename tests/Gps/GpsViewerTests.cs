@@ -111,6 +111,32 @@ namespace Tests.Gps
         }
 
         [Fact]
+        public void ShowOnlySelectedRecordsKeepsTheSelectedPointOnTheList()
+        {
+            player.LoadGps(WriteLog());
+            Settle();
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(PlayerGpsList).GetField("gridView_Gps", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+            var selected = (PlayerGpsSource)Rows(list)[3];
+            view.ClearSelection();
+            view.FocusedRowHandle = 3;
+            view.SelectRow(3);
+
+            // what the right-click menu's "Show only selected record(s)" does (the menu itself tracks the mouse
+            // in a modal loop): the selected rows handed to the player
+            var selectedRows = view.GetSelectedRows().Select(r => (PlayerGpsSource)Rows(list)[view.GetDataSourceRowIndex(r)]).ToList();
+            var showOnly = (OnLoadGpsControlsHandler)typeof(PlayerGpsList).GetField("OnLoadGpsControls", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+            showOnly(selectedRows, null, null);
+            Settle();
+
+            Assert.Same(selected, Rows(list).Cast<PlayerGpsSource>().Single());
+            // the grid shows it: one row, its time in the date column
+            var grid = (DataGridView)typeof(DevExpress.XtraGrid.GridControl).GetField("grid", BindingFlags.NonPublic | BindingFlags.Instance)
+                .GetValue(typeof(PlayerGpsList).GetField("gridControl_Gps", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list));
+            Assert.Equal(1, grid.Rows.Count);
+            Assert.Contains(grid.Rows[0].Cells.Cast<DataGridViewCell>(), c => c.Value is DateTime && (DateTime)c.Value == selected.gpsDate);
+        }
+
+        [Fact]
         public void FiltersHideWhatTheyFilter()
         {
             player.LoadGps(WriteLog());
