@@ -33,7 +33,7 @@ namespace Tests.Main
         /// Runs action while a timer on this thread hands each window that opens (the controller's
         /// modal forms and message boxes) to onWindow; returns the message boxes' texts.
         /// </summary>
-        private static List<string> WithWindows(Action action, Action<Form> onWindow)
+        internal static List<string> WithWindows(Action action, Action<Form> onWindow)
         {
             var messages = new List<string>();
             // Windows left open before the action (by other tests) are not the controller's.

@@ -224,8 +224,8 @@ namespace quabeNor.Main
             DeviceType = deviceTypeNew;
             MainSettings.SerialNumber = serialNumber;
 
-            // Expects at least three tables: table 0 holds the device row, and tables 1 and 2 feed
-            // the settings parser. An empty table 0 throws here even though validation passed.
+            // Table 0 holds the device row (DbServer refuses an empty one), and tables 1 and 2 feed
+            // the settings parser.
             DataRow row = dataSet.Tables[0].Rows[0];
 
             // This loads the shared uploadSettings, so later install and config forms start from
