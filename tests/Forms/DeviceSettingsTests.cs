@@ -16,6 +16,35 @@ namespace Tests.Forms
     public class DeviceSettingsTests
     {
         [Fact]
+        public void DefaultEditedFromSettingsIsSavedAndReadBack()
+        {
+            int length = new DeviceSettingsConfig().ShockEventLength % 50 + 5;
+            MainSettings.EnablePasswords = false;
+            using (var controller = new MainController())
+            {
+                // The button is shown when the settings open without the admin center: from the
+                // development screen's Settings.
+                controller.MainModule = MainModules.BrivedorDevelopment;
+                var messages = Tests.Main.MainControllerTests.WithWindows(() => controller.InstallModule = InstallModules.Settings, form =>
+                {
+                    if (form is FormDeviceSettingsConfig)
+                    {
+                        ((DevExpress.XtraEditors.TextEdit)form.Controls.Find("textEdit_ShockLength", true).Single()).EditValue = length;
+                        ((System.Windows.Forms.Button)form.Controls.Find("btnSave", true).Single()).PerformClick();
+                        form.Close();
+                        return;
+                    }
+                    ((DevExpress.XtraTab.XtraTabControl)form.Controls.Find("xtraTabControl_Settings", true).Single()).SelectedTabPage =
+                        (DevExpress.XtraTab.XtraTabPage)form.Controls.Find("xtraTabPage_Install", true).Single();
+                    ((System.Windows.Forms.Button)form.Controls.Find("btnViewModifyDefaultDeviceSettings", true).Single()).PerformClick();
+                    form.Close();
+                });
+                Assert.Contains(messages, m => m.Contains("Done"));
+            }
+            Assert.Equal(length, new DeviceSettingsConfig().ShockEventLength);
+        }
+
+        [Fact]
         public void SavedDefaultReachesTheNextNewDevice()
         {
             var config = new DeviceSettingsConfig();
