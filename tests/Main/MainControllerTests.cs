@@ -33,10 +33,11 @@ namespace Tests.Main
         /// Runs action while a timer on this thread hands each window that opens (the controller's
         /// modal forms and message boxes) to onWindow; returns the message boxes' texts.
         /// </summary>
-        private static List<string> WithWindows(Action action, Action<Form> onWindow)
+        internal static List<string> WithWindows(Action action, Action<Form> onWindow)
         {
             var messages = new List<string>();
-            var seen = new HashSet<Form>();
+            // Windows left open before the action (by other tests) are not the controller's.
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
             {
                 timer.Tick += (s, e) =>
