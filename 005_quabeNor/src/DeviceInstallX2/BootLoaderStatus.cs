@@ -98,10 +98,11 @@ namespace quabeNor.DeviceInstallX2
         }
 
         //
-        //Steps marked with retries and the expected text only send Enter after validation
+        //Steps marked with retries and the expected text send nothing after validation: the
+        //next step sends the answer (Ctrl+C at autoboot, "y" at a fuse prompt)
         //
         public ReceiveStatusAttribute(int receiveRetries, string receiveValidationString)
-            :this (receiveRetries, receiveValidationString, true)
+            :this (receiveRetries, receiveValidationString, false)
         {
         }
     }
