@@ -138,26 +138,32 @@ namespace quaviVia.Player
         public override void SeekNextFrame() { StepFrame(1); }
         public override void SeekPreviousFrame() { StepFrame(-1); }
 
+        /// <summary>
+        /// The camera's current picture; a black picture of the size where the camera has none
+        /// (no inside camera, no frame shown yet), as the X1 frames give a placeholder.
+        /// </summary>
         public override Image GetCurrentImage(int nrCamera, int width, int height)
         {
             CameraPlayers camera = nrCamera == 1 ? camera1 : camera0;
-            if (camera == null) return null;
+            Size size = new Size(width > 0 ? width : bitmapSize.Width, height > 0 ? height : bitmapSize.Height);
             string file = Path.Combine(Path.GetTempPath(), "quaviVia_snap_" + Guid.NewGuid().ToString("N") + ".png");
             try
             {
-                camera.TakeSnapShot(0, file);
-                if (!File.Exists(file)) return null;
-                using (var image = Image.FromFile(file))
-                    return new Bitmap(image, width > 0 ? width : image.Width, height > 0 ? height : image.Height);
+                if (camera != null) camera.TakeSnapShot(0, file);
+                if (File.Exists(file))
+                    using (var image = Image.FromFile(file))
+                        return new Bitmap(image, size);
             }
             catch
             {
-                return null;
             }
             finally
             {
                 try { File.Delete(file); } catch { }
             }
+            var blank = new Bitmap(size.Width, size.Height);
+            using (Graphics g = Graphics.FromImage(blank)) g.Clear(Color.Black);
+            return blank;
         }
 
         public bool CanOpenZoom(int camera) { return eventLoaded && (camera == 1 ? camera1 : camera0) != null; }
