@@ -167,6 +167,78 @@ namespace Tests.Player
             form.Close();
         }
 
+        /// <summary>
+        /// The other buttons move the second (+1 s, -1 s, last, impact, stop), the snapshot's
+        /// pictures of an event without inside camera, the statistics dialog (the key toggle sets
+        /// addStatistics, read at the next load), full screen and zoom (as their camera menu opens
+        /// them) with their keys.
+        /// </summary>
+        [Fact]
+        public void ButtonsSnapshotStatisticsFullScreenAndZoom()
+        {
+            string path = WriteEvent("AB1234_20240115083000.130", 10, 20, 30, 40);
+            PlayerControl control;
+            quaviVia.Player.Player player;
+            FormMainPlayer form = Start(path, out control, out player);
+            Click(control, "btnNext");
+            Click(control, "btnNext");
+            Assert.Equal(3, player.currentSecond);
+            Click(control, "btnBack");
+            Assert.Equal(2, player.currentSecond);
+            Click(control, "btnSeekEnd");
+            Click(control, "btnImpact");
+            Assert.Equal(player.impactSecond, player.currentSecond);
+            Click(control, "btnSeekEnd");
+            Click(control, "btnStop");
+            Assert.Equal(1, player.currentSecond);
+
+            System.Drawing.Image outside, inside;
+            player.GetCurrentImage(out outside, out inside);
+            Assert.Equal(player.bitmapSize, outside.Size);
+            Assert.Equal(player.bitmapSize, inside.Size);
+
+            control.addStatistics = true;
+            control.LoadEvent(path);
+            Assert.True(Field<LinkLabel>(control, "linkLabelStatistics").Visible);
+            string[] logs = null;
+            var dialogs = new System.Windows.Forms.Timer { Interval = 200 };
+            dialogs.Tick += (s, e) =>
+            {
+                foreach (var open in Application.OpenForms.OfType<Form>().Where(f => f.GetType().Name == "PlayerStatisticsForm").ToList())
+                {
+                    logs = (string[])open.GetType().GetProperty("Logs", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(open);
+                    open.Close();
+                }
+            };
+            dialogs.Start();
+            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<LinkLabel>(control, "linkLabelStatistics"), new object[] { new LinkLabelLinkClickedEventArgs(null) });
+            dialogs.Stop();
+            Assert.Contains("Impact second: " + player.impactSecond, logs[0]);
+
+            object bridge = Field<object>(player, "bridge");
+            MethodInfo openFullScreen = bridge.GetType().GetMethod("OpenFullScreen");
+            openFullScreen.Invoke(bridge, new[] { 1, Enum.Parse(openFullScreen.GetParameters()[1].ParameterType, "FullScreen") });
+            Form fullScreen = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "FormFullScreen");
+            Assert.Same(fullScreen, player.FindForm());
+            MethodInfo keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            keyDown.Invoke(fullScreen, new object[] { new KeyEventArgs(Keys.End) });
+            Assert.Equal(4, player.currentSecond);
+            keyDown.Invoke(fullScreen, new object[] { new KeyEventArgs(Keys.Home) });
+            Assert.Equal(1, player.currentSecond);
+            keyDown.Invoke(fullScreen, new object[] { new KeyEventArgs(Keys.Escape) });
+            Application.DoEvents();
+            Assert.Same(Field<FormPlayer>(form, "formPlayer"), player.FindForm());
+
+            bridge.GetType().GetMethod("OpenZoomScreen").Invoke(bridge, new object[] { 1 });
+            Form zoom = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "FormZoom");
+            keyDown.Invoke(zoom, new object[] { new KeyEventArgs(Keys.Add) });
+            Assert.Equal(125, zoom.GetType().GetProperty("ZoomPercent").GetValue(zoom));
+            keyDown.Invoke(zoom, new object[] { new KeyEventArgs(Keys.Escape) });
+            Application.DoEvents();
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "FormZoom");
+            form.Close();
+        }
+
         [Fact]
         public void PrevNextFollowTheFolderAndStopAtItsEnds()
         {

@@ -24,13 +24,17 @@ namespace quaviVia.Win32
         Form form = null;
         Screen currentScreen;
 
+        // The hot key and the taskbar (Shell_TrayWnd) are Windows' own (user32): elsewhere (Mono on
+        // Linux) there are neither, and the form alone goes full screen.
+        static readonly bool windowsShell = Environment.OSVersion.Platform == PlatformID.Win32NT;
+
         public FullScreen(Form _form)
         {
             form = _form;
 
             // Reading Handle creates the window handle if needed; SetNormalScreen unregisters this
             // same id.
-            RegisterHotKey(form.Handle, MYKEYID, MOD_ALT, Keys.Tab);//alt键+Tab键
+            if (windowsShell) RegisterHotKey(form.Handle, MYKEYID, MOD_ALT, Keys.Tab);//alt键+Tab键
 
             // The monitor is fixed here from the client area in screen coordinates; moving the
             // form later does not change where it goes full screen.
@@ -60,10 +64,9 @@ namespace quaviVia.Win32
             if (currentScreen.Primary)
             {
                 //在设定全屏前先将状态条的显示隐藏掉
-                int hwnd = FindWindow("Shell_TrayWnd", "");
                 // The taskbar is hidden only on the primary monitor, and SetNormalScreen shows it
                 // again under the same test.
-                ShowWindow(hwnd, SW_HIDE);
+                if (windowsShell) ShowWindow(FindWindow("Shell_TrayWnd", ""), SW_HIDE);
                 //使窗体边框不显示，将位置坐标设置为0,0 
                 form.FormBorderStyle = FormBorderStyle.None;
                 form.Location = new Point(0, 0);
@@ -84,9 +87,9 @@ namespace quaviVia.Win32
         //恢复窗口方法 
         public void SetNormalScreen()
         {
-            UnregisterHotKey(form.Handle, MYKEYID);
+            if (windowsShell) UnregisterHotKey(form.Handle, MYKEYID);
             //判断当前屏幕是否是主屏幕
-            if (currentScreen.Primary)
+            if (currentScreen.Primary && windowsShell)
             {
                 int hwnd1 = FindWindow("Shell_TrayWnd", "");
                 ShowWindow(hwnd1, SW_SHOW);
