@@ -243,6 +243,23 @@ namespace quaviVia.Player
         }
         #endregion
 
+        /// <summary>
+        /// A click on a camera's picture: Windows passes it through the disabled video panel to
+        /// the camera panel beneath (the one that opens the menu); Mono hands it to this control,
+        /// which passes it on to that panel.
+        /// </summary>
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            foreach (Control panel in Controls)
+                if (panel.Enabled && panel.Visible && panel.Bounds.Contains(e.Location))
+                {
+                    typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(panel, new object[] { new MouseEventArgs(e.Button, e.Clicks, e.X - panel.Left, e.Y - panel.Top, e.Delta) });
+                    return;
+                }
+        }
+
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
