@@ -171,7 +171,7 @@ namespace Tests.Player
         /// The other buttons move the second (+1 s, -1 s, last, impact, stop), the snapshot's
         /// pictures of an event without inside camera, the statistics dialog (the key toggle sets
         /// addStatistics, read at the next load), full screen and zoom (as their camera menu opens
-        /// them) with their keys.
+        /// them) with their keys, the switch to the backup event.
         /// </summary>
         [Fact]
         public void ButtonsSnapshotStatisticsFullScreenAndZoom()
@@ -236,6 +236,14 @@ namespace Tests.Player
             keyDown.Invoke(zoom, new object[] { new KeyEventArgs(Keys.Escape) });
             Application.DoEvents();
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "FormZoom");
+
+            // The backup event (PlayerControl's two-path load; torsaRia loads one path).
+            string backup = WriteEvent("AB1234_20240115083000.131", 20, 20, 20, 20);
+            control.LoadEvent(path, backup);
+            Click(control, "btnSwitch");
+            Assert.Equal(backup, player.eventPath);
+            Click(control, "btnSwitch");
+            Assert.Equal(path, player.eventPath);
             form.Close();
         }
 
