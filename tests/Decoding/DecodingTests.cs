@@ -17,6 +17,20 @@ namespace Tests.Decoding
     /// </summary>
     public class DecodingTests : IDisposable
     {
+        /// <summary>
+        /// Runs a program (ffmpeg, ffprobe) that makes or reads the tests' movies; its output, trimmed.
+        /// </summary>
+        internal static string Run(string program, string arguments)
+        {
+            var info = new System.Diagnostics.ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var process = System.Diagnostics.Process.Start(info))
+            {
+                string output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return output.Trim();
+            }
+        }
+
         internal const string Rmc1 = "$GPRMC,083000.00,A,4807.0380,N,01131.0000,E,10.0,84.4,150124,,,A*6A";
         internal const string Rmc2 = "$GPRMC,083001.00,A,4807.0400,N,01131.0020,E,20.0,84.4,150124,,,A*6A";
         readonly string folder = Path.Combine(Path.GetTempPath(), "decoding_" + Guid.NewGuid().ToString("N"));

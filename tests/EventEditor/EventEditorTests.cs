@@ -23,21 +23,10 @@ namespace Tests.EventEditor
         public EventEditorTests() { Directory.CreateDirectory(folder); }
         public void Dispose() { try { Directory.Delete(folder, true); } catch { } }
 
-        private static string Run(string program, string arguments)
-        {
-            var info = new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true };
-            using (var process = Process.Start(info))
-            {
-                string output = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return output.Trim();
-            }
-        }
-
         private string MakeEvent()
         {
             string movie = Path.Combine(folder, "movie.avi");
-            Run("ffmpeg", "-v error -y -f lavfi -i testsrc=size=320x240:rate=10 -f lavfi -i sine=frequency=440:sample_rate=44100 -t 4 " +
+            W.Run("ffmpeg", "-v error -y -f lavfi -i testsrc=size=320x240:rate=10 -f lavfi -i sine=frequency=440:sample_rate=44100 -t 4 " +
                 "-c:v mjpeg -q:v 3 -c:a libmp3lame -f avi \"" + movie + "\"");
             string path = Path.Combine(folder, "AB1234_20240115083000.130");
             using (var w = new BinaryWriter(File.Create(path)))
@@ -72,15 +61,15 @@ namespace Tests.EventEditor
         private double AudioSeconds(string movie)
         {
             string audio = Path.Combine(folder, Guid.NewGuid().ToString("N") + ".mp3");
-            Run("ffmpeg", "-v error -y -i \"" + movie + "\" -vn -acodec copy \"" + audio + "\"");
-            return double.Parse(Run("ffprobe", "-v error -show_entries format=duration -of default=noprint_wrappers=1:nokey=1 \"" + audio + "\""),
+            W.Run("ffmpeg", "-v error -y -i \"" + movie + "\" -vn -acodec copy \"" + audio + "\"");
+            return double.Parse(W.Run("ffprobe", "-v error -show_entries format=duration -of default=noprint_wrappers=1:nokey=1 \"" + audio + "\""),
                 System.Globalization.CultureInfo.InvariantCulture);
         }
 
         private Bitmap Frame(string movie, double second)
         {
             string png = Path.Combine(folder, Guid.NewGuid().ToString("N") + ".png");
-            Run("ffmpeg", "-v error -y -ss " + second.ToString(System.Globalization.CultureInfo.InvariantCulture) + " -i \"" + movie + "\" -frames:v 1 \"" + png + "\"");
+            W.Run("ffmpeg", "-v error -y -ss " + second.ToString(System.Globalization.CultureInfo.InvariantCulture) + " -i \"" + movie + "\" -frames:v 1 \"" + png + "\"");
             return new Bitmap(png);
         }
 
@@ -137,7 +126,7 @@ namespace Tests.EventEditor
             string movie = Movie(written);
             Assert.InRange(AudioSeconds(original), 3.8, 4.2);
             Assert.InRange(AudioSeconds(movie), 2.8, 3.2);
-            Assert.Equal("40", Run("ffprobe", "-v error -count_frames -select_streams v:0 -show_entries stream=nb_read_frames -of default=noprint_wrappers=1:nokey=1 \"" + movie + "\""));
+            Assert.Equal("40", W.Run("ffprobe", "-v error -count_frames -select_streams v:0 -show_entries stream=nb_read_frames -of default=noprint_wrappers=1:nokey=1 \"" + movie + "\""));
 
             // the centre half is blurred, the corner is not
             using (Bitmap before = Frame(original, 2), after = Frame(movie, 2))

@@ -27,25 +27,14 @@ namespace Tests.Export
         public ExportTests() { Directory.CreateDirectory(folder); }
         public void Dispose() { try { Directory.Delete(folder, true); } catch { } }
 
-        private static string Run(string program, string arguments)
-        {
-            var info = new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true };
-            using (var process = Process.Start(info))
-            {
-                string output = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return output.Trim();
-            }
-        }
-
         /// <summary>An X2 event; with inside, the inside camera (a 160x120 movie) is enabled and recorded too.</summary>
         private string MakeEvent(bool inside = false)
         {
             string movie = Path.Combine(folder, "movie.avi"), insideMovie = Path.Combine(folder, "inside.avi");
-            Run("ffmpeg", "-v error -y -f lavfi -i testsrc=size=320x240:rate=10 -f lavfi -i sine=frequency=440:sample_rate=44100 -t 4 " +
+            W.Run("ffmpeg", "-v error -y -f lavfi -i testsrc=size=320x240:rate=10 -f lavfi -i sine=frequency=440:sample_rate=44100 -t 4 " +
                 "-c:v libx264 -pix_fmt yuv420p -c:a libmp3lame -f avi \"" + movie + "\"");
             if (inside)
-                Run("ffmpeg", "-v error -y -f lavfi -i testsrc=size=160x120:rate=10 -t 4 -c:v libx264 -pix_fmt yuv420p -f avi \"" + insideMovie + "\"");
+                W.Run("ffmpeg", "-v error -y -f lavfi -i testsrc=size=160x120:rate=10 -t 4 -c:v libx264 -pix_fmt yuv420p -f avi \"" + insideMovie + "\"");
             string path = Path.Combine(folder, "AB1234_20240115083000.130");
             using (var w = new BinaryWriter(File.Create(path)))
             {
@@ -134,7 +123,7 @@ namespace Tests.Export
 
         private static string Probe(string entries, string video)
         {
-            return Run("ffprobe", "-v error " + entries + " -of default=noprint_wrappers=1:nokey=1 \"" + video + "\"");
+            return W.Run("ffprobe", "-v error " + entries + " -of default=noprint_wrappers=1:nokey=1 \"" + video + "\"");
         }
 
         /// <summary>Mean colour difference of two videos' frames at a second, in the note's corner.</summary>
@@ -144,7 +133,7 @@ namespace Tests.Export
             foreach (string video in new[] { a, b })
             {
                 string png = Path.Combine(folder, Guid.NewGuid().ToString("N") + ".png");
-                Run("ffmpeg", "-v error -y -ss " + second.ToString(CultureInfo.InvariantCulture) + " -i \"" + video + "\" -frames:v 1 \"" + png + "\"");
+                W.Run("ffmpeg", "-v error -y -ss " + second.ToString(CultureInfo.InvariantCulture) + " -i \"" + video + "\" -frames:v 1 \"" + png + "\"");
                 frames.Add(new Bitmap(png));
             }
             double sum = 0; int n = 0;
