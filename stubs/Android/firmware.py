@@ -9,9 +9,8 @@
 # two cameras (MPEG-TS made by ffmpeg) to whoever connects to its tethered address on 9000
 # (camera 0) and 9001 (camera 1), and writes each camera's focus values ("max|selected") to
 # fs/sdcard/brivedor/camera0|1. It ends when stopped or when its device folder is gone.
-import os, signal, socket, struct, subprocess, sys, threading, time
+import os, socket, struct, subprocess, sys, threading, time
 
-signal.signal(signal.SIGCHLD, signal.SIG_IGN)  # finished ffmpegs are reaped
 station, folder = sys.argv[1], sys.argv[2]
 port = int(sys.argv[3]) if len(sys.argv) > 3 else 9090
 
@@ -61,19 +60,33 @@ def link():
     print('link closed', flush=True)
 
 def camera(address, number):
+    # One encoder runs all along, as the camera's; each client gets the live picture from where it is.
+    clients = []
+    def accept(server):
+        while True:
+            client = server.accept()[0]
+            client.settimeout(2)  # a client that stops reading is dropped
+            clients.append(client)
     server = socket.socket()
     server.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
     server.bind((address, 9000 + number))
     server.listen(4)
+    threading.Thread(target=accept, args=(server,), daemon=True).start()
+    encoder = subprocess.Popen(['ffmpeg', '-hide_banner', '-loglevel', 'error', '-re', '-f', 'lavfi',
+                                '-i', 'testsrc2=size=640x360:rate=15', '-vf',
+                                "drawtext=text='CAM %d':fontsize=48:fontcolor=white:x=20:y=20" % number,
+                                '-c:v', 'mpeg2video', '-q:v', '4', '-g', '5', '-flush_packets', '1', '-f', 'mpegts', 'pipe:1'],
+                               stdin=subprocess.DEVNULL, stdout=subprocess.PIPE)
     while True:
-        client, _ = server.accept()
-        # ffmpeg writes the live picture straight to the client until it goes away.
-        subprocess.Popen(['ffmpeg', '-hide_banner', '-loglevel', 'error', '-re', '-f', 'lavfi',
-                          '-i', 'testsrc2=size=640x360:rate=15', '-vf',
-                          "drawtext=text='CAM %d':fontsize=48:fontcolor=white:x=20:y=20" % number,
-                          '-c:v', 'mpeg2video', '-q:v', '4', '-f', 'mpegts', 'pipe:1'],
-                         stdin=subprocess.DEVNULL, stdout=client.fileno())
-        client.close()
+        data = encoder.stdout.read1(188 * 7)
+        if not data:
+            return
+        for client in list(clients):
+            try:
+                client.sendall(data)
+            except OSError:
+                clients.remove(client)
+                client.close()
 
 # The camera's own address on the link to the station (no packet is sent to learn it).
 probe = socket.socket(socket.AF_INET, socket.SOCK_DGRAM)

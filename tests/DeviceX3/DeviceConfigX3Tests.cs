@@ -1,0 +1,190 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using quabeNor.DeviceConfig;
+using quabeNor.DeviceConfigX3;
+using quabeNor.DeviceInstallX3;
+using quabeNor.Main;
+using quabeNor.Util;
+using Tests.Data;
+using Xunit;
+
+namespace Tests.DeviceX3
+{
+    /// <summary>
+    /// The X3 configuration and lens focus as Main.MainController opens them (FormDeviceConfigX3),
+    /// against the adb stand-in (stubs/Android, first on PATH) whose device is a folder of the test.
+    /// The tethered network is stubs/Android/tether.sh's (made by .ci/run, as root): the adb
+    /// stand-in's firmware connects back over it and streams the cameras from the camera's address.
+    /// </summary>
+    [Collection("quabeNor settings")]
+    public class DeviceConfigX3Tests : IClassFixture<AdminCenterFixture>, IDisposable
+    {
+        private readonly AdminCenterFixture server;
+        private readonly string device = Path.Combine(Path.GetTempPath(), "x3-device-" + Guid.NewGuid().ToString("N"));
+        private readonly string path = Environment.GetEnvironmentVariable("PATH");
+
+        public DeviceConfigX3Tests(AdminCenterFixture server)
+        {
+            this.server = server;
+            MainSettings.UseMySqlConection = true;
+            MainSettings.DeviceConfigMode = 0;
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(root, "stubs", "Android")))
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(root, "stubs", "Android") + ":" + path);
+            Environment.SetEnvironmentVariable("ANDROID_DEVICE", device);
+            Directory.CreateDirectory(Path.Combine(device, "packages"));
+            File.WriteAllText(Path.Combine(device, "serial"), "X3TEST0002");
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("PATH", path);
+            Directory.Delete(device, true); // the firmware stand-in ends with its device folder
+        }
+
+        private string ValidatedDevice()
+        {
+            string serial = server.AddDevice("x3", 1);
+            DeviceTypeFactory type;
+            Assert.True(new DbServer().ValidateSerialNumber(serial, out type));
+            return serial;
+        }
+
+        private static int Steps(int deviceID, int step, int status)
+        {
+            using (var conn = new MySqlConnector.MySqlConnection("Server=127.0.0.1;User ID=factory;Password=factory;Database=admincenter;SslMode=None"))
+            using (var cmd = new MySqlConnector.MySqlCommand("select count(*) from installation_step where device_id=@d and step=@s and status=@t", conn))
+            {
+                conn.Open();
+                cmd.Parameters.AddWithValue("@d", deviceID);
+                cmd.Parameters.AddWithValue("@s", step);
+                cmd.Parameters.AddWithValue("@t", status);
+                return Convert.ToInt32(cmd.ExecuteScalar());
+            }
+        }
+
+        private static FormDeviceConfigX3 Form(string serial, bool skipConfig, bool adminCenter)
+        {
+            var form = new FormDeviceConfigX3
+            {
+                SkipDeviceConfig = skipConfig,
+                ConnectAdminCenter = adminCenter,
+                WriteInternalLog = true,
+                DeviceSerial = serial,
+                DeviceIP = MainSettings.DeviceIP,
+                SubnetMask = MainSettings.SubnetMask,
+                ServerIP = MainSettings.DeviceServerIP,
+                SerialPortNameProgrammer = string.Empty,
+                SerialPortNameX3 = string.Empty,
+                FormatSdCard = !skipConfig,
+                FormatSdCardTimeout = 30,
+                DeviceType = DeviceTypeX3.Brivedor,
+                UploadSettings = new quabeNor.DeviceSettings.DeviceSettings { DeviceType = DeviceTypeFactory.X3 },
+            };
+            form.Show();
+            ((Button)form.Controls.Find("btnStartConfiguration", true).Single()).PerformClick();
+            return form;
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static bool Until(Func<bool> done, int seconds)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.Elapsed < TimeSpan.FromSeconds(seconds))
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            return done();
+        }
+
+        [Fact]
+        public void ConfigurationRunsItsStepsOverTheTetheredLinkAndReportsToAdminCenter()
+        {
+            string serial = ValidatedDevice();
+            int deviceID = MainSettings.DeviceID;
+            File.WriteAllText(Path.Combine(device, "packages", "firmware.apk"), "apk");
+
+            using (var form = Form(serial, false, true))
+            {
+                var log = Find<Control>(form, "memoEditLog");
+                Assert.True(Until(() => log.Text.Contains("Configuration succeeded !") || log.Text.Contains("Configuration failed !"), 150), log.Text);
+
+                foreach (string step in new[] { "device ready", "Enable tethering: OK", "Stopping firmware: OK", "Formatting SD Card: OK",
+                    "Validating SD Card: OK", "(IP Address: 10.254.42.1)", "device connected", "Writing device settings: OK",
+                    "You can now move to lens focus" })
+                    Assert.True(log.Text.Contains(step), log.Text);
+                string config = File.ReadAllText(Path.Combine(device, "config.txt"));
+                Assert.Contains("serial=" + serial, config);
+                Assert.Contains("server=" + MainSettings.DeviceServerIP, config);
+                Assert.Contains("sdcard=formatted", File.ReadAllText(Path.Combine(device, "state")));
+
+                // The verdict (Not OK: nothing to upload besides it) reports the configuration and lens focus steps.
+                Find<Button>(form, "btnLensFocusNotOK").PerformClick();
+                Assert.True(Until(() => form.IsDisposed, 30), "the form stays open");
+            }
+            Assert.Equal(1, Steps(deviceID, 4, 1));
+            Assert.Equal(1, Steps(deviceID, 5, 0));
+        }
+
+        [Fact]
+        public void FirmwareThatNeverConnectsBackFailsTheConfigurationAndIsReported()
+        {
+            string serial = ValidatedDevice();
+            int deviceID = MainSettings.DeviceID;
+            int timeout = SocketConfig.ConnectTimeoutSeconds;
+            SocketConfig.ConnectTimeoutSeconds = 3; // no firmware installed: nothing connects back
+
+            try
+            {
+                using (var form = Form(serial, false, true))
+                {
+                    var log = Find<Control>(form, "memoEditLog");
+                    Assert.True(Until(() => log.Text.Contains("Configuration failed !") && log.Text.Contains("Timeout"), 120), log.Text);
+                    Assert.Contains("device not connected", log.Text);
+                    Assert.Contains("Timeout: the device did not connect in 3 seconds", log.Text);
+                    Assert.Equal(1, Steps(deviceID, 4, 0));
+                    form.Close();
+                }
+            }
+            finally
+            {
+                SocketConfig.ConnectTimeoutSeconds = timeout;
+            }
+        }
+
+        [Fact]
+        [Trait("Process", "libvlc")]
+        public void LensFocusPlaysBothCamerasAndTakesSnapshotsAndFocusValues()
+        {
+            File.WriteAllText(Path.Combine(device, "packages", "firmware.apk"), "apk");
+            string commands = Path.Combine(device, "commands");
+
+            using (var form = Form("X3TEST0002", true, false))
+            {
+                var connected = Find<Control>(form, "lblDeviceConnected"); // the configuration tab is left out
+                Assert.True(Until(() => connected.Text != "Connecting device...", 120));
+                Assert.Equal("Device connected", connected.Text);
+                var ok = Find<Button>(form, "btnLensFocusOK");
+                Find<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl").SelectedTabPage =
+                    (DevExpress.XtraTab.XtraTabPage)Find<Control>(form, "pageBothCameras");
+                Assert.True(Until(() => ok.Enabled, 30), "no stream");
+                Until(() => false, 2); // a few pictures for the snapshots
+
+                ok.PerformClick();
+                Assert.True(Until(() => form.IsDisposed, 60), "the form stays open");
+            }
+            // The snapshots were taken (else OK stops with a message), then the focus values pulled.
+            Assert.Contains("adb pull /sdcard/brivedor/camera0", File.ReadAllText(commands));
+            Assert.Contains("adb shell svc usb setFunctions", File.ReadAllLines(commands).Last());
+        }
+    }
+}
