@@ -4,9 +4,14 @@
 // <folder>/programmer and <folder>/console are the ends the station opens (the settings name
 // them), the stand-in answers on the other ends. sb_loader's stand-in drops the bootstream in
 // <folder>/usb (X2_DEVICE_USB). The cameras are served on 127.0.0.1:9092 (cam 0) and :9091 (cam 1).
-//   mono X2Device.exe <folder> [--flashed] [--no-sd] [--stream clip.ts]
+// Powered on with a bootloader in flash and no key pressed in u-boot's countdown, the firmware
+// starts and connects to the station (<station ip>:9090) for quabeNor.DeviceConfig.SocketConfig's
+// link (framing at the top of SocketConfig.cs): Config is written to <folder>/config.txt, the event
+// test reports the wires the programmer raised since the last test and the GPS line of
+// <folder>/gps.txt (no file: no GPS), the SD card is formatted (fails with --no-sd), Exit closes.
+//   mono X2Device.exe <folder> [--flashed] [--no-sd] [--stream clip.ts] [--station 127.0.0.1]
 // --flashed: a bootloader is already in flash (the unit talks at power-on: the NAND-clear path);
-// --no-sd: the SD card holds no u-boot.imx; --stream: the MPEG-TS clip both cameras send.
+// --no-sd: no SD card (no u-boot.imx to read, none to format); --stream: the MPEG-TS clip both cameras send.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -22,7 +27,10 @@ namespace Stubs.X2Device
     {
         const string Prompt = "U-Boot > ";
         string folder;
-        bool flashed, sdCard = true, powered, ignition, inUBoot, autoboot, fuseConfirm;
+        bool flashed, sdCard = true, powered, ignition, inUBoot, autoboot, fuseConfirm, firmware;
+        string station = "127.0.0.1";
+        int boots, wires;
+        TcpClient link;
         FileStream console, programmerOut;
         readonly Dictionary<string, string> env = new Dictionary<string, string>();
         readonly object sync = new object();
@@ -41,6 +49,7 @@ namespace Stubs.X2Device
                 if (args[i] == "--flashed") device.flashed = true;
                 else if (args[i] == "--no-sd") device.sdCard = false;
                 else if (args[i] == "--stream" && i + 1 < args.Length) stream = args[++i];
+                else if (args[i] == "--station" && i + 1 < args.Length) device.station = args[++i];
             }
             device.Run(stream);
             return 0;
@@ -69,7 +78,7 @@ namespace Stubs.X2Device
                 if (!File.Exists(usb)) continue;
                 File.Delete(usb);
                 lock (sync)
-                    if (powered) Boot();
+                    if (powered) Boot(false);
             }
         }
 
@@ -124,19 +133,103 @@ namespace Stubs.X2Device
             command = command.Trim();
             if (command == string.Empty) return;
             if (command == "brivedor_on") powered = true;
-            else if (command == "brivedor_off") { powered = false; inUBoot = false; autoboot = false; }
+            else if (command == "brivedor_off") { powered = false; inUBoot = false; autoboot = false; PowerOff(); }
             else if (command == "ignition_on") ignition = true;
             else if (command == "ignition_off") ignition = false;
+            else if (command == "door_on") wires |= 0x01;
+            else if (command == "panic_on") wires |= 0x10;
+            else if (command == "alarm_on") wires |= 0x20;
             Write(programmerOut, command + "_done\r\n");
-            if ((command == "brivedor_on" || command == "ignition_on") && powered && ignition && flashed && !inUBoot)
-                Boot();
+            if ((command == "brivedor_on" || command == "ignition_on") && powered && ignition && flashed && !inUBoot && !firmware)
+                Boot(true);
         }
 
-        void Boot()
+        // u-boot's banner; booted from flash, the countdown ends in the firmware unless a key stops it.
+        void Boot(bool fromFlash)
         {
             inUBoot = true;
             autoboot = true;
+            int boot = ++boots;
             Write(console, "\r\nU-Boot 2015.04 (X2)\r\n\r\nCPU:   Freescale i.MX6\r\nDRAM:  512 MiB\r\nMMC:   FSL_SDHC: 0\r\nHit any key to stop autoboot:  3 ");
+            if (!fromFlash) return;
+            new Thread(() =>
+            {
+                Thread.Sleep(3000);
+                TcpClient client;
+                lock (sync)
+                {
+                    if (boot != boots || !autoboot || !powered) return;
+                    inUBoot = autoboot = false;
+                    firmware = true;
+                    wires = 0;
+                    Write(console, "\r\nStarting kernel ...\r\n");
+                    client = link = new TcpClient();
+                }
+                Firmware(client);
+            }) { IsBackground = true }.Start();
+        }
+
+        void PowerOff()
+        {
+            firmware = false;
+            if (link != null) link.Close();
+            link = null;
+        }
+
+        // The firmware connects to the station (which may start listening a moment later) and serves its link.
+        void Firmware(TcpClient client)
+        {
+            try
+            {
+                for (int i = 0; !client.Connected; i++)
+                {
+                    try { client.Connect(station, 9090); }
+                    catch (SocketException) { if (i == 60) throw; Thread.Sleep(500); }
+                }
+                Console.WriteLine("connected to " + station);
+                using (var s = client.GetStream())
+                    while (Serve(s)) { }
+            }
+            catch (Exception e) { Console.WriteLine("link: " + e.Message); }
+            lock (sync)
+                if (link == client) link = null;
+            client.Close();
+        }
+
+        bool Serve(NetworkStream s)
+        {
+            byte[] header = Read(s, 5);
+            if (header == null) return false;
+            byte command = header[0];
+            byte[] payload = Read(s, BitConverter.ToInt32(header, 1));
+            Console.WriteLine("station: command " + command);
+            byte[] answer = { 0 };
+            if (command == 3) File.WriteAllBytes(Path.Combine(folder, "config.txt"), payload); // Config
+            else if (command == 2) // EventTest: the wires seen, then the GPS line
+            {
+                string gps = Path.Combine(folder, "gps.txt");
+                byte[] line = Encoding.UTF8.GetBytes(File.Exists(gps) ? File.ReadAllText(gps).Trim() : string.Empty);
+                answer = new byte[2 + line.Length];
+                lock (sync) { answer[1] = (byte)wires; wires = 0; }
+                line.CopyTo(answer, 2);
+            }
+            else if (command == 50) // FormatSdCard
+            {
+                Thread.Sleep(1000);
+                if (!sdCard) answer = Encoding.UTF8.GetBytes("\x01no SD card");
+            }
+            s.WriteByte(command);
+            s.Write(BitConverter.GetBytes(answer.Length), 0, 4);
+            s.Write(answer, 0, answer.Length);
+            return command != 101; // Exit
+        }
+
+        static byte[] Read(NetworkStream s, int count)
+        {
+            byte[] buffer = new byte[count];
+            for (int read = 0, n; read < count; read += n)
+                if ((n = s.Read(buffer, read, count - read)) <= 0) return null;
+            return buffer;
         }
 
         void CtrlC()
@@ -181,7 +274,7 @@ namespace Stubs.X2Device
                     "Warning: Programming fuses is an irreversible operation!\r\nReally perform this fuse programming? <y/N>\r\n");
                 return;
             }
-            else if (w[0] == "reset") { Write(console, "\r\nresetting ...\r\n"); inUBoot = false; if (flashed) Boot(); return; }
+            else if (w[0] == "reset") { Write(console, "\r\nresetting ...\r\n"); inUBoot = false; if (flashed) Boot(true); return; }
             else reply = "Unknown command '" + w[0] + "' - try 'help'\r\n";
             Write(console, "\r\n" + reply + Prompt);
         }
