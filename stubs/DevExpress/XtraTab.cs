@@ -79,7 +79,7 @@ namespace DevExpress.XtraTab
             {
                 base.TabPages.Clear();
                 foreach (var p in TabPages) if (p.PageVisible) base.TabPages.Add(p);
-                if (selected != null && selected.PageVisible) SelectedTab = selected;
+                if (selected != null && selected.PageVisible && TabPages.Contains(selected)) SelectedTab = selected;
             }
             finally { syncing = false; }
             RaiseChanged();
