@@ -88,8 +88,9 @@ namespace Stubs.X2Device
             string station = Path.Combine(folder, name), dev = station + ".dev";
             File.Delete(station);
             File.Delete(dev);
-            // socat ends with this process: a shell watches our id.
-            string script = string.Format("socat pty,raw,echo=0,link='{0}' pty,raw,echo=0,link='{1}' & s=$!; while kill -0 {2} 2>/dev/null; do sleep 1; done; kill $s",
+            // socat ends with this process: a shell watches our id. It leaves its links when it ends,
+            // so that a device started again in the folder keeps the links it has just made.
+            string script = string.Format("socat pty,raw,echo=0,unlink-close=0,link='{0}' pty,raw,echo=0,unlink-close=0,link='{1}' & s=$!; while kill -0 {2} 2>/dev/null; do sleep 1; done; kill $s",
                 station, dev, Process.GetCurrentProcess().Id);
             Process.Start(new ProcessStartInfo("sh", "-c \"" + script + "\"") { UseShellExecute = false });
             for (int i = 0; i < 50 && !(File.Exists(station) && File.Exists(dev)); i++) Thread.Sleep(100);
@@ -279,28 +280,35 @@ namespace Stubs.X2Device
             Write(console, "\r\n" + reply + Prompt);
         }
 
-        // Each camera sends the clip to whoever connects, a few times over, then closes.
+        // Each camera streams all the time, as a camera's encoder does: the clip looped at its own
+        // pace (ffmpeg -re, which keeps the timestamps running on); whoever connects gets the
+        // stream from then on, until the viewer closes.
         static void Serve(string clip, int port)
         {
+            var viewers = new List<NetworkStream>();
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             new Thread(() =>
             {
-                byte[] data = File.ReadAllBytes(clip);
                 while (true)
                 {
-                    TcpClient client = listener.AcceptTcpClient();
-                    new Thread(() =>
-                    {
-                        try
-                        {
-                            using (client)
-                            using (var s = client.GetStream())
-                                for (int i = 0; i < 20; i++) s.Write(data, 0, data.Length);
-                        }
-                        catch { }
-                    }) { IsBackground = true }.Start();
+                    NetworkStream viewer = listener.AcceptTcpClient().GetStream();
+                    lock (viewers) viewers.Add(viewer);
                 }
+            }) { IsBackground = true }.Start();
+            var ffmpeg = Process.Start(new ProcessStartInfo("ffmpeg", "-loglevel quiet -re -stream_loop -1 -i \"" + clip + "\" -c copy -flush_packets 1 -f mpegts pipe:1")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            new Thread(() =>
+            {
+                var buffer = new byte[188 * 64];
+                int n;
+                while ((n = ffmpeg.StandardOutput.BaseStream.Read(buffer, 0, buffer.Length)) > 0)
+                    lock (viewers)
+                        foreach (NetworkStream viewer in viewers.ToArray())
+                        {
+                            try { viewer.Write(buffer, 0, n); }
+                            catch { viewers.Remove(viewer); viewer.Dispose(); }
+                        }
             }) { IsBackground = true }.Start();
         }
     }
