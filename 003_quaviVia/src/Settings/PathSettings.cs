@@ -44,7 +44,7 @@ namespace quaviVia.Settings
         BiometricLicenseFaceExtractor,
         [PathSettings(true, "Licenses\\FaceMatcher.lic")]
         BiometricLicenseFaceMatcher,
-        [PathSettings(true, "Firmware\\X1\\BootLoader\\")]
+        [PathSettings(true, "Firmware\\X1\\BootLoader\\oflash.exe")]
         BootLoaderInstallPath,
         [PathSettings(true, "Firmware\\X1\\BootLoader\\u-boot.bin")]
         UBootFilePath,

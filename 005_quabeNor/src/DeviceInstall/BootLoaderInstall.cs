@@ -324,7 +324,7 @@ namespace quabeNor.DeviceInstall
         {
             // Every process named oflash on the machine is matched, not only the one started here.
             // A Kill that fails, for example on an already exited process, is ignored.
-            Process[] prs = Process.GetProcesses();
+            Process[] prs = Process.GetProcessesByName("oflash");
 
             foreach (Process p in prs)
             {
@@ -345,7 +345,7 @@ namespace quabeNor.DeviceInstall
         {
             bool bResult = false;
 
-            Process[] prs = Process.GetProcesses();
+            Process[] prs = Process.GetProcessesByName("oflash");
 
             foreach (Process p in prs)
             {
@@ -394,7 +394,7 @@ namespace quabeNor.DeviceInstall
         	try{
 	        	newUBootPath = Path.GetPathRoot(uBootPath);
 	        	
-	        	if(newUBootPath[newUBootPath.Length-1] != '\\')
+	        	if(newUBootPath[newUBootPath.Length-1] != Path.DirectorySeparatorChar)
 	        		newUBootPath = newUBootPath + "\\";
 
 	        	newUBootPath = newUBootPath + "arm\\";

@@ -16,5 +16,14 @@ namespace quabeNor.Util
             base.OutputDataReceived += (s, e) => OutputDataReceived?.Invoke(this, new DataReceivedEventArgs(e.Data));
             base.ErrorDataReceived += (s, e) => ErrorDataReceived?.Invoke(this, new DataReceivedEventArgs(e.Data));
         }
+
+        /// <summary>
+        /// Ends the process's input and leaves its output coming, as .NET Framework's Close leaves the
+        /// output readers open (Mono's Close stops them, and the flasher reports its status after it).
+        /// </summary>
+        public new void Close()
+        {
+            StandardInput.Close();
+        }
     }
 }
