@@ -4,8 +4,9 @@
 # network's namespace, see tether.sh). Not the firmware: it lets the station's code run.
 #   firmware.py <station ip> <device folder> [port (9090)]
 # It connects back to the station and serves quabeNor.DeviceConfig.SocketConfig's link (framing
-# at the top of SocketConfig.cs): Config is written to <folder>/config.txt, EventTest reports no
-# wire and the GPS line of <folder>/gps.txt (none: no GPS), Exit closes the link. It streams its
+# at the top of SocketConfig.cs): Config is written to <folder>/config.txt, EventTest reports the
+# wires raised since the last test (<folder>/wires, kept by an X2Device programmer run on the same
+# folder; none: no wire) and the GPS line of <folder>/gps.txt (none: no GPS), Exit closes the link. It streams its
 # two cameras (MPEG-TS made by ffmpeg) to whoever connects to its tethered address on 9000
 # (camera 0) and 9001 (camera 1), and writes each camera's focus values ("max|selected") to
 # fs/sdcard/brivedor/camera0|1. It ends when stopped or when its device folder is gone.
@@ -49,10 +50,13 @@ def link():
             if command == 3:  # Config
                 with open(os.path.join(folder, 'config.txt'), 'wb') as f:
                     f.write(payload)
-            if command == 2:  # EventTest: no wire seen, then the GPS line
-                gps = os.path.join(folder, 'gps.txt')
+            if command == 2:  # EventTest: the wires seen, then the GPS line
+                gps, wires = os.path.join(folder, 'gps.txt'), os.path.join(folder, 'wires')
                 line = open(gps, 'rb').read().strip() if os.path.exists(gps) else b''
-                answer(conn, command, b'\0\0' + line)
+                seen = int(open(wires).read()) if os.path.exists(wires) else 0
+                if seen:
+                    os.remove(wires)
+                answer(conn, command, bytes([0, seen]) + line)
             else:
                 answer(conn, command, b'\0')
             if command == 101:  # Exit

@@ -9,6 +9,8 @@
 // link (framing at the top of SocketConfig.cs): Config is written to <folder>/config.txt, the event
 // test reports the wires the programmer raised since the last test and the GPS line of
 // <folder>/gps.txt (no file: no GPS), the SD card is formatted (fails with --no-sd), Exit closes.
+// The wires raised since the last event test are kept in <folder>/wires (their bits, in decimal),
+// where an X3 camera's firmware stand-in (stubs/Android/firmware.py) in the same folder reads them too.
 //   mono X2Device.exe <folder> [--flashed] [--no-sd] [--stream clip.ts] [--station 127.0.0.1]
 // --flashed: a bootloader is already in flash (the unit talks at power-on: the NAND-clear path);
 // --no-sd: no SD card (no u-boot.imx to read, none to format); --stream: the MPEG-TS clip both cameras send.
@@ -29,7 +31,7 @@ namespace Stubs.X2Device
         string folder;
         bool flashed, sdCard = true, powered, ignition, inUBoot, autoboot, fuseConfirm, firmware;
         string station = "127.0.0.1";
-        int boots, wires;
+        int boots;
         TcpClient link;
         FileStream console, programmerOut;
         readonly Dictionary<string, string> env = new Dictionary<string, string>();
@@ -137,9 +139,9 @@ namespace Stubs.X2Device
             else if (command == "brivedor_off") { powered = false; inUBoot = false; autoboot = false; PowerOff(); }
             else if (command == "ignition_on") ignition = true;
             else if (command == "ignition_off") ignition = false;
-            else if (command == "door_on") wires |= 0x01;
-            else if (command == "panic_on") wires |= 0x10;
-            else if (command == "alarm_on") wires |= 0x20;
+            else if (command == "door_on") Wires(0x01);
+            else if (command == "panic_on") Wires(0x10);
+            else if (command == "alarm_on") Wires(0x20);
             Write(programmerOut, command + "_done\r\n");
             if ((command == "brivedor_on" || command == "ignition_on") && powered && ignition && flashed && !inUBoot && !firmware)
                 Boot(true);
@@ -162,12 +164,21 @@ namespace Stubs.X2Device
                     if (boot != boots || !autoboot || !powered) return;
                     inUBoot = autoboot = false;
                     firmware = true;
-                    wires = 0;
+                    File.Delete(Path.Combine(folder, "wires"));
                     Write(console, "\r\nStarting kernel ...\r\n");
                     client = link = new TcpClient();
                 }
                 Firmware(client);
             }) { IsBackground = true }.Start();
+        }
+
+        // Raises a wire (0: none) and gives all raised since the last event test.
+        int Wires(int wire)
+        {
+            string file = Path.Combine(folder, "wires");
+            wire |= File.Exists(file) ? int.Parse(File.ReadAllText(file)) : 0;
+            File.WriteAllText(file, wire.ToString());
+            return wire;
         }
 
         void PowerOff()
@@ -211,7 +222,7 @@ namespace Stubs.X2Device
                 string gps = Path.Combine(folder, "gps.txt");
                 byte[] line = Encoding.UTF8.GetBytes(File.Exists(gps) ? File.ReadAllText(gps).Trim() : string.Empty);
                 answer = new byte[2 + line.Length];
-                lock (sync) { answer[1] = (byte)wires; wires = 0; }
+                lock (sync) { answer[1] = (byte)Wires(0); File.Delete(Path.Combine(folder, "wires")); }
                 line.CopyTo(answer, 2);
             }
             else if (command == 50) // FormatSdCard

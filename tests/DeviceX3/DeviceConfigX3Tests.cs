@@ -67,7 +67,11 @@ namespace Tests.DeviceX3
             }
         }
 
-        private static FormDeviceConfigX3 Form(string serial, bool skipConfig, bool adminCenter)
+        [System.Runtime.InteropServices.DllImport("__Internal")]
+        static extern void mono_dllmap_insert(IntPtr assembly, string dll, string func, string tdll, string tfunc);
+
+        /// <summary>The form, its configuration started; bench: the programmer's folder (null: no programmer).</summary>
+        private static FormDeviceConfigX3 Form(string serial, bool skipConfig, bool adminCenter, string bench = null)
         {
             var form = new FormDeviceConfigX3
             {
@@ -78,15 +82,17 @@ namespace Tests.DeviceX3
                 DeviceIP = MainSettings.DeviceIP,
                 SubnetMask = MainSettings.SubnetMask,
                 ServerIP = MainSettings.DeviceServerIP,
-                SerialPortNameProgrammer = string.Empty,
-                SerialPortNameX3 = string.Empty,
+                SerialPortNameProgrammer = bench == null ? string.Empty : Path.Combine(bench, "programmer"),
+                SerialPortNameX3 = bench == null ? string.Empty : Path.Combine(bench, "console"),
                 FormatSdCard = !skipConfig,
                 FormatSdCardTimeout = 30,
                 DeviceType = DeviceTypeX3.Brivedor,
                 UploadSettings = new quabeNor.DeviceSettings.DeviceSettings { DeviceType = DeviceTypeFactory.X3 },
             };
             form.Show();
-            ((Button)form.Controls.Find("btnStartConfiguration", true).Single()).PerformClick();
+            var start = Find<Button>(form, "btnStartConfiguration");
+            Until(() => start.Enabled, 20); // with the programmer, once its ports report open
+            start.PerformClick();
             return form;
         }
 
@@ -112,24 +118,40 @@ namespace Tests.DeviceX3
             string serial = ValidatedDevice();
             int deviceID = MainSettings.DeviceID;
             File.WriteAllText(Path.Combine(device, "packages", "firmware.apk"), "apk");
-
-            using (var form = Form(serial, false, true))
+            // The programmer (X2Device's, same board and protocol) drives the wires the firmware reports.
+            mono_dllmap_insert(IntPtr.Zero, "MonoPosixHelper", "set_signal", "libMonoPosixHelper.so", "isatty");
+            string here = Path.GetDirectoryName(typeof(DeviceConfigX3Tests).Assembly.Location);
+            using (var programmer = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(here, "X2Device.exe") + "\" \"" + device + "\"")
+                { UseShellExecute = false, RedirectStandardOutput = true }))
             {
-                var log = Find<Control>(form, "memoEditLog");
-                Assert.True(Until(() => log.Text.Contains("Configuration succeeded !") || log.Text.Contains("Configuration failed !"), 150), log.Text);
+                try
+                {
+                    programmer.StandardOutput.ReadLine(); // "ready"
+                    using (var form = Form(serial, false, true, device))
+                    {
+                        var log = Find<Control>(form, "memoEditLog");
+                        Assert.True(Until(() => log.Text.Contains("Configuration succeeded !") || log.Text.Contains("Configuration failed !"), 150), log.Text);
 
-                foreach (string step in new[] { "device ready", "Enable tethering: OK", "Stopping firmware: OK", "Formatting SD Card: OK",
-                    "Validating SD Card: OK", "(IP Address: 10.254.42.1)", "device connected", "Writing device settings: OK",
-                    "You can now move to lens focus" })
-                    Assert.True(log.Text.Contains(step), log.Text);
-                string config = File.ReadAllText(Path.Combine(device, "config.txt"));
-                Assert.Contains("serial=" + serial, config);
-                Assert.Contains("server=" + MainSettings.DeviceServerIP, config);
-                Assert.Contains("sdcard=formatted", File.ReadAllText(Path.Combine(device, "state")));
+                        foreach (string step in new[] { "device ready", "Enable tethering: OK", "Stopping firmware: OK", "Formatting SD Card: OK",
+                            "Validating SD Card: OK", "(IP Address: 10.254.42.1)", "device connected", "Writing device settings: OK",
+                            "Checking door wire status: OK", "Checking panic wire status: OK", "Checking alarm wire status: OK",
+                            "You can now move to lens focus" })
+                            Assert.True(log.Text.Contains(step), log.Text);
+                        string config = File.ReadAllText(Path.Combine(device, "config.txt"));
+                        Assert.Contains("serial=" + serial, config);
+                        Assert.Contains("server=" + MainSettings.DeviceServerIP, config);
+                        Assert.Contains("sdcard=formatted", File.ReadAllText(Path.Combine(device, "state")));
 
-                // The verdict (Not OK: nothing to upload besides it) reports the configuration and lens focus steps.
-                Find<Button>(form, "btnLensFocusNotOK").PerformClick();
-                Assert.True(Until(() => form.IsDisposed, 30), "the form stays open");
+                        // The verdict (Not OK: nothing to upload besides it) reports the configuration and lens focus steps.
+                        Find<Button>(form, "btnLensFocusNotOK").PerformClick();
+                        Assert.True(Until(() => form.IsDisposed, 30), "the form stays open");
+                    }
+                }
+                finally
+                {
+                    programmer.Kill();
+                    programmer.WaitForExit();
+                }
             }
             Assert.Equal(1, Steps(deviceID, 4, 1));
             Assert.Equal(1, Steps(deviceID, 5, 0));
