@@ -1,9 +1,5 @@
 using System;
-using System.Drawing;
-using System.Drawing.Printing;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using DevExpress.XtraReports.UI;
 
 namespace quabeNor.PrintLabelX3
 {
@@ -13,38 +9,14 @@ namespace quabeNor.PrintLabelX3
     /// ShowSettings the layout editor (UCPrintLabelConfig: preview, save, reset) sits beside the
     /// preview and each of its previews redraws it.
     /// </summary>
-    internal class FormPrintLabel : XtraForm
+    internal class FormPrintLabel : PrintLabel.FormPrintLabelBase
     {
-        public int LabelsPerLine { get; set; } = 3;
         public string SerialNumber { get; set; } = string.Empty;
         public string DeviceImei { get; set; } = string.Empty;
         public string DeviceSim { get; set; } = string.Empty;
         public string DeviceMac { get; set; } = string.Empty;
-        public string CustomText1 { get; set; } = string.Empty;
-        public string CustomText2 { get; set; } = string.Empty;
-        public string CustomImage1 { get; set; } = string.Empty;
-        public string CustomImage2 { get; set; } = string.Empty;
-        public bool ShowSettings { get; set; }
 
         internal UCPrintLabelConfig ucConfig;
-        internal SimpleButton btnPrint;
-        private PictureBox picturePreview;
-        private PrintLabelConfig config;
-
-        /// <summary>The label as it stands in the preview, the one Print prints.</summary>
-        internal XtraReport Report { get; private set; }
-
-        public FormPrintLabel()
-        {
-            Text = "Print Label";
-            Size = new Size(900, 500);
-            StartPosition = FormStartPosition.CenterParent;
-            picturePreview = new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom, BackColor = Color.Gray };
-            btnPrint = new SimpleButton { Text = "Print", Dock = DockStyle.Bottom, Height = 36 };
-            btnPrint.Click += (s, e) => Print();
-            Controls.Add(picturePreview);
-            Controls.Add(btnPrint);
-        }
 
         protected override void OnLoad(EventArgs e)
         {
@@ -64,7 +36,7 @@ namespace quabeNor.PrintLabelX3
             }
             else
             {
-                config = new PrintLabelConfig { SerialNumber = SerialNumber, CustomText1 = CustomText1, CustomText2 = CustomText2, CustomImage1 = CustomImage1, CustomImage2 = CustomImage2 };
+                var config = new PrintLabelConfig { SerialNumber = SerialNumber, CustomText1 = CustomText1, CustomText2 = CustomText2, CustomImage1 = CustomImage1, CustomImage2 = CustomImage2 };
                 config.LabelsPerLine = LabelsPerLine;
                 ShowLabel(config);
             }
@@ -73,10 +45,7 @@ namespace quabeNor.PrintLabelX3
         /// <summary>Builds the label from the layout (sizes in millimetres, items in tenths) and draws its preview.</summary>
         private void ShowLabel(PrintLabelConfig c)
         {
-            var report = new XtraReport { Dpi = 254f, PageWidth = c.ReportWidth * 10, PageHeight = c.ReportHeight * 10 };
-            report.Margins = new Margins(c.MarginLeft * 10, c.MarginRight * 10, c.MarginTop * 10, c.MarginBottom * 10);
-            var band = new DetailBand { Dpi = 254f, HeightF = (c.ReportHeight - c.MarginTop - c.MarginBottom) * 10 };
-            report.Bands.Add(band);
+            var band = NewLabel(c.ReportWidth, c.ReportHeight, c.MarginLeft, c.MarginRight, c.MarginTop, c.MarginBottom);
             PrintLabelItems previous = null;
             for (int i = 0; i < Math.Max(1, LabelsPerLine); i++)
             {
@@ -93,23 +62,7 @@ namespace quabeNor.PrintLabelX3
                 else items.Arrange(previous, c.WidthBetweenLabels);
                 previous = items;
             }
-            Report = report;
-            picturePreview.Image = PrintLabel.FormPrintLabel.DrawPreview(report);
-        }
-
-        /// <summary>Prints the label shown and closes with OK; a failed print is told and the form stays.</summary>
-        private void Print()
-        {
-            try
-            {
-                Report.Print();
-                DialogResult = DialogResult.OK;
-                Close();
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Print failed: " + ex.Message);
-            }
+            ShowPreview();
         }
     }
 }
