@@ -36,6 +36,20 @@ namespace Tests.Data
             }
             return serial;
         }
+
+        /// <summary>How many of the device's installation steps of this number were reported with this status.</summary>
+        public int Steps(int deviceID, int step, int status)
+        {
+            using (var conn = new MySqlConnector.MySqlConnection("Server=127.0.0.1;User ID=factory;Password=factory;Database=admincenter;SslMode=None"))
+            using (var cmd = new MySqlConnector.MySqlCommand("select count(*) from installation_step where device_id=@d and step=@s and status=@t", conn))
+            {
+                conn.Open();
+                cmd.Parameters.AddWithValue("@d", deviceID);
+                cmd.Parameters.AddWithValue("@s", step);
+                cmd.Parameters.AddWithValue("@t", status);
+                return Convert.ToInt32(cmd.ExecuteScalar());
+            }
+        }
     }
 
     /// <summary>

@@ -43,8 +43,8 @@ namespace Tests.DeviceX2
                 "Upload data in Admin Center: OK", "You can now move to lens focus" })
                 Assert.True(text.Contains(step), step + " in " + text);
             Assert.Contains("ip=192.168.1.50", File.ReadAllText(Path.Combine(folder, "config.txt")));
-            Assert.Equal(1, Steps(deviceID, 4, 1));
-            Assert.Equal(1, Steps(deviceID, 5, 1));
+            Assert.Equal(1, server.Steps(deviceID, 4, 1));
+            Assert.Equal(1, server.Steps(deviceID, 5, 1));
         }
 
         [Fact]
@@ -56,7 +56,7 @@ namespace Tests.DeviceX2
             Assert.Contains("Testing GPS: retrying...", text);
             Assert.Contains("Configuration failed !" + Environment.NewLine + "No GPS detected. Please connect the GPS and re-configure the device !", text);
             Assert.False(File.Exists(Path.Combine(folder, "config.txt")));
-            Assert.Equal(1, Steps(deviceID, 4, 0));
+            Assert.Equal(1, server.Steps(deviceID, 4, 0));
         }
 
         bool Configure(bool gps, out string text, out string folder, out int deviceID, Action<MainController> lensFocus)
@@ -109,19 +109,6 @@ namespace Tests.DeviceX2
             {
                 device.Kill();
                 device.WaitForExit();
-            }
-        }
-
-        static int Steps(int deviceID, int step, int status)
-        {
-            using (var conn = new MySqlConnector.MySqlConnection("Server=127.0.0.1;User ID=factory;Password=factory;Database=admincenter;SslMode=None"))
-            using (var cmd = new MySqlConnector.MySqlCommand("select count(*) from installation_step where device_id=@d and step=@s and status=@t", conn))
-            {
-                conn.Open();
-                cmd.Parameters.AddWithValue("@d", deviceID);
-                cmd.Parameters.AddWithValue("@s", step);
-                cmd.Parameters.AddWithValue("@t", status);
-                return Convert.ToInt32(cmd.ExecuteScalar());
             }
         }
     }

@@ -54,22 +54,6 @@ namespace Tests.DeviceX3
             return serial;
         }
 
-        private static int Steps(int deviceID, int step, int status)
-        {
-            using (var conn = new MySqlConnector.MySqlConnection("Server=127.0.0.1;User ID=factory;Password=factory;Database=admincenter;SslMode=None"))
-            using (var cmd = new MySqlConnector.MySqlCommand("select count(*) from installation_step where device_id=@d and step=@s and status=@t", conn))
-            {
-                conn.Open();
-                cmd.Parameters.AddWithValue("@d", deviceID);
-                cmd.Parameters.AddWithValue("@s", step);
-                cmd.Parameters.AddWithValue("@t", status);
-                return Convert.ToInt32(cmd.ExecuteScalar());
-            }
-        }
-
-        [System.Runtime.InteropServices.DllImport("__Internal")]
-        static extern void mono_dllmap_insert(IntPtr assembly, string dll, string func, string tdll, string tfunc);
-
         /// <summary>The form, its configuration started; bench: the programmer's folder (null: no programmer).</summary>
         private static FormDeviceConfigX3 Form(string serial, bool skipConfig, bool adminCenter, string bench = null)
         {
@@ -118,8 +102,6 @@ namespace Tests.DeviceX3
             string serial = ValidatedDevice();
             int deviceID = MainSettings.DeviceID;
             File.WriteAllText(Path.Combine(device, "packages", "firmware.apk"), "apk");
-            // The programmer (X2Device's, same board and protocol) drives the wires the firmware reports.
-            mono_dllmap_insert(IntPtr.Zero, "MonoPosixHelper", "set_signal", "libMonoPosixHelper.so", "isatty");
             string here = Path.GetDirectoryName(typeof(DeviceConfigX3Tests).Assembly.Location);
             using (var programmer = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(here, "X2Device.exe") + "\" \"" + device + "\"")
                 { UseShellExecute = false, RedirectStandardOutput = true }))
@@ -153,8 +135,8 @@ namespace Tests.DeviceX3
                     programmer.WaitForExit();
                 }
             }
-            Assert.Equal(1, Steps(deviceID, 4, 1));
-            Assert.Equal(1, Steps(deviceID, 5, 0));
+            Assert.Equal(1, server.Steps(deviceID, 4, 1));
+            Assert.Equal(1, server.Steps(deviceID, 5, 0));
         }
 
         [Fact]
@@ -173,7 +155,7 @@ namespace Tests.DeviceX3
                     Assert.True(Until(() => log.Text.Contains("Configuration failed !") && log.Text.Contains("Timeout"), 120), log.Text);
                     Assert.Contains("device not connected", log.Text);
                     Assert.Contains("Timeout: the device did not connect in 3 seconds", log.Text);
-                    Assert.Equal(1, Steps(deviceID, 4, 0));
+                    Assert.Equal(1, server.Steps(deviceID, 4, 0));
                     form.Close();
                 }
             }

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using quabeNor.DeviceInstallX3;
 using quaviVia.Settings;
@@ -42,9 +41,6 @@ namespace Tests.DeviceX3
             if (Directory.Exists(firmwareFolder))
                 Directory.Delete(firmwareFolder, true);
         }
-
-        [DllImport("__Internal")]
-        static extern void mono_dllmap_insert(IntPtr assembly, string dll, string func, string tdll, string tfunc);
 
         private static void WriteFile(PathSettings setting)
         {
@@ -98,8 +94,6 @@ namespace Tests.DeviceX3
             File.WriteAllText(Path.Combine(device, "packages", "com.brivedor.firmware"), "old");
             File.WriteAllText(Path.Combine(device, "packages", "com.brivedor.updater"), "old");
 
-            // Pseudo-terminals have no DTR/RTS lines: Mono's SerialPort must not fail setting them.
-            mono_dllmap_insert(IntPtr.Zero, "MonoPosixHelper", "set_signal", "libMonoPosixHelper.so", "isatty");
             string bench = Path.Combine(device, "bench");
             Directory.CreateDirectory(bench);
             string here = Path.GetDirectoryName(typeof(DeviceInstallX3Tests).Assembly.Location);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using quabeNor.Main;
@@ -98,15 +97,10 @@ namespace Tests.Main
             }
         }
 
-        [DllImport("__Internal")]
-        static extern void mono_dllmap_insert(IntPtr assembly, string dll, string func, string tdll, string tfunc);
-
         [Fact]
         public void SerialReadByTheBarcodeScannerReachesTheScreens()
         {
-            // The scanner on a pseudo-terminal pair; pseudo-terminals have no DTR/RTS lines, so
-            // Mono's SerialPort must not fail setting them.
-            mono_dllmap_insert(IntPtr.Zero, "MonoPosixHelper", "set_signal", "libMonoPosixHelper.so", "isatty");
+            // The scanner on a pseudo-terminal pair (MONO_CONFIG lets Mono's SerialPort open it).
             string folder = Path.Combine(Path.GetTempPath(), "scanner-" + Guid.NewGuid().ToString("N").Substring(0, 8));
             Directory.CreateDirectory(folder);
             string port = Path.Combine(folder, "port"), scanner = Path.Combine(folder, "scanner");

@@ -107,19 +107,6 @@ namespace Tests.X1
             return controller;
         }
 
-        static int Steps(int deviceID, int step, int status)
-        {
-            using (var conn = new MySqlConnector.MySqlConnection("Server=127.0.0.1;User ID=factory;Password=factory;Database=admincenter;SslMode=None"))
-            using (var cmd = new MySqlConnector.MySqlCommand("select count(*) from installation_step where device_id=@d and step=@s and status=@t", conn))
-            {
-                conn.Open();
-                cmd.Parameters.AddWithValue("@d", deviceID);
-                cmd.Parameters.AddWithValue("@s", step);
-                cmd.Parameters.AddWithValue("@t", status);
-                return Convert.ToInt32(cmd.ExecuteScalar());
-            }
-        }
-
         string ValidatedDevice()
         {
             string serial = server.AddDevice("x1", 0);
@@ -152,13 +139,13 @@ namespace Tests.X1
                 string config = File.ReadAllText(Path.Combine(bench.Folder, "fs", "config.txt"));
                 Assert.Contains("serial=" + serial, config);
                 Assert.Contains("  door", config); // the settings file (size.cfg) follows the network lines
-                Assert.Equal(1, Steps(deviceID, 4, 1));
+                Assert.Equal(1, server.Steps(deviceID, 4, 1));
 
                 // Lens focus follows: the device's camera images arrive, and the verdict is sent.
                 Assert.True(run.Image.WaitOne(20000), "no camera image");
                 string error;
                 Assert.True(controller.LensFocusConfigured(true, out error), error);
-                Assert.Equal(1, Steps(deviceID, 5, 1));
+                Assert.Equal(1, server.Steps(deviceID, 5, 1));
                 controller.Dispose();
             }
         }
@@ -184,7 +171,7 @@ namespace Tests.X1
                     Assert.True(run.Ended("Timeout: the device did not connect in 3 seconds"), run.Text);
                     Assert.False(run.Status);
                     Assert.True(run.Text.Contains("device not connected"), run.Text);
-                    Assert.Equal(1, Steps(deviceID, 4, 0));
+                    Assert.Equal(1, server.Steps(deviceID, 4, 0));
                     controller.Dispose();
                 }
             }
