@@ -22,9 +22,10 @@ namespace Tests.DeviceX2
             string folder = Path.Combine(Path.GetTempPath(), "x2lens-" + Guid.NewGuid().ToString("N").Substring(0, 8));
             Directory.CreateDirectory(folder);
             string clip = Path.Combine(folder, "clip.ts");
-            // A camera-like bitrate: the view waits 100 ms for libVLC to play before it starts again.
+            // A camera-like bitrate, a key frame every other frame: the view waits 100 ms for libVLC to play
+            // (from the first key frame it receives) before it starts again.
             Process.Start(new ProcessStartInfo("ffmpeg", "-loglevel error -f lavfi -i testsrc=size=1280x720:rate=25 -t 2 -vf noise=alls=12:allf=t " +
-                "-c:v libx264 -g 25 -b:v 3M -pix_fmt yuv420p -f mpegts \"" + clip + "\"") { UseShellExecute = false }).WaitForExit();
+                "-c:v libx264 -g 2 -b:v 3M -pix_fmt yuv420p -f mpegts \"" + clip + "\"") { UseShellExecute = false }).WaitForExit();
             string here = Path.GetDirectoryName(typeof(LensFocusX2Tests).Assembly.Location);
             var device = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" --stream \"{2}\"", Path.Combine(here, "X2Device.exe"), folder, clip))
             { UseShellExecute = false, RedirectStandardOutput = true });
