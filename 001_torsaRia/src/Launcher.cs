@@ -17,10 +17,20 @@ namespace torsaRia
         private readonly FormMainPlayer formMainPlayer;
         private FormMainGps formMainGps;
         private bool playerInBackground;
+        private bool playerLoaded;
+        private string startArgument;
 
         public Launcher(FormMainPlayer formMainPlayer)
         {
             this.formMainPlayer = formMainPlayer;
+            // The player's map is made as the window loads (PlayerMap.OnLoad) and takes no route
+            // before: the start's event is handed on once the window has loaded.
+            formMainPlayer.Load += (sender, e) =>
+            {
+                playerLoaded = true;
+                if (startArgument != null)
+                    Launch(startArgument);
+            };
         }
 
         public void Launch(string argument)
@@ -34,6 +44,10 @@ namespace torsaRia
                     formMainGps = Open(new FormMainGps());
                 formMainGps.Launch(argument);
                 formMainGps.Activate();
+            }
+            else if (!playerLoaded)
+            {
+                startArgument = argument;
             }
             else
             {

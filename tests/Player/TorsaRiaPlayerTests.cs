@@ -136,6 +136,11 @@ namespace Tests.Player
             Assert.Equal(path, Field<DevExpress.XtraBars.BarEditItem>(form, "barEditItem_EventPath").EditValue);
             Assert.Contains("Max speed: 46.03 MPH", Field<Label>(control, "lblTopLeft").Text);
 
+            // The map, made as the window loads, is sent the route of the event given at start.
+            var map = Field<quaviVia.Player.Map.MapControl>(Field<PlayerMap>(form, "playerMap"), "mapControl").CurrentMap;
+            Assert.True(WaitFor(() => { lock (map.ScriptLog) return map.ScriptLog.Any(call => call.StartsWith("JS_DrawRoute")); }), string.Join(" ", map.ScriptLog));
+            Assert.Contains(map.ScriptLog, call => call.StartsWith("JS_AddRouteCoordinates"));
+
             // Speed chart: one point a second in MPH; g-force chart: X/Y/Z series.
             PlayerSpeed speed = Field<PlayerSpeed>(form, "playerSpeed");
             var speedPoints = Field<DevExpress.XtraCharts.ChartControl>(speed, "chart").Series[0].Points;
