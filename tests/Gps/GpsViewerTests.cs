@@ -97,6 +97,8 @@ namespace Tests.Gps
             Assert.Equal(new[] { RouteLine.RouteTypeEnum.Parking, RouteLine.RouteTypeEnum.Journey, RouteLine.RouteTypeEnum.Parking, RouteLine.RouteTypeEnum.Journey, RouteLine.RouteTypeEnum.Parking },
                 routes.Select(r => r.RouteType).ToArray());
             Assert.Equal(3, routes[1].GpsSourceList.Count);
+            // The log carries no interval maxima: each drive's max speed column shows its fixes' max speed (30 knots in MPH).
+            Assert.Equal(new double?[] { null, 34.52, null, 34.52, null }, routes.Select(r => r.MaxSpeedGpsInterval.HasValue ? Math.Round(r.MaxSpeedGpsInterval.Value, 2) : (double?)null).ToArray());
             Assert.Equal(29 * 60, routes[2].ParkingTime);
             Assert.Null(routes[4].ParkingTime);
 

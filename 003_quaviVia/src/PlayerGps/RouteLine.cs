@@ -59,7 +59,8 @@ namespace quaviVia.PlayerGps
         private IEnumerable<PlayerGpsSource> Fixes { get { return gpsSourceList.Where(gps => gps.gpsSourceType == GpsSourceType.Gps); } }
 
         public double? MaxSpeed { get { return RouteType == RouteTypeEnum.Journey ? gpsSourceList.Max(gps => gps.speed) : null; } }
-        public double? MaxSpeedGpsInterval { get { return RouteType == RouteTypeEnum.Journey ? gpsSourceList.Max(gps => gps.maxSpeedGpsInterval) : null; } }
+        /// <summary>The points' interval maximum, else (as the day report) their max speed.</summary>
+        public double? MaxSpeedGpsInterval { get { return RouteType == RouteTypeEnum.Journey ? gpsSourceList.Max(gps => gps.maxSpeedGpsInterval) ?? MaxSpeed : null; } }
         public double? Distance { get { return Fixes.Any(gps => gps.distance != null) ? Fixes.Sum(gps => gps.distance) : null; } }
 
         /// <summary>The logged driving time of the fixes, else the time from the first to the last point.</summary>
