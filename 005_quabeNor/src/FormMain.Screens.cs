@@ -60,20 +60,20 @@ namespace quabeNor
             switch (controller.MainModule)
             {
                 case MainModules.NewDevicesAuto:
-                    ucInstallAutomatic.ArrangePanel(C_Status, "Factory - New Devices - Auto");
                     ShowScreen(ucInstallAutomatic);
+                    ucInstallAutomatic.ArrangePanel(C_Status, "Factory - New Devices - Auto");
                     break;
                 case MainModules.NewDevicesManual:
-                    ucInstallManual.ArrangePanel(C_Status, "Factory - New Devices - Manual");
                     ShowScreen(ucInstallManual);
+                    ucInstallManual.ArrangePanel(C_Status, "Factory - New Devices - Manual");
                     break;
                 case MainModules.BrivedorDevelopment:
-                    ucInstallManual.ArrangePanel(C_Status, "Brivedor Development");
                     ShowScreen(ucInstallManual);
+                    ucInstallManual.ArrangePanel(C_Status, "Brivedor Development");
                     break;
                 case MainModules.Rma:
-                    ucInstallManual.ArrangePanel(C_Status, "RMA");
                     ShowScreen(ucInstallManual);
+                    ucInstallManual.ArrangePanel(C_Status, "RMA");
                     break;
             }
         }

@@ -140,6 +140,32 @@ namespace Tests.Main
         }
 
         [Fact]
+        public void ScreenEnteredAgainShowsAndPlacesItsButtonsAsAtFirst()
+        {
+            MainSettings.EnablePasswords = false;
+            using (var form = new quabeNor.FormMain())
+            {
+                form.Show();
+                Func<string, Control> field = name => (Control)typeof(quabeNor.FormMain).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                Control home = field("ucMain"), manual = field("ucInstallManual");
+                Action<string> open = name => { ((Button)home.Controls.Find(name, true).Single()).PerformClick(); Application.DoEvents(); };
+                Action goHome = () => { ((Button)field("btnHome")).PerformClick(); Application.DoEvents(); };
+                Func<string> buttons = () => string.Join(" ", manual.Controls.Find("panelControl", true).Single().Controls.OfType<Button>()
+                    .Where(b => b.Visible).OrderBy(b => b.Top).Select(b => b.Name + "@" + b.Location.Y));
+
+                open("btnBrivedorDevelopment");
+                string first = buttons();
+                Assert.Contains("btnInstallBootLoader@", first);
+                Assert.Contains("btnGsm@", first);
+                goHome();
+                open("btnNewDevicesManual");
+                goHome();
+                open("btnBrivedorDevelopment");
+                Assert.Equal(first, buttons());
+            }
+        }
+
+        [Fact]
         public void DevelopmentModeTakesTheTypeFromTheSerial()
         {
             MainSettings.EnablePasswords = false;
