@@ -120,6 +120,10 @@ BEGIN
             message, firmware_version, device_mac, device_sd_card_size)
         VALUES (v_device_id, p_factory_id, p_station_id, p_programmer_id, p_step, p_status, p_message,
             NULLIF(p_firmware_version, 'NULL'), NULLIF(p_device_mac, ''), NULLIF(p_device_sd_card_size, 'NULL'));
+        -- A succeeded step raises the device's life cycle to that step (4: configured); it never lowers it.
+        IF p_status = 1 THEN
+            UPDATE device SET life_cycle_status = GREATEST(life_cycle_status, p_step) WHERE device_id = v_device_id;
+        END IF;
         SELECT LAST_INSERT_ID();
     END IF;
 END //

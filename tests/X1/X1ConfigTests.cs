@@ -140,6 +140,9 @@ namespace Tests.X1
                 Assert.Contains("serial=" + serial, config);
                 Assert.Contains("  door", config); // the settings file (size.cfg) follows the network lines
                 Assert.Equal(1, server.Steps(deviceID, 4, 1));
+                DeviceTypeFactory type;
+                Assert.True(new DbServer().ValidateSerialNumber(serial, out type));
+                Assert.Equal(4, MainSettings.DeviceConfigStatus);
 
                 // Lens focus follows: the device's camera images arrive, and the verdict is sent.
                 Assert.True(run.Image.WaitOne(20000), "no camera image");
@@ -147,6 +150,21 @@ namespace Tests.X1
                 Assert.True(controller.LensFocusConfigured(true, out error), error);
                 Assert.Equal(1, server.Steps(deviceID, 5, 1));
                 controller.Dispose();
+
+                // Configured in the admin center, the device is accepted by the home menu's Lens Focus: its window opens.
+                var windows = new List<string>();
+                MainSettings.CommPort = bench.Port;
+                using (var home = new quabeNor.Main.MainController())
+                {
+                    var messages = Tests.Main.MainControllerTests.WithWindows(() =>
+                    {
+                        home.MainModule = MainModules.NewDevicesAuto;
+                        home.ValidateSerialNumber(serial);
+                        home.InstallModule = InstallModules.LensFocus;
+                    }, window => { windows.Add(window.GetType().Name); window.Close(); });
+                    Assert.Empty(messages);
+                    Assert.Equal(new[] { "FormDeviceConfig" }, windows);
+                }
             }
         }
 
@@ -172,6 +190,9 @@ namespace Tests.X1
                     Assert.False(run.Status);
                     Assert.True(run.Text.Contains("device not connected"), run.Text);
                     Assert.Equal(1, server.Steps(deviceID, 4, 0));
+                    DeviceTypeFactory type;
+                    Assert.True(new DbServer().ValidateSerialNumber(serial, out type));
+                    Assert.Equal(0, MainSettings.DeviceConfigStatus);
                     controller.Dispose();
                 }
             }
