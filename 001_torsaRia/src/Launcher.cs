@@ -28,7 +28,11 @@ namespace torsaRia
             formMainPlayer.Load += (sender, e) =>
             {
                 playerLoaded = true;
-                if (startArgument != null)
+                // Mono shows the window once Load has run, whatever FormMainPlayer.OnLoad set: a
+                // player in background (the GPS viewer's start) is hidden after that.
+                if (playerInBackground)
+                    formMainPlayer.BeginInvoke((Action)(() => formMainPlayer.Visible = false));
+                else if (startArgument != null)
                     Launch(startArgument);
             };
         }

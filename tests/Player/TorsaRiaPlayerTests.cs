@@ -281,6 +281,21 @@ namespace Tests.Player
         }
 
         [Fact]
+        public void GpsLogFromTheArgumentOpensTheGpsViewerWithThePlayerInBackground()
+        {
+            string log = Path.Combine(folder, "AB1234.gps");
+            using (var w = new BinaryWriter(File.Create(log)))
+                W.Record(w, "GPS," + W.Rmc1);
+            PlayerControl control;
+            quaviVia.Player.Player player;
+            FormMainPlayer form = Start(log, out control, out player);
+            WaitFor(() => false, 500);
+            Assert.True(Application.OpenForms.OfType<FormMainGps>().Single().Visible);
+            Assert.False(form.Visible);
+            form.Close();
+        }
+
+        [Fact]
         public void FileThatIsNoEventIsNotPlayed()
         {
             string path = Path.Combine(folder, "notes.txt");
