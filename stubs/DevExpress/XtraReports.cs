@@ -120,14 +120,30 @@ namespace DevExpress.XtraReports.UI
 
     public class XRLabel : XRControl
     {
+        // The lines are broken on one unscaled graphics for preview and print alike: libgdiplus fits text to the
+        // device's pixels, so on the preview's bitmap a line could fit that wraps on paper.
+        static readonly Graphics measure = Graphics.FromImage(new Bitmap(1, 1));
         public bool WordWrap { get; set; } = true;
         protected override void DrawContent(Graphics g)
         {
+            var r = PixelContent;
+            string text = Text ?? "", lines = WordWrap ? "" : text;
             using (var b = new SolidBrush(ForeColor))
-            using (var f = new StringFormat { LineAlignment = StringAlignment.Near, Trimming = StringTrimming.Character })
+            using (var f = new StringFormat(StringFormatFlags.LineLimit) { LineAlignment = StringAlignment.Near })
             {
-                if (!WordWrap) f.FormatFlags |= StringFormatFlags.NoWrap;
-                g.DrawString(Text ?? "", Font, b, PixelContent, f);
+                while (WordWrap && text.Length > 0)
+                {
+                    int chars, filled;
+                    measure.MeasureString(text, Font, new SizeF(r.Width, Font.GetHeight(measure) * 1.5f), f, out chars, out filled);
+                    chars = Math.Max(1, chars);
+                    lines += (lines.Length > 0 ? "\n" : "") + text.Substring(0, chars).TrimEnd();
+                    text = text.Substring(chars);
+                }
+                f.FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.NoClip;
+                // CanGrow, true in DevExpress and left so by every form: the label grows to its text (the controls
+                // under it are not moved down, as DevExpress moves those that don't overlap it).
+                float grown = Math.Max(0, measure.MeasureString(lines, Font, new SizeF(r.Width, 1e6f), f).Height - r.Height);
+                g.DrawString(lines, Font, b, new RectangleF(r.X, r.Y, r.Width, r.Height + grown), f);
             }
         }
     }
@@ -227,19 +243,36 @@ namespace DevExpress.XtraReports.UI
         public bool ShowPrintStatusDialog { get; set; }
 
         /// <summary>Draws the bands one under the other onto a graphics, from the page's top-left corner.</summary>
-        public void Draw(Graphics g) { Draw(g, new SizeF(g.DpiX, g.DpiY)); }
-        void Draw(Graphics g, SizeF device)
+        /// <remarks>libgdiplus sizes a font given in points at 96 dpi whatever the graphics' resolution (on the
+        /// preview's 300-dpi bitmap text came out a third of its size and wrapped nowhere), writes PostScript text
+        /// only at 72 dpi, taking a point there for 1/96 inch, and lays text out wider than its font on a grid of
+        /// points. So every page, preview or print, is laid out alike on a grid of 1/600 inch with the fonts sized
+        /// in its pixels, scaled to the graphics' resolution.</remarks>
+        public void Draw(Graphics g)
         {
-            var unit = g.PageUnit; var scale = g.PageScale;
+            const float grid = 600f;
+            var state = g.Save();
             g.PageUnit = GraphicsUnit.Pixel; g.PageScale = 1f;
+            g.ScaleTransform(g.DpiX / grid, g.DpiY / grid);
             var origin = new PointF(Margins.Left / Dpi, Margins.Top / Dpi);
-            foreach (var band in Bands)
+            var controls = new System.Collections.Generic.List<XRControl>();
+            foreach (var band in Bands) controls.AddRange(band.Controls);
+            var fonts = controls.ConvertAll(c => c.Font);
+            try
             {
-                if (!band.Visible) continue;
-                foreach (var c in band.Controls) c.Draw(g, origin, device);
-                origin.Y += band.HeightF / band.Dpi;
+                foreach (var c in controls) c.Font = new Font(c.Font.FontFamily, c.Font.SizeInPoints * grid / 72f, c.Font.Style, GraphicsUnit.Pixel);
+                foreach (var band in Bands)
+                {
+                    if (!band.Visible) continue;
+                    foreach (var c in band.Controls) c.Draw(g, origin, new SizeF(grid, grid));
+                    origin.Y += band.HeightF / band.Dpi;
+                }
             }
-            g.PageUnit = unit; g.PageScale = scale;
+            finally
+            {
+                for (int i = 0; i < controls.Count; i++) { controls[i].Font.Dispose(); controls[i].Font = fonts[i]; }
+                g.Restore(state);
+            }
         }
 
         public PrintDocument CreatePrintDocument()
@@ -285,29 +318,11 @@ namespace DevExpress.XtraReports.UI
             IntPtr handle = IntPtr.Zero;
             int width = (int)Math.Ceiling((PageWidth > 0 ? PageWidth : 850 * Dpi / 100) * 72 / Dpi);
             int height = (int)Math.Ceiling((PageHeight > 0 ? PageHeight : 1100 * Dpi / 100) * 72 / Dpi);
-            // libgdiplus writes text into PostScript only at 72 dpi, takes a point there for 1/96 inch and lays
-            // text out wider than its font on a grid of points: the page is drawn on a grid of 1/600 inch scaled
-            // down to points, with the fonts sized in that grid's pixels.
-            const float grid = 600f;
             if (GdipGetPostScriptGraphicsContext(file, width, height, 72, 72, ref handle) != 0)
                 throw new IOException("Can't print to " + file);
             var ctor = typeof(Graphics).GetConstructor(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(IntPtr) }, null);
-            var controls = new System.Collections.Generic.List<XRControl>();
-            foreach (var band in Bands) controls.AddRange(band.Controls);
-            var fonts = controls.ConvertAll(c => c.Font);
-            try
-            {
-                foreach (var c in controls) c.Font = new Font(c.Font.FontFamily, c.Font.SizeInPoints * grid / 72f, c.Font.Style, GraphicsUnit.Pixel);
-                using (var g = (Graphics)ctor.Invoke(new object[] { handle }))
-                {
-                    g.ScaleTransform(72f / grid, 72f / grid);
-                    Draw(g, new SizeF(grid, grid));
-                }
-            }
-            finally
-            {
-                for (int i = 0; i < controls.Count; i++) { controls[i].Font.Dispose(); controls[i].Font = fonts[i]; }
-            }
+            using (var g = (Graphics)ctor.Invoke(new object[] { handle }))
+                Draw(g);
             return file;
         }
     }

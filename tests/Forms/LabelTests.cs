@@ -45,6 +45,14 @@ namespace Tests.Forms
         }
 
         [Fact]
+        public void X3LabelPrintsTheSimNumberOfTheDevice()
+        {
+            var form = new quabeNor.PrintLabelX3.FormPrintLabel { LabelsPerLine = 1, SerialNumber = "A02A11000003", DeviceImei = "861530862471854", DeviceSim = "8944501505158365323F", DeviceMac = "50:80:4a:92:61:d3" };
+            string text = PrintedText(form, form.btnPrint);
+            Assert.Contains("8944501505158365323F", text);
+        }
+
+        [Fact]
         public void GsmLabelPrintsImeiAndIccidOnEachLabelOfTheLine()
         {
             var form = new quabeNor.PrintLabelGsm.FormPrintLabelGsm { LabelsPerLine = 2, Imei = "861075020842522", Iccid = "8940011410302975328F" };
