@@ -44,7 +44,7 @@ namespace Tests.Forms
 
                     Assert.True(result);
                     Assert.Equal("0A1B2C3D", form.controller.DriverKeyId);
-                    Assert.Equal(new[] { "led_on", "led_off" }, File.ReadAllLines(port + ".log"));
+                    Assert.Equal(new[] { "led_on", "led_off" }, File.ReadAllLines(Path.Combine(Path.GetTempPath(), "driver-key-reader-" + Path.GetFileName(port) + ".log")));
                 }
             }
             finally
