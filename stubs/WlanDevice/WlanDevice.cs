@@ -25,7 +25,7 @@ namespace Stubs.WlanDevice
         /// <summary>Reply type when a download cannot resume at the asked offset; the whole file follows.</summary>
         public const int ErrorNoResume = 12;
 
-        private const int FileDefSize = 52;
+        private const int ListingEntrySize = 52;   // a directory listing entry: length, attribute, 47-byte name
         private const int TextSize = 50;
 
         private readonly string root;
@@ -193,7 +193,7 @@ namespace Stubs.WlanDevice
                 bool isDir = info is DirectoryInfo;
                 entries.AddRange(BitConverter.GetBytes(isDir ? 0 : (int)((FileInfo)info).Length));
                 entries.Add((byte)(isDir ? WlanFileInterface.IFDIR : WlanFileInterface.IFREG));
-                byte[] entryName = new byte[FileDefSize - 5];
+                byte[] entryName = new byte[ListingEntrySize - 5];
                 byte[] utf8 = Encoding.UTF8.GetBytes(info.Name);
                 Array.Copy(utf8, entryName, Math.Min(utf8.Length, entryName.Length));
                 entries.AddRange(entryName);

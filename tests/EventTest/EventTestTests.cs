@@ -35,26 +35,31 @@ namespace Tests.EventTest
             try { Directory.Delete(dir, true); } catch { }
         }
 
-        /// <summary>An X2 unit (its events in /mnt/sdcard/) whose card holds one event of the type given, with a GPS fix.</summary>
-        private void StartDevice(string serial, int eventTypeId)
+        /// <summary>An X2 unit (its events in /mnt/sdcard/), or an X3 (in /mnt/media_rw/storage/), whose card holds an event of
+        /// each type given, with a GPS fix, and another file.</summary>
+        private string StartDevice(string serial, int productType, params int[] eventTypeIds)
         {
-            string card = Path.Combine(dir, "device", "mnt", "sdcard");
+            string card = Path.Combine(dir, "device", "mnt", productType == 3 ? "media_rw/storage" : "sdcard");
             Directory.CreateDirectory(card);
-            using (var w = new BinaryWriter(File.Create(Path.Combine(card, serial + "_20240115083000." + eventTypeId))))
+            for (int i = 0; i < eventTypeIds.Length; i++)
             {
-                DecodingTests.Header(w, 1, 2, eventTypeId, 1);
-                w.Write(new byte[412]);
-                var text = new byte[400];
-                DecodingTests.Ascii(DecodingTests.Rmc1).CopyTo(text, 0);
-                w.Write(text);
-                w.Write(new byte[12]);
-                w.Write(0);
-                DecodingTests.Block(w, DecodingTests.Samples(1, 32, 0, 0));
+                using (var w = new BinaryWriter(File.Create(Path.Combine(card, serial + "_2024011508300" + i + "." + eventTypeIds[i]))))
+                {
+                    DecodingTests.Header(w, 1, 2, eventTypeIds[i], 1);
+                    w.Write(new byte[412]);
+                    var text = new byte[400];
+                    DecodingTests.Ascii(DecodingTests.Rmc1).CopyTo(text, 0);
+                    w.Write(text);
+                    w.Write(new byte[12]);
+                    w.Write(0);
+                    DecodingTests.Block(w, DecodingTests.Samples(1, 32, 0, 0));
+                }
             }
             File.WriteAllText(Path.Combine(card, "log.txt"), "other file");
             string identity = Path.Combine(dir, "identity.txt");
-            File.WriteAllLines(identity, new[] { "ProductType=2", "Firmware=30.0", "SerialNumber=" + serial,
-                "DeviceMAC=00:11:22:33:44:55", "DiskSize=31914983424" });
+            File.WriteAllLines(identity, new[] { "ProductType=" + productType, "Firmware=30.0", "SerialNumber=" + serial,
+                "DeviceMAC=00:11:22:33:44:55", "DiskSize=31914983424", "Imei=861530862471854", "Imsi=208150123456789",
+                "Iccid=8944501505158365323F", "CheckCellConnStatus=13,3", "CellOperators=Orange", "GpsStatus=1", "AccStatus=1" });
             var stub = new Stubs.WlanDevice.WlanDevice(Path.Combine(dir, "device"), identity);
             device = new Thread(() =>
             {
@@ -65,6 +70,7 @@ namespace Tests.EventTest
                 }
             });
             device.Start();
+            return card;
         }
 
         private static object[] StepRow(string serial)
@@ -103,7 +109,7 @@ namespace Tests.EventTest
             form.Show();
             try
             {
-                StartDevice(serial, 2);
+                StartDevice(serial, 2, 2);
                 BindingSource rows = FindGrid(form);
                 DateTime end = DateTime.Now.AddSeconds(60);
                 while (DateTime.Now < end && !(rows.Count == 1 && ((WlanConnection)rows[0]).ConnectionStatus != WlanConnectionStatusType.Running))
@@ -148,7 +154,7 @@ namespace Tests.EventTest
                 controller.WaitConnections();
                 try
                 {
-                    StartDevice(serial, 1);   // a door event
+                    StartDevice(serial, 2, 1);   // a door event
                     Assert.True(closed.WaitOne(60000));
                     WlanConnection connection = controller.DataSource.Single();
                     Assert.Equal(WlanConnectionStatusType.Failed, connection.ConnectionStatus);
@@ -156,6 +162,36 @@ namespace Tests.EventTest
                     Assert.Contains("No shock events detected", connection.TransferLog);
                     object[] row = StepRow(serial);
                     Assert.Equal(0, Convert.ToInt32(row[1]));
+                }
+                finally
+                {
+                    controller.Dispose();
+                }
+            }
+        }
+
+        /// <summary>
+        /// An X3 keeps its events in /mnt/media_rw/storage/, whose paths run past 47 characters: both of its events are
+        /// downloaded and deleted from the card with the other file, and the device passes.
+        /// </summary>
+        [Fact]
+        public void X3DeviceWithTwoEventsHasThemDownloadedAndDeleted()
+        {
+            string serial = server.AddDevice("X3", 0);
+            using (var parent = new Control())
+            {
+                var controller = new WlanController(parent) { ConnectAdminCenter = true, ListenIP = "127.0.0.1", AllowPrintLabel = false };
+                var closed = new ManualResetEvent(false);
+                controller.OnConnectionClosed += () => closed.Set();
+                controller.WaitConnections();
+                try
+                {
+                    string card = StartDevice(serial, 3, 2, 1);
+                    Assert.True(closed.WaitOne(60000));
+                    WlanConnection connection = controller.DataSource.Single();
+                    Assert.True(connection.ConnectionStatus == WlanConnectionStatusType.Passed, connection.TransferLog);
+                    Assert.Equal(2, connection.TotalEventsDownloaded);
+                    Assert.Empty(Directory.GetFiles(card));
                 }
                 finally
                 {

@@ -49,15 +49,17 @@ namespace quaviVia.Wifi
     }
 
     /// <summary>
-    /// A file entry, 52 bytes on the wire: length, attribute (WlanFileInterface.IFREG / IFDIR)
-    /// and a 47-byte NUL-padded name. Also the payload of the file and folder commands.
+    /// The payload of the file and folder commands, 265 bytes on the wire: length, attribute
+    /// (WlanFileInterface.IFREG / IFDIR) and a 260-byte (Windows' MAX_PATH) NUL-padded name, which
+    /// holds the full device paths these commands carry. Also a file entry of the directory
+    /// listing, whose entries are 52 bytes with a 47-byte name (FindFiles reads them by that size).
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Ansi)]
     public struct WlanFileDef
     {
         public int len;
         public byte attrib;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 47)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
         public string name;
     }
 
