@@ -4,7 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using quabeNor.DeviceInstallX3;
+using quabeNor.Main;
+using quabeNor.Util;
 using quaviVia.Settings;
+using Tests.Data;
 using Xunit;
 
 namespace Tests.DeviceX3
@@ -15,14 +18,16 @@ namespace Tests.DeviceX3
     /// folder of the test; the programmer, where used, is X2Device's (same board and protocol).
     /// </summary>
     [Collection("DeviceX3")]
-    public class DeviceInstallX3Tests : IDisposable
+    public class DeviceInstallX3Tests : IClassFixture<AdminCenterFixture>, IDisposable
     {
+        private readonly AdminCenterFixture server;
         private readonly string device = Path.Combine(Path.GetTempPath(), "x3-device-" + Guid.NewGuid().ToString("N"));
         private readonly string firmwareFolder = PathSettings.brivedor_root.GetSettings();
         private readonly string path = Environment.GetEnvironmentVariable("PATH");
 
-        public DeviceInstallX3Tests()
+        public DeviceInstallX3Tests(AdminCenterFixture server)
         {
+            this.server = server;
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(root, "stubs", "Android")))
                 root = Path.GetDirectoryName(root.TrimEnd('/'));
@@ -49,13 +54,15 @@ namespace Tests.DeviceX3
             File.WriteAllText(file, setting.ToString());
         }
 
-        /// <summary>Runs the install of the given type from the form and returns its log.</summary>
-        private static string Install(InstallationStepsX3 type, Func<string, bool> finished, string bench = null)
+        /// <summary>Runs the install of the given type from the form and returns its logs; serial: the admin center on, for that device.</summary>
+        private static string Install(InstallationStepsX3 type, Func<string, bool> finished, string bench = null, string serial = null)
         {
             using (var form = new FormDeviceInstallX3())
             {
                 form.InstallationType = type;
-                form.ConnectAdminCenter = false;
+                form.ConnectAdminCenter = serial != null;
+                if (serial != null)
+                    form.DeviceSerial = serial;
                 form.WriteInternalLog = true;
                 form.SerialPortNameProgrammer = bench == null ? string.Empty : Path.Combine(bench, "programmer");
                 form.SerialPortNameX3 = bench == null ? string.Empty : Path.Combine(bench, "console");
@@ -80,7 +87,8 @@ namespace Tests.DeviceX3
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(50);
                 }
-                string text = log.Text;
+                // The adb/fastboot output goes to the internal log, shown after the log.
+                string text = log.Text + form.Controls.Find("memoEditInternalLog2", true).Single().Text;
                 form.Close();
                 return text;
             }
@@ -139,6 +147,27 @@ namespace Tests.DeviceX3
             Assert.DoesNotContain("succeeded", log);
             string commands = Path.Combine(device, "commands");
             Assert.False(File.Exists(commands) && File.ReadAllText(commands).Contains("fastboot"));
+        }
+
+        [Fact]
+        public void AutoInstallWithNoDeviceEndsInItsOwnErrorAndIsReported()
+        {
+            foreach (PathSettings image in Enum.GetValues(typeof(PathSettings)).Cast<PathSettings>()
+                .Where(s => s.ToString().StartsWith("AOSP_FLASH_")))
+                WriteFile(image);
+            File.Delete(Path.Combine(device, "serial")); // no device attached
+            MainSettings.UseMySqlConection = true;
+            string serial = server.AddDevice("x3", 1);
+            DeviceTypeFactory type;
+            Assert.True(new DbServer().ValidateSerialNumber(serial, out type));
+
+            // The AOSP step's adb checks run on the form's timer, their output to the form's log.
+            string log = Install(InstallationStepsX3.Auto, l => l.Contains("Unable to find the USB COM Port"), null, serial);
+
+            Assert.Contains("error: no devices/emulators found", log);
+            Assert.Contains("Installation failed !", log);
+            Assert.Contains("Unable to find the USB COM Port", log);
+            Assert.Equal(1, server.Steps(MainSettings.DeviceID, 1, 0));
         }
     }
 }

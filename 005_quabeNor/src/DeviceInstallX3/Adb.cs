@@ -3,13 +3,15 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 
 namespace quabeNor.DeviceInstallX3
 {
     /// <summary>
     /// Runs one Android tool program (adb, fastboot) found on PATH. A command starts the program
-    /// and returns; each output line is raised as OnDataReceived and, when the program ends,
-    /// CommandOk tells whether its output was judged a success and OnCommandDone is raised.
+    /// and returns; each output line is raised as OnDataReceived (in order, on a pool thread) and,
+    /// when the program ends, CommandOk tells whether its output was judged a success and
+    /// OnCommandDone is raised.
     /// </summary>
     internal abstract class AndroidTool : IDisposable
     {
@@ -20,6 +22,7 @@ namespace quabeNor.DeviceInstallX3
         private Process process;
         private Func<string, int, bool> judge;
         private string output = string.Empty;
+        private Task logged = Task.FromResult(0);
 
         public event EventHandler<LogEventArgs> OnDataReceived;
         public event EventHandler OnCommandDone;
@@ -101,9 +104,11 @@ namespace quabeNor.DeviceInstallX3
                 if (p != process)
                     return;
                 output += line + "\n";
+                // Handed on without waiting: a handler may wait for the UI thread, which can be
+                // the one in RunAndWait waiting for this output to drain.
+                logged = logged.ContinueWith(t => OnDataReceived?.Invoke(this, new LogEventArgs(line)), TaskScheduler.Default);
             }
             Received(line);
-            OnDataReceived?.Invoke(this, new LogEventArgs(line));
         }
 
         private void Finished(Process p)
