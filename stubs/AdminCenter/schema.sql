@@ -76,6 +76,19 @@ CREATE TABLE IF NOT EXISTS sim_card (
     created_at  TIMESTAMP NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
 
+-- The lens focus snapshots (their S3 paths) and the focus values of a device, NULL when not sent.
+CREATE TABLE IF NOT EXISTS device_snapshots (
+    device_snapshots_id    INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    device_id              INT NOT NULL,
+    snapshot_camera1       VARCHAR(255),
+    snapshot_camera0       VARCHAR(255),
+    max_value_camera1      DOUBLE,
+    max_value_camera0      DOUBLE,
+    selected_value_camera1 DOUBLE,
+    selected_value_camera0 DOUBLE,
+    created_at             TIMESTAMP NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
 DELIMITER //
 
 -- rma 0: one row (device_id, device_type, ip, netmask, server_ip, device_config_status,
@@ -147,6 +160,25 @@ BEGIN
     INSERT INTO sim_card (device_id, imsi, imei, iccid, factory_id)
     VALUES (NULL, p_imsi, p_imei, p_iccid, p_factory_id);
     SELECT LAST_INSERT_ID();
+END //
+
+-- The snapshots and focus values of a lens focus "OK" (-1 when the serial is unknown).
+DROP PROCEDURE IF EXISTS FT_Device_Snapshots_Add //
+CREATE PROCEDURE FT_Device_Snapshots_Add (IN p_serial_number VARCHAR(20), IN p_snapshot_camera1 VARCHAR(255),
+    IN p_snapshot_camera0 VARCHAR(255), IN p_max_value_camera1 DOUBLE, IN p_max_value_camera0 DOUBLE,
+    IN p_selected_value_camera1 DOUBLE, IN p_selected_value_camera0 DOUBLE)
+BEGIN
+    DECLARE v_device_id INT DEFAULT NULL;
+    SELECT device_id INTO v_device_id FROM device WHERE serial_number = p_serial_number;
+    IF v_device_id IS NULL THEN
+        SELECT -1;
+    ELSE
+        INSERT INTO device_snapshots (device_id, snapshot_camera1, snapshot_camera0, max_value_camera1,
+            max_value_camera0, selected_value_camera1, selected_value_camera0)
+        VALUES (v_device_id, p_snapshot_camera1, p_snapshot_camera0, p_max_value_camera1, p_max_value_camera0,
+            p_selected_value_camera1, p_selected_value_camera0);
+        SELECT LAST_INSERT_ID();
+    END IF;
 END //
 
 DELIMITER ;

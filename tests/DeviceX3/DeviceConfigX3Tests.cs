@@ -31,13 +31,22 @@ namespace Tests.DeviceX3
             this.server = server;
             MainSettings.UseMySqlConection = true;
             MainSettings.DeviceConfigMode = 0;
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(root, "stubs", "Android")))
-                root = Path.GetDirectoryName(root.TrimEnd('/'));
-            Environment.SetEnvironmentVariable("PATH", Path.Combine(root, "stubs", "Android") + ":" + path);
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(Root, "stubs", "Android") + ":" + path);
             Environment.SetEnvironmentVariable("ANDROID_DEVICE", device);
             Directory.CreateDirectory(Path.Combine(device, "packages"));
             File.WriteAllText(Path.Combine(device, "serial"), "X3TEST0002");
+        }
+
+        /// <summary>The repository's folder.</summary>
+        private static string Root
+        {
+            get
+            {
+                string root = AppDomain.CurrentDomain.BaseDirectory;
+                while (!Directory.Exists(Path.Combine(root, "stubs", "Android")))
+                    root = Path.GetDirectoryName(root.TrimEnd('/'));
+                return root;
+            }
         }
 
         public void Dispose()
@@ -169,26 +178,73 @@ namespace Tests.DeviceX3
         [Trait("Process", "libvlc")]
         public void LensFocusPlaysBothCamerasAndTakesSnapshotsAndFocusValues()
         {
+            string serial = ValidatedDevice();
+            MainSettings.SerialNumber = serial; // as Main.MainController keeps the validated serial
             File.WriteAllText(Path.Combine(device, "packages", "firmware.apk"), "apk");
             string commands = Path.Combine(device, "commands");
+            // The snapshots' S3 server: the stand-in (stubs/S3) on a port of this machine, not started yet.
+            var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((System.Net.IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_S3", "http://127.0.0.1:" + port);
+            string s3 = Path.Combine(device, "s3");
+            Process standIn = null;
 
-            using (var form = Form("X3TEST0002", true, false))
+            try
             {
-                var connected = Find<Control>(form, "lblDeviceConnected"); // the configuration tab is left out
-                Assert.True(Until(() => connected.Text != "Connecting device...", 120));
-                Assert.Equal("Device connected", connected.Text);
-                var ok = Find<Button>(form, "btnLensFocusOK");
-                Find<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl").SelectedTabPage =
-                    (DevExpress.XtraTab.XtraTabPage)Find<Control>(form, "pageBothCameras");
-                Assert.True(Until(() => ok.Enabled, 30), "no stream");
-                Until(() => false, 2); // a few pictures for the snapshots
+                using (var form = Form(serial, true, true))
+                {
+                    var connected = Find<Control>(form, "lblDeviceConnected"); // the configuration tab is left out
+                    Assert.True(Until(() => connected.Text != "Connecting device...", 120));
+                    Assert.Equal("Device connected", connected.Text);
+                    var ok = Find<Button>(form, "btnLensFocusOK");
+                    Find<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl").SelectedTabPage =
+                        (DevExpress.XtraTab.XtraTabPage)Find<Control>(form, "pageBothCameras");
+                    Assert.True(Until(() => ok.Enabled, 30), "no stream");
+                    Until(() => false, 2); // a few pictures for the snapshots
 
-                ok.PerformClick();
-                Assert.True(Until(() => form.IsDisposed, 60), "the form stays open");
+                    // No S3 server: the upload ends in the code's error.
+                    var uploading = Find<Control>(form, "lblUploadingData");
+                    var messages = Tests.Main.MainControllerTests.WithWindows(() =>
+                    {
+                        ok.PerformClick();
+                        Until(() => uploading.Text.StartsWith("Unable"), 120);
+                    }, window => { });
+                    Assert.Contains(messages, m => m.Contains("Unable to upload data in Admin Center !\nError: General error: A WebException with status ConnectFailure"));
+
+                    standIn = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Root, "stubs", "S3", "s3.py") + "\" \"" + s3 + "\" " + port)
+                        { UseShellExecute = false, RedirectStandardOutput = true });
+                    standIn.StandardOutput.ReadLine(); // its port
+                    // Both uploaded; the record goes on to the admin center's web API (ServerDatabaseConnection), not stood in here.
+                    Tests.Main.MainControllerTests.WithWindows(() =>
+                    {
+                        ok.PerformClick();
+                        Until(() => form.IsDisposed || uploading.Text.StartsWith("Unable"), 120);
+                    }, window => { });
+                    if (!form.IsDisposed)
+                        form.Close();
+                }
             }
-            // The snapshots were taken (else OK stops with a message), then the focus values pulled.
+            finally
+            {
+                Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_S3", null);
+                if (standIn != null)
+                {
+                    standIn.Kill();
+                    standIn.WaitForExit();
+                }
+            }
+            // The snapshots were taken and stored on S3 under the serial, then the focus values pulled.
             Assert.Contains("adb pull /sdcard/brivedor/camera0", File.ReadAllText(commands));
             Assert.Contains("adb shell svc usb setFunctions", File.ReadAllLines(commands).Last());
+            var stored = Directory.GetFiles(Path.Combine(s3, "brivedor-camera-factory", serial)).Select(Path.GetFileName).OrderBy(f => f).ToArray();
+            Assert.Equal(2, stored.Length);
+            Assert.StartsWith("in-", stored[0]);
+            Assert.StartsWith("out-", stored[1]);
+            foreach (string file in stored)
+                Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' },
+                    File.ReadAllBytes(Path.Combine(s3, "brivedor-camera-factory", serial, file)).Take(4));
         }
     }
 }

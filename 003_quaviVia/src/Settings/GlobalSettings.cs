@@ -1,7 +1,8 @@
 namespace quaviVia.Settings
 {
     /// <summary>
-    /// Build-wide constants. Credentials and licence keys are not part of the source: they stay empty.
+    /// Build-wide constants. Credentials and licence keys are not part of the source: they stay empty,
+    /// or name the account of the stand-in (stubs/) that serves here.
     /// </summary>
     public static class GlobalSettings
     {
@@ -13,8 +14,9 @@ namespace quaviVia.Settings
         public const string C_SQL_DB_NAME = "brivedor";
         public const string C_SQL_PASSWORD = "";
 
-        public const string C_AMAZON_ACCESS_KEY_ID = "";
-        public const string C_AMAZON_SECRET_ACCESS_KEY_ID = "";
+        /// <summary>The lens focus snapshots' S3 account: the S3 stand-in's (stubs/S3), which checks no key.</summary>
+        public const string C_AMAZON_ACCESS_KEY_ID = "factory";
+        public const string C_AMAZON_SECRET_ACCESS_KEY_ID = "factory";
 
         public const string C_CHILKAT_UNLOCK_FTP = "";
 
