@@ -153,26 +153,32 @@ namespace DevExpress.XtraCharts
         public bool Visible { get; set; } = true;
     }
 
-    /// <summary>A line across the plot at one axis value.</summary>
+    /// <summary>A line across the plot at one axis value; a new value or visibility repaints its chart.</summary>
     public class ConstantLine
     {
+        object axisValue;
+        bool visible;
         public ConstantLine() { LineStyle = new LineStyle { Thickness = 1 }; Title = new ConstantLineTitle(); Visible = true; Color = Color.Black; }
         public ConstantLine(string name) : this() { Name = name; }
+        internal Diagram Diagram { get; set; }
         public string Name { get; set; }
-        public object AxisValue { get; set; }
+        public object AxisValue { get { return axisValue; } set { axisValue = value; Changed(); } }
         public Color Color { get; set; }
         public LineStyle LineStyle { get; private set; }
         public ConstantLineTitle Title { get; private set; }
-        public bool Visible { get; set; }
+        public bool Visible { get { return visible; } set { visible = value; Changed(); } }
         public bool ShowBehind { get; set; }
         public bool ShowInLegend { get; set; }
         public string LegendText { get; set; }
         internal double Value { get { return AxisValue is DateTime ? ((DateTime)AxisValue).ToOADate() : Convert.ToDouble(AxisValue ?? 0, CultureInfo.InvariantCulture); } }
+        void Changed() { if (Diagram != null && Diagram.Chart != null) Diagram.Chart.Invalidate(); }
     }
 
     public class ConstantLineCollection : Collection<ConstantLine>
     {
+        internal Diagram Diagram;
         public void AddRange(ConstantLine[] lines) { foreach (var l in lines) Add(l); }
+        protected override void InsertItem(int index, ConstantLine item) { base.InsertItem(index, item); item.Diagram = Diagram; }
     }
 
     public class AxisTitle
@@ -274,6 +280,7 @@ namespace DevExpress.XtraCharts
     /// <summary>An XY plot: arguments along AxisX, values along AxisY.</summary>
     public class XYDiagram2D : Diagram
     {
+        public XYDiagram2D() { AxisX.ConstantLines.Diagram = AxisY.ConstantLines.Diagram = this; }
         public AxisX AxisX { get; } = new AxisX();
         public AxisY AxisY { get; } = new AxisY();
         public bool Rotated { get; set; }
