@@ -23,6 +23,7 @@ namespace Tests.Player
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "torsaRia-" + Guid.NewGuid().ToString("N"));
         private readonly string movie;
+        private System.Drawing.Bitmap[] secondPictures;
 
         public TorsaRiaPlayerTests()
         {
@@ -111,6 +112,31 @@ namespace Tests.Player
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// The second (1-based) whose first picture in the movie (ffmpeg's) is nearest to the outside
+        /// camera's picture; 0 where it is like none (no picture: black).
+        /// </summary>
+        private int ShownSecond(quaviVia.Player.Player player)
+        {
+            if (secondPictures == null)
+            {
+                var ffmpeg = Process.Start(new ProcessStartInfo("ffmpeg", "-v error -i \"" + movie + "\" -vf \"select=not(mod(n\\,25))\" -vsync 0 \"" + Path.Combine(folder, "second%d.png") + "\"") { UseShellExecute = false });
+                ffmpeg.WaitForExit();
+                secondPictures = Enumerable.Range(1, 4).Select(i => new System.Drawing.Bitmap(System.Drawing.Image.FromFile(Path.Combine(folder, "second" + i + ".png")), 64, 48)).ToArray();
+            }
+            System.Drawing.Image outside, inside;
+            player.GetCurrentImage(out outside, out inside);
+            using (var shown = new System.Drawing.Bitmap(outside, 64, 48))
+            {
+                double[] distance = secondPictures.Select(picture => Enumerable.Range(0, 64 * 48).Average(i =>
+                {
+                    System.Drawing.Color a = shown.GetPixel(i % 64, i / 64), b = picture.GetPixel(i % 64, i / 64);
+                    return (Math.Abs(a.R - b.R) + Math.Abs(a.G - b.G) + Math.Abs(a.B - b.B)) / 3.0;
+                })).ToArray();
+                return distance.Min() < 40 ? Array.IndexOf(distance, distance.Min()) + 1 : 0;
+            }
+        }
+
         /// <summary>FormMainPlayer started with an event as Program starts it (Launcher).</summary>
         private static FormMainPlayer Start(string argument, out PlayerControl control, out quaviVia.Player.Player player)
         {
@@ -143,6 +169,7 @@ namespace Tests.Player
             Assert.Equal(23.02, speedPoints[1].Values[0], 2);
             PlayerGforce gforce = Field<PlayerGforce>(form, "playerGforce");
             Assert.Equal(new[] { 40, 40, 40 }, Field<DevExpress.XtraCharts.ChartControl>(gforce, "chart").Series.Cast<DevExpress.XtraCharts.Series>().Select(s => s.Points.Count).Take(3).ToArray());
+            Assert.True(WaitFor(() => ShownSecond(player) == 1), "loaded event shows second " + ShownSecond(player));
 
             Click(control, "btnPlay");
             Assert.True(WaitFor(() => player.isPlaying && player.currentSecond >= 2), "playing " + player.isPlaying + " at " + player.currentSecond);
@@ -164,6 +191,16 @@ namespace Tests.Player
             Click(control, "btnNextFrame");
             Assert.Equal(2, player.currentSecond);
             Assert.StartsWith("23.01", Field<Label>(control, "lblTopRight").Text);
+
+            // Played to its end it stops on the last second; Play plays again from the start.
+            Click(control, "btnPlay");
+            Assert.True(WaitFor(() => !player.isPlaying && player.currentSecond == 4), "playing " + player.isPlaying + " at " + player.currentSecond);
+            Assert.EndsWith("4 of 4 sec", Field<Label>(control, "lblBottomRight").Text);
+            Assert.Equal(4, ShownSecond(player));
+            Click(control, "btnPlay");
+            Assert.True(WaitFor(() => player.isPlaying && player.currentSecond == 2), "playing " + player.isPlaying + " at " + player.currentSecond);
+            Click(control, "btnPlay");
+            Assert.InRange(ShownSecond(player), 2, 3);
             form.Close();
         }
 
@@ -183,6 +220,7 @@ namespace Tests.Player
             Click(control, "btnNext");
             Click(control, "btnNext");
             Assert.Equal(3, player.currentSecond);
+            Assert.True(WaitFor(() => ShownSecond(player) == 3), "seek before playing shows second " + ShownSecond(player));
             Click(control, "btnBack");
             Assert.Equal(2, player.currentSecond);
             Click(control, "btnSeekEnd");

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using quaviVia.Events;
 using quaviVia.Extract;
@@ -11,6 +12,7 @@ using quaviVia.Player.CameraX2;
 using quaviVia.Player.Effects;
 using quaviVia.Player.ZoomX2;
 using quaviVia.VLC.Declarations;
+using quaviVia.VLC.Declarations.Events;
 using quaviVia.VLC.Declarations.Media;
 using quaviVia.VLC.Implementation;
 
@@ -33,6 +35,8 @@ namespace quaviVia.Player
     /// Engine of X2 (and X3) events: the header, GPS and g-force of each second come from the
     /// event, the two movies (outside on camera 1, inside on camera 0) are written beside it and
     /// played by libVLC into the panels. The outside movie's clock drives the second shown.
+    /// The movies wait paused on their first picture once loaded and pause on their last one at
+    /// their end, so libVLC can show and seek them whether they play or not.
     /// </summary>
     internal class PlayerBaseX2 : PlayerBase
     {
@@ -81,9 +85,9 @@ namespace quaviVia.Player
                 return;
             }
             factory = new MediaPlayerFactory(false, false);
-            camera1 = OpenCamera(headerEvent.H264Path_Outside, Panels.Camera1);
+            camera1 = OpenCamera(headerEvent.H264Path_Outside, Panels.Camera1, OnMovieState);
             if (headerEvent.InsideCameraEnabled && headerEvent.H264Path_Inside_OK)
-                camera0 = OpenCamera(headerEvent.H264Path_Inside, Panels.Camera0);
+                camera0 = OpenCamera(headerEvent.H264Path_Inside, Panels.Camera0, null);
             if (camera1 != null)
                 camera1.TimeChanged += (s, e) => OnTime(e.NewTime);
             SetVolume(addAudio ? audioVolume : 0);
@@ -91,6 +95,8 @@ namespace quaviVia.Player
             LoadEvent(frames);
             ApplyStatistics();
             currentSecond = 1;
+            Cue(camera1);
+            Cue(camera0);
             eventLoaded = true;
             RunOnPlay(1, totalSeconds, frames[0].GpsLine);
             if (autoPlay) Play();
@@ -109,9 +115,10 @@ namespace quaviVia.Player
         public override void Pause()
         {
             if (!eventLoaded) return;
+            // Not playing before the movies pause, so that their pause isn't taken for their end.
+            isPlaying = false;
             if (camera1 != null) camera1.Pause();
             if (camera0 != null) camera0.Pause();
-            isPlaying = false;
             RunOnPaused();
         }
 
@@ -216,12 +223,45 @@ namespace quaviVia.Player
             if (camera1 != null) camera1.Volume = volume;
         }
 
-        private CameraPlayers OpenCamera(string moviePath, Panel panel)
+        private CameraPlayers OpenCamera(string moviePath, Panel panel, EventHandler<MediaStateChange> stateChanged)
         {
             if (string.IsNullOrEmpty(moviePath) || !File.Exists(moviePath)) return null;
             var camera = new CameraPlayers(factory, panel.Handle);
-            camera.Open(factory.CreateMedia<IMediaFromFile>(moviePath));
+            // At its end the movie pauses on its last picture instead of ending (an ended libVLC
+            // player neither seeks nor plays again).
+            var media = factory.CreateMedia<IMediaFromFile>(moviePath, ":play-and-pause");
+            if (stateChanged != null) media.Events.StateChanged += stateChanged;
+            camera.Open(media);
             return camera;
+        }
+
+        /// <summary>
+        /// Starts the movie and pauses it on its first picture: libVLC shows a picture and seeks
+        /// only in a movie that has started.
+        /// </summary>
+        private static void Cue(CameraPlayers camera)
+        {
+            if (camera == null) return;
+            camera.Play();
+            for (int i = 0; i < 200 && !camera.IsPlaying; i++) Thread.Sleep(10);
+            camera.Pause();
+            camera.Time = 0;
+        }
+
+        /// <summary>
+        /// The outside movie paused at its end while playing: it stops on the last second. libVLC
+        /// takes no seek while this handler runs, so the rest is done after it, on the panel's thread.
+        /// </summary>
+        private void OnMovieState(object sender, MediaStateChange e)
+        {
+            if (e.NewState != MediaState.Paused || !isPlaying) return;
+            isPlaying = false;
+            Panels.Camera1.BeginInvoke((Action)(() =>
+            {
+                if (isPlaying || !eventLoaded) return;
+                if (currentSecond != totalSeconds) ShowSecond(totalSeconds);
+                RunOnPaused();
+            }));
         }
 
         private void OnTime(long time)
