@@ -254,6 +254,9 @@ namespace Tests.Player
             Assert.Contains("Impact second: " + player.impactSecond, logs[0]);
 
             object bridge = Field<object>(player, "bridge");
+            Control video = Field<Control>(bridge, "Camera1");
+            Control videoParent = video.Parent;
+            System.Drawing.Rectangle videoBounds = video.Bounds;
             MethodInfo openFullScreen = bridge.GetType().GetMethod("OpenFullScreen");
             openFullScreen.Invoke(bridge, new[] { 1, Enum.Parse(openFullScreen.GetParameters()[1].ParameterType, "FullScreen") });
             Form fullScreen = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "FormFullScreen");
@@ -266,6 +269,9 @@ namespace Tests.Player
             keyDown.Invoke(fullScreen, new object[] { new KeyEventArgs(Keys.Escape) });
             Application.DoEvents();
             Assert.Same(Field<FormPlayer>(form, "formPlayer"), player.FindForm());
+            Assert.Same(videoParent, video.Parent);
+            Assert.Equal(videoBounds, video.Bounds);
+            Assert.True(video.Visible);
 
             bridge.GetType().GetMethod("OpenZoomScreen").Invoke(bridge, new object[] { 1 });
             Form zoom = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "FormZoom");

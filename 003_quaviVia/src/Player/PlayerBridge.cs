@@ -693,11 +693,15 @@ namespace quaviVia.Player
             parent.ResumeLayout();
         }
         /// <summary>
-        /// Reverses BackupPlayer. The placeholder's parent is used because the player has no parent
-        /// at this point.
+        /// Reverses BackupPlayer. The player is taken out of the full-screen form first: docked to
+        /// fill it there, it would keep its full-screen bounds (Mono puts an undocked control's
+        /// bounds back in its fields only, not on its window). The placeholder's parent is used.
         /// </summary>
         private void RestorePlayer()
         {
+            if (parentControl.Parent != null) {
+                parentControl.Parent.Controls.Remove(parentControl);
+            }
             parentControl.Location = cloned.Location;
             parentControl.Size = cloned.Size;
             parentControl.Anchor = cloned.Anchor;
