@@ -146,28 +146,14 @@ namespace Tests.EventTest
         public void DeviceWithoutShockEventFails()
         {
             string serial = server.AddDevice("X2", 0);
-            using (var parent = new Control())
+            Station(() => StartDevice(serial, 2, 1), connection =>   // a door event
             {
-                var controller = new WlanController(parent) { ConnectAdminCenter = true, ListenIP = "127.0.0.1", AllowPrintLabel = false };
-                var closed = new ManualResetEvent(false);
-                controller.OnConnectionClosed += () => closed.Set();
-                controller.WaitConnections();
-                try
-                {
-                    StartDevice(serial, 2, 1);   // a door event
-                    Assert.True(closed.WaitOne(60000));
-                    WlanConnection connection = controller.DataSource.Single();
-                    Assert.Equal(WlanConnectionStatusType.Failed, connection.ConnectionStatus);
-                    Assert.Equal(0, connection.TotalEventsShock);
-                    Assert.Contains("No shock events detected", connection.TransferLog);
-                    object[] row = StepRow(serial);
-                    Assert.Equal(0, Convert.ToInt32(row[1]));
-                }
-                finally
-                {
-                    controller.Dispose();
-                }
-            }
+                Assert.Equal(WlanConnectionStatusType.Failed, connection.ConnectionStatus);
+                Assert.Equal(0, connection.TotalEventsShock);
+                Assert.Contains("No shock events detected", connection.TransferLog);
+            });
+            object[] row = StepRow(serial);
+            Assert.Equal(0, Convert.ToInt32(row[1]));
         }
 
         /// <summary>
@@ -177,7 +163,21 @@ namespace Tests.EventTest
         [Fact]
         public void X3DeviceWithTwoEventsHasThemDownloadedAndDeleted()
         {
-            string serial = server.AddDevice("X3", 0);
+            string serial = server.AddDevice("X3", 0), card = null;
+            Station(() => card = StartDevice(serial, 3, 2, 1), connection =>
+            {
+                Assert.True(connection.ConnectionStatus == WlanConnectionStatusType.Passed, connection.TransferLog);
+                Assert.Equal(2, connection.TotalEventsDownloaded);
+                Assert.Empty(Directory.GetFiles(card));
+            });
+        }
+
+        /// <summary>
+        /// The station's controller, as FormTestEvent makes it, until the device that startDevice starts has
+        /// closed its link; check is handed that device's connection before the station ends.
+        /// </summary>
+        private static void Station(Action startDevice, Action<WlanConnection> check)
+        {
             using (var parent = new Control())
             {
                 var controller = new WlanController(parent) { ConnectAdminCenter = true, ListenIP = "127.0.0.1", AllowPrintLabel = false };
@@ -186,12 +186,9 @@ namespace Tests.EventTest
                 controller.WaitConnections();
                 try
                 {
-                    string card = StartDevice(serial, 3, 2, 1);
+                    startDevice();
                     Assert.True(closed.WaitOne(60000));
-                    WlanConnection connection = controller.DataSource.Single();
-                    Assert.True(connection.ConnectionStatus == WlanConnectionStatusType.Passed, connection.TransferLog);
-                    Assert.Equal(2, connection.TotalEventsDownloaded);
-                    Assert.Empty(Directory.GetFiles(card));
+                    check(controller.DataSource.Single());
                 }
                 finally
                 {
