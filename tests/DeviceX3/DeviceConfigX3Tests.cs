@@ -38,7 +38,7 @@ namespace Tests.DeviceX3
         }
 
         /// <summary>The repository's folder.</summary>
-        private static string Root
+        internal static string Root
         {
             get
             {

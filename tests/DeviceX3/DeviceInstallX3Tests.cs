@@ -28,10 +28,7 @@ namespace Tests.DeviceX3
         public DeviceInstallX3Tests(AdminCenterFixture server)
         {
             this.server = server;
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(root, "stubs", "Android")))
-                root = Path.GetDirectoryName(root.TrimEnd('/'));
-            Environment.SetEnvironmentVariable("PATH", Path.Combine(root, "stubs", "Android") + ":" + path);
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(DeviceConfigX3Tests.Root, "stubs", "Android") + ":" + path);
             Environment.SetEnvironmentVariable("ANDROID_DEVICE", device);
             Directory.CreateDirectory(Path.Combine(device, "packages"));
             File.WriteAllText(Path.Combine(device, "serial"), "X3TEST0001");
