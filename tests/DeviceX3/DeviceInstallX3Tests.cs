@@ -147,6 +147,18 @@ namespace Tests.DeviceX3
         }
 
         [Fact]
+        public void AdbChecksThatEndAtOnceNeverHang()
+        {
+            File.Delete(Path.Combine(device, "serial")); // no device attached: "adb get-state" fails at once
+            using (var adb = new Adb())
+            {
+                var checks = System.Threading.Tasks.Task.Run(() => Enumerable.Range(0, 300).Count(i => adb.IsAvailable()));
+                Assert.True(checks.Wait(TimeSpan.FromSeconds(120)), "an adb check hung");
+                Assert.Equal(0, checks.Result);
+            }
+        }
+
+        [Fact]
         public void AutoInstallWithNoDeviceEndsInItsOwnErrorAndIsReported()
         {
             foreach (PathSettings image in Enum.GetValues(typeof(PathSettings)).Cast<PathSettings>()
@@ -154,6 +166,7 @@ namespace Tests.DeviceX3
                 WriteFile(image);
             File.Delete(Path.Combine(device, "serial")); // no device attached
             MainSettings.UseMySqlConection = true;
+            MainSettings.DeviceConfigMode = 0;
             string serial = server.AddDevice("x3", 1);
             DeviceTypeFactory type;
             Assert.True(new DbServer().ValidateSerialNumber(serial, out type));

@@ -3,6 +3,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace quabeNor.DeviceInstallX3
@@ -17,8 +18,6 @@ namespace quabeNor.DeviceInstallX3
     {
         private readonly string program;
         private readonly object sync = new object();
-        // Mono's Process.WaitForExit fails when two threads wait for the same process at once.
-        private readonly object waitSync = new object();
         private Process process;
         private Func<string, int, bool> judge;
         private string output = string.Empty;
@@ -39,6 +38,17 @@ namespace quabeNor.DeviceInstallX3
         /// </summary>
         protected Process Run(string arguments, Func<string, int, bool> judge)
         {
+            return Run(arguments, judge, new CountdownEvent(3));
+        }
+
+        /// <summary>
+        /// ended counts the ends of both output streams and the program's exit; the last of them
+        /// finishes the command. No thread waits on the Process itself: Mono raises Exited under
+        /// the Process's lock, also from inside WaitForExit, so a wait there could deadlock with
+        /// the Exited handler.
+        /// </summary>
+        private Process Run(string arguments, Func<string, int, bool> judge, CountdownEvent ended)
+        {
             lock (sync)
             {
                 CommandOk = false;
@@ -55,9 +65,9 @@ namespace quabeNor.DeviceInstallX3
                     },
                     EnableRaisingEvents = true
                 };
-                p.OutputDataReceived += (s, e) => Received(p, e.Data);
-                p.ErrorDataReceived += (s, e) => Received(p, e.Data);
-                p.Exited += (s, e) => Finished(p);
+                p.OutputDataReceived += (s, e) => Received(p, e.Data, ended);
+                p.ErrorDataReceived += (s, e) => Received(p, e.Data, ended);
+                p.Exited += (s, e) => Ended(p, ended);
                 process = p;
                 try
                 {
@@ -78,13 +88,11 @@ namespace quabeNor.DeviceInstallX3
         /// <summary>Runs the program and waits at most timeout ms for it to end.</summary>
         protected bool RunAndWait(string arguments, int timeout, Func<string, int, bool> judge)
         {
-            var p = Run(arguments, judge);
+            var ended = new CountdownEvent(3);
+            var p = Run(arguments, judge, ended);
             if (p == null)
                 return false;
-            bool exited;
-            lock (waitSync)
-                exited = p.WaitForExit(timeout);
-            if (!exited)
+            if (!ended.Wait(timeout))
             {
                 Kill(p);
                 return false;
@@ -95,10 +103,13 @@ namespace quabeNor.DeviceInstallX3
 
         protected virtual void Received(string line) { }
 
-        private void Received(Process p, string line)
+        private void Received(Process p, string line, CountdownEvent ended)
         {
             if (line == null)
+            {
+                Ended(p, ended);
                 return;
+            }
             lock (sync)
             {
                 if (p != process)
@@ -111,16 +122,15 @@ namespace quabeNor.DeviceInstallX3
             Received(line);
         }
 
+        private void Ended(Process p, CountdownEvent ended)
+        {
+            if (ended.Signal())
+                Finished(p);
+        }
+
+        /// <summary>Judges the command once, by whichever thread comes first after its end.</summary>
         private void Finished(Process p)
         {
-            lock (sync)
-            {
-                if (p != process)
-                    return;
-            }
-            // Drains the asynchronous output (outside the lock, which its readers take).
-            lock (waitSync)
-                p.WaitForExit();
             lock (sync)
             {
                 if (p != process)
