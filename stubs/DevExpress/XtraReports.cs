@@ -101,7 +101,7 @@ namespace DevExpress.XtraReports.UI
         /// <summary>Draws the control on a graphics measured in pixels.</summary>
         internal void Draw(Graphics g, PointF bandOrigin, SizeF pixelsPerInch)
         {
-            origin = bandOrigin; device = pixelsPerInch;
+            origin = bandOrigin; device = pixelsPerInch; Grown = 0;
             if (!Visible) return;
             var r = PixelBounds;
             if (!BackColor.IsEmpty && BackColor != Color.Transparent) using (var b = new SolidBrush(BackColor)) g.FillRectangle(b, r);
@@ -116,6 +116,8 @@ namespace DevExpress.XtraReports.UI
                 }
         }
         protected abstract void DrawContent(Graphics g);
+        /// <summary>How far (in inches) the last drawing grew the control past its bottom.</summary>
+        internal float Grown { get; private protected set; }
     }
 
     public class XRLabel : XRControl
@@ -140,9 +142,10 @@ namespace DevExpress.XtraReports.UI
                     text = text.Substring(chars);
                 }
                 f.FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.NoClip;
-                // CanGrow, true in DevExpress and left so by every form: the label grows to its text (the controls
-                // under it are not moved down, as DevExpress moves those that don't overlap it).
+                // CanGrow, true in DevExpress and left so by every form: the label grows to its text (the report
+                // moves the controls under it down).
                 float grown = Math.Max(0, measure.MeasureString(lines, Font, new SizeF(r.Width, 1e6f), f).Height - r.Height);
+                Grown = grown / device.Height;
                 g.DrawString(lines, Font, b, new RectangleF(r.X, r.Y, r.Width, r.Height + grown), f);
             }
         }
@@ -264,7 +267,17 @@ namespace DevExpress.XtraReports.UI
                 foreach (var band in Bands)
                 {
                     if (!band.Visible) continue;
-                    foreach (var c in band.Controls) c.Draw(g, origin, new SizeF(grid, grid));
+                    // As DevExpress does, a control lying under a grown one (not overlapping it) moves down by its
+                    // growth, and so by the most that the controls above it have moved and grown.
+                    var drawn = new System.Collections.Generic.List<Tuple<XRControl, float>>();
+                    foreach (var c in System.Linq.Enumerable.OrderBy(band.Controls, c => c.LocationF.Y))
+                    {
+                        float down = 0;
+                        foreach (var above in drawn)
+                            if (c.LocationF.Y >= above.Item1.BoundsF.Bottom) down = Math.Max(down, above.Item2);
+                        c.Draw(g, new PointF(origin.X, origin.Y + down), new SizeF(grid, grid));
+                        drawn.Add(Tuple.Create(c, down + c.Grown));
+                    }
                     origin.Y += band.HeightF / band.Dpi;
                 }
             }

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -14,6 +16,27 @@ namespace Tests.Forms
         /// <summary>Prints through the form's Print button (no printer here: a PostScript file) and returns the page's text.</summary>
         internal static string PrintedText(Form form, Control printButton)
         {
+            return Run("ps2ascii", "\"" + PrintedFile(form, printButton) + "\"");
+        }
+
+        /// <summary>The printed page's text lines as ghostscript extracts them, each with its baseline (points from the top).</summary>
+        static List<Tuple<string, int>> PrintedLines(Form form, Control printButton)
+        {
+            string xml = Run("gs", "-q -dNOPAUSE -dBATCH -sDEVICE=txtwrite -dTextFormat=1 -sOutputFile=- \"" + PrintedFile(form, printButton) + "\"");
+            return xml.Split(new[] { "<span bbox=\"" }, StringSplitOptions.None).Skip(1).Select(span => Tuple.Create(
+                string.Concat(Regex.Matches(span, "c=\"(.*?)\"/>").Cast<Match>().Select(m => m.Groups[1].Value)), int.Parse(span.Split(' ')[1]))).ToList();
+        }
+
+        static string Run(string program, string arguments)
+        {
+            var p = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return text;
+        }
+
+        static string PrintedFile(Form form, Control printButton)
+        {
             string folder = Path.Combine(Path.GetTempPath(), "labels-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("PRINT_TO_FILE", folder);
             try
@@ -21,11 +44,7 @@ namespace Tests.Forms
                 form.Show();
                 ((IButtonControl)printButton).PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
-                string file = Directory.GetFiles(folder, "*.ps").Single();
-                var p = Process.Start(new ProcessStartInfo("ps2ascii", "\"" + file + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
-                string text = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                return text;
+                return Directory.GetFiles(folder, "*.ps").Single();
             }
             finally
             {
@@ -47,9 +66,25 @@ namespace Tests.Forms
         [Fact]
         public void X3LabelPrintsTheSimNumberOfTheDevice()
         {
-            var form = new quabeNor.PrintLabelX3.FormPrintLabel { LabelsPerLine = 1, SerialNumber = "A02A11000003", DeviceImei = "861530862471854", DeviceSim = "8944501505158365323F", DeviceMac = "50:80:4a:92:61:d3" };
-            string text = PrintedText(form, form.btnPrint);
-            Assert.Contains("8944501505158365323F", text);
+            // The MAC item right under the SIM item (by default they overlap, and a control overlapping a grown one stays).
+            var layout = new quabeNor.PrintLabelX3.PrintLabelConfig { LabelsPerLine = 1 };
+            int dy = layout.DY_Mac;
+            layout.DY_Mac = 25;
+            Assert.True(layout.SaveSettings());
+            try
+            {
+                var form = new quabeNor.PrintLabelX3.FormPrintLabel { LabelsPerLine = 1, SerialNumber = "A02A11000003", DeviceImei = "861530862471854", DeviceSim = "8944501505158365323F", DeviceMac = "50:80:4a:92:61:d3" };
+                var lines = PrintedLines(form, form.btnPrint);
+                // The SIM number wraps: its item grows and the MAC under it moves down, a line (5.25 points) below it.
+                var sim = lines.Single(l => l.Item1.Contains("8944501505158365323F"));
+                var mac = lines.Single(l => l.Item1.Contains("MAC: 50:80:4A:92:61:D3"));
+                Assert.True(mac.Item2 - sim.Item2 >= 5, string.Join("\n", lines));
+            }
+            finally
+            {
+                layout.DY_Mac = dy;
+                layout.SaveSettings();
+            }
         }
 
         [Fact]
