@@ -112,6 +112,15 @@ BEGIN
     END IF;
 END //
 
+-- The web API's serial check: one row (device_id, device_type, ip, netmask, server_ip,
+-- device_config_status, module_apn); an unknown serial gives no row.
+DROP PROCEDURE IF EXISTS FT_Validate_Serial //
+CREATE PROCEDURE FT_Validate_Serial (IN p_serial_number VARCHAR(20))
+BEGIN
+    SELECT device_id, device_type, ip, netmask, server_ip, life_cycle_status AS device_config_status, module_apn
+    FROM device WHERE serial_number = p_serial_number;
+END //
+
 -- Logs one step. The device is found by id, or by serial when the id is 0; -1 when there is none.
 -- Values come as text, a missing firmware version or SD size as 'NULL'.
 DROP PROCEDURE IF EXISTS FT_Installation_Step //

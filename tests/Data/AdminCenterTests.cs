@@ -37,6 +37,36 @@ namespace Tests.Data
             return serial;
         }
 
+        /// <summary>Runs the admin center's web API stand-in (stubs/AdminCenter/api.py), ADMIN_CENTER_API_URL pointing at it.</summary>
+        public static void WithWebApi(Action run)
+        {
+            var api = Process.Start(new ProcessStartInfo(Path.Combine(Tests.DeviceX3.DeviceConfigX3Tests.Root, "stubs", "AdminCenter", "api.py"))
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            try
+            {
+                Environment.SetEnvironmentVariable("ADMIN_CENTER_API_URL", "http://127.0.0.1:" + api.StandardOutput.ReadLine() + "/");
+                run();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ADMIN_CENTER_API_URL", null);
+                api.Kill();
+                api.WaitForExit();
+            }
+        }
+
+        /// <summary>How many lens focus snapshot records the device has.</summary>
+        public int Snapshots(int deviceID)
+        {
+            using (var conn = new MySqlConnector.MySqlConnection("Server=127.0.0.1;User ID=factory;Password=factory;Database=admincenter;SslMode=None"))
+            using (var cmd = new MySqlConnector.MySqlCommand("select count(*) from device_snapshots where device_id=@d", conn))
+            {
+                conn.Open();
+                cmd.Parameters.AddWithValue("@d", deviceID);
+                return Convert.ToInt32(cmd.ExecuteScalar());
+            }
+        }
+
         /// <summary>How many of the device's installation steps of this number were reported with this status.</summary>
         public int Steps(int deviceID, int step, int status)
         {
@@ -102,6 +132,24 @@ namespace Tests.Data
             MainSettings.DeviceConfigMode = 2;
             Assert.False(db.ValidateSerialNumber(server.AddDevice("X1", 0), out type));
             Assert.Equal("You don't have permissions to configure this device", db.LastError);
+        }
+
+        [Fact]
+        public void WithMySqlOffTheSerialIsValidatedThroughTheWebApi()
+        {
+            string serial = server.AddDevice("X1", 0);
+            MainSettings.UseMySqlConection = false; // as the settings come
+            DeviceTypeFactory type;
+            var db = new DbServer();
+            AdminCenterFixture.WithWebApi(() =>
+            {
+                Assert.True(db.ValidateSerialNumber(serial, out type), db.LastError);
+                Assert.Equal(DeviceTypeFactory.X1, type);
+                Assert.Equal("192.168.1.50", MainSettings.DeviceIP);
+                Assert.Equal("apn.test", MainSettings.ModuleApnX3);
+                Assert.False(db.ValidateSerialNumber("UNKNOWN00000", out type));
+                Assert.Equal("invalid serial number", db.LastError);
+            });
         }
 
         [Fact]

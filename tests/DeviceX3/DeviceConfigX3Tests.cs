@@ -216,14 +216,13 @@ namespace Tests.DeviceX3
                     standIn = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Root, "stubs", "S3", "s3.py") + "\" \"" + s3 + "\" " + port)
                         { UseShellExecute = false, RedirectStandardOutput = true });
                     standIn.StandardOutput.ReadLine(); // its port
-                    // Both uploaded; the record goes on to the admin center's web API (ServerDatabaseConnection), not stood in here.
-                    Tests.Main.MainControllerTests.WithWindows(() =>
+                    // Both uploaded, then recorded through the admin center's web API (ServerDatabaseConnection).
+                    AdminCenterFixture.WithWebApi(() => Tests.Main.MainControllerTests.WithWindows(() =>
                     {
                         ok.PerformClick();
                         Until(() => form.IsDisposed || uploading.Text.StartsWith("Unable"), 120);
-                    }, window => { });
-                    if (!form.IsDisposed)
-                        form.Close();
+                    }, window => { }));
+                    Assert.True(form.IsDisposed, uploading.Text);
                 }
             }
             finally
@@ -235,6 +234,7 @@ namespace Tests.DeviceX3
                     standIn.WaitForExit();
                 }
             }
+            Assert.Equal(1, server.Snapshots(MainSettings.DeviceID));
             // The snapshots were taken and stored on S3 under the serial, then the focus values pulled.
             Assert.Contains("adb pull /sdcard/brivedor/camera0", File.ReadAllText(commands));
             Assert.Contains("adb shell svc usb setFunctions", File.ReadAllLines(commands).Last());

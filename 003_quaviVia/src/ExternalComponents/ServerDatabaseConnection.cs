@@ -214,7 +214,8 @@ namespace quaviVia.ExternalComponents
                 return false;
             }
             Console.WriteLine("calling api for" + dbProcName + " - " + jsonString);
-            bool result = SendRequest(RequestMethod.Post, jsonString, apiUrl, fillArray, out jArray, out canRetry);
+            // ADMIN_CENTER_API_URL, when set, points the calls at another server (the stand-in on this machine).
+            bool result = SendRequest(RequestMethod.Post, jsonString, Environment.GetEnvironmentVariable("ADMIN_CENTER_API_URL") ?? apiUrl, fillArray, out jArray, out canRetry);
             if(result) { Console.WriteLine("database api call succedded"); }
             return result;
         }
