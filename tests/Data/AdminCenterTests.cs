@@ -11,12 +11,12 @@ namespace Tests.Data
     /// <summary>Starts the admin-center MariaDB (stubs/AdminCenter/start-mariadb.sh) once.</summary>
     public class AdminCenterFixture
     {
+        /// <summary>The admin-center database as the tests' own queries reach it.</summary>
+        internal const string Connection = "Server=127.0.0.1;User ID=factory;Password=factory;Database=admincenter;SslMode=None";
+
         public AdminCenterFixture()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs", "AdminCenter", "start-mariadb.sh")))
-                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            var p = Process.Start(new ProcessStartInfo("bash", "\"" + Path.Combine(dir, "stubs", "AdminCenter", "start-mariadb.sh") + "\"") { UseShellExecute = false });
+            var p = Process.Start(new ProcessStartInfo("bash", "\"" + Path.Combine(Tests.DeviceX3.DeviceConfigX3Tests.Root, "stubs", "AdminCenter", "start-mariadb.sh") + "\"") { UseShellExecute = false });
             p.WaitForExit();
             Assert.Equal(0, p.ExitCode);
         }
@@ -25,7 +25,7 @@ namespace Tests.Data
         public string AddDevice(string type, int thirdPart)
         {
             string serial = "T" + Guid.NewGuid().ToString("N").Substring(0, 11).ToUpper();
-            using (var conn = new MySqlConnector.MySqlConnection("Server=127.0.0.1;User ID=factory;Password=factory;Database=admincenter;SslMode=None"))
+            using (var conn = new MySqlConnector.MySqlConnection(Connection))
             using (var cmd = new MySqlConnector.MySqlCommand("insert into device (serial_number, device_type, ip, netmask, server_ip, device_type_third_part, module_apn) values (@s, @t, '192.168.1.50', '255.255.255.0', '127.0.0.1', @x, 'apn.test')", conn))
             {
                 conn.Open();
@@ -58,25 +58,24 @@ namespace Tests.Data
         /// <summary>How many lens focus snapshot records the device has.</summary>
         public int Snapshots(int deviceID)
         {
-            using (var conn = new MySqlConnector.MySqlConnection("Server=127.0.0.1;User ID=factory;Password=factory;Database=admincenter;SslMode=None"))
-            using (var cmd = new MySqlConnector.MySqlCommand("select count(*) from device_snapshots where device_id=@d", conn))
-            {
-                conn.Open();
-                cmd.Parameters.AddWithValue("@d", deviceID);
-                return Convert.ToInt32(cmd.ExecuteScalar());
-            }
+            return Count("select count(*) from device_snapshots where device_id=@p0", deviceID);
         }
 
         /// <summary>How many of the device's installation steps of this number were reported with this status.</summary>
         public int Steps(int deviceID, int step, int status)
         {
-            using (var conn = new MySqlConnector.MySqlConnection("Server=127.0.0.1;User ID=factory;Password=factory;Database=admincenter;SslMode=None"))
-            using (var cmd = new MySqlConnector.MySqlCommand("select count(*) from installation_step where device_id=@d and step=@s and status=@t", conn))
+            return Count("select count(*) from installation_step where device_id=@p0 and step=@p1 and status=@p2", deviceID, step, status);
+        }
+
+        /// <summary>The count that the query gives, its values as @p0, @p1...</summary>
+        private static int Count(string sql, params object[] values)
+        {
+            using (var conn = new MySqlConnector.MySqlConnection(Connection))
+            using (var cmd = new MySqlConnector.MySqlCommand(sql, conn))
             {
                 conn.Open();
-                cmd.Parameters.AddWithValue("@d", deviceID);
-                cmd.Parameters.AddWithValue("@s", step);
-                cmd.Parameters.AddWithValue("@t", status);
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
                 return Convert.ToInt32(cmd.ExecuteScalar());
             }
         }

@@ -37,7 +37,7 @@ namespace Tests.DeviceX3
             File.WriteAllText(Path.Combine(device, "serial"), "X3TEST0002");
         }
 
-        /// <summary>The repository's folder.</summary>
+        /// <summary>The repository's folder (the tests find the stand-ins and scripts of stubs/ there).</summary>
         internal static string Root
         {
             get

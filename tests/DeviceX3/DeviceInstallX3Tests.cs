@@ -147,14 +147,14 @@ namespace Tests.DeviceX3
         }
 
         [Fact]
-        public void AdbChecksThatEndAtOnceNeverHang()
+        public async System.Threading.Tasks.Task AdbChecksThatEndAtOnceNeverHang()
         {
             File.Delete(Path.Combine(device, "serial")); // no device attached: "adb get-state" fails at once
             using (var adb = new Adb())
             {
                 var checks = System.Threading.Tasks.Task.Run(() => Enumerable.Range(0, 300).Count(i => adb.IsAvailable()));
-                Assert.True(checks.Wait(TimeSpan.FromSeconds(120)), "an adb check hung");
-                Assert.Equal(0, checks.Result);
+                Assert.True(await System.Threading.Tasks.Task.WhenAny(checks, System.Threading.Tasks.Task.Delay(TimeSpan.FromSeconds(120))) == checks, "an adb check hung");
+                Assert.Equal(0, await checks);
             }
         }
 

@@ -75,7 +75,7 @@ namespace Tests.EventTest
 
         private static object[] StepRow(string serial)
         {
-            using (var conn = new MySqlConnector.MySqlConnection("Server=127.0.0.1;User ID=factory;Password=factory;Database=admincenter;SslMode=None"))
+            using (var conn = new MySqlConnector.MySqlConnection(Tests.Data.AdminCenterFixture.Connection))
             using (var cmd = new MySqlConnector.MySqlCommand("select s.step, s.status, s.device_mac, s.firmware_version, s.message from installation_step s join device d on d.device_id = s.device_id where d.serial_number = @s", conn))
             {
                 conn.Open();

@@ -15,9 +15,7 @@ namespace Tests.Forms
         [Fact]
         public void KeyIsReadAndTheLedCheckedByTheOperator()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs", "DriverKeyReader", "driver-key-reader.sh")))
-                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            string dir = Tests.DeviceX3.DeviceConfigX3Tests.Root;
             string port = Path.Combine(Path.GetTempPath(), "driverkey-" + Guid.NewGuid().ToString("N"));
             var reader = Process.Start(new ProcessStartInfo("bash", "\"" + Path.Combine(dir, "stubs", "DriverKeyReader", "driver-key-reader.sh") + "\" " + port + " 0A1B2C3D") { UseShellExecute = false });
             try

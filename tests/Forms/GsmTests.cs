@@ -26,9 +26,7 @@ namespace Tests.Forms
         /// <summary>Plugs a module in, runs the station's configuration and returns the run's result and log.</summary>
         private static bool Configure(string imsi, string iccid, string imei, out string log)
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs", "GsmModem", "gsm-modem.sh")))
-                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            string dir = Tests.DeviceX3.DeviceConfigX3Tests.Root;
             string pnp = Path.Combine(Path.GetTempPath(), "wmi-pnp-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("WMI_PNP_DIR", pnp);
             var start = new ProcessStartInfo("bash", "\"" + Path.Combine(dir, "stubs", "GsmModem", "gsm-modem.sh") + "\" 7 " + imsi + " " + iccid + " " + imei) { UseShellExecute = false };
@@ -83,7 +81,7 @@ namespace Tests.Forms
             string log;
             Assert.True(Configure(imsi, "8940011410302975328F", "861075020842522", out log), log);
 
-            using (var conn = new MySqlConnector.MySqlConnection("Server=127.0.0.1;User ID=factory;Password=factory;Database=admincenter;SslMode=None"))
+            using (var conn = new MySqlConnector.MySqlConnection(Tests.Data.AdminCenterFixture.Connection))
             using (var cmd = new MySqlConnector.MySqlCommand("select iccid, imei from sim_card where imsi = @imsi", conn))
             {
                 conn.Open();

@@ -68,11 +68,7 @@ namespace Tests.Install
         /// </summary>
         private string Run(string file, string arguments)
         {
-            string stubs = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(stubs, "stubs", "Windows")))
-            {
-                stubs = Path.GetDirectoryName(stubs.TrimEnd('/'));
-            }
+            string stubs = Tests.DeviceX3.DeviceConfigX3Tests.Root;
             ProcessStartInfo info = new ProcessStartInfo(file, arguments) { WorkingDirectory = folder, UseShellExecute = false, RedirectStandardOutput = true };
             info.EnvironmentVariables["PATH"] = Path.Combine(stubs, "stubs", "Windows") + ":" + info.EnvironmentVariables["PATH"];
             info.EnvironmentVariables["NETSH_RULES"] = Path.Combine(folder, "rules");

@@ -29,7 +29,7 @@ namespace Tests.Rma
         private string AddReturnedDevice()
         {
             string serial = server.AddDevice("X2", 0);
-            using (var conn = new MySqlConnector.MySqlConnection("Server=127.0.0.1;User ID=factory;Password=factory;Database=admincenter;SslMode=None"))
+            using (var conn = new MySqlConnector.MySqlConnection(Tests.Data.AdminCenterFixture.Connection))
             using (var cmd = new MySqlConnector.MySqlCommand(
                 "update device set company_name = 'Returned Co', rma_number = 'RMA-42' where serial_number = @s;" +
                 "insert into device_config (device_id, setting_name, setting_value) select device_id, 'length_event_shock', '17' from device where serial_number = @s", conn))
