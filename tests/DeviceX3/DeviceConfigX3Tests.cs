@@ -66,6 +66,13 @@ namespace Tests.DeviceX3
         /// <summary>The form, its configuration started; bench: the programmer's folder (null: no programmer).</summary>
         private static FormDeviceConfigX3 Form(string serial, bool skipConfig, bool adminCenter, string bench = null)
         {
+            // Mono's WindowsFormsSynchronizationContext posts every await's continuation to one
+            // control, made by the process's first control (in the program, on its UI thread). The
+            // form's upload awaits on this test's thread, which takes that control over.
+            var post = new Control();
+            post.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                .SetValue(null, post);
             var form = new FormDeviceConfigX3
             {
                 SkipDeviceConfig = skipConfig,
