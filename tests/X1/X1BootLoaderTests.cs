@@ -21,17 +21,28 @@ namespace Tests.X1
         static Control StartUi()
         {
             Control control = null;
+            Exception failed = null;
             var ready = new ManualResetEventSlim();
             var thread = new Thread(() =>
             {
-                control = new Control();
-                control.CreateControl();
+                // The test host swallows a thread's exception: it is handed to the tests instead.
+                try
+                {
+                    control = new Control();
+                    control.CreateControl();
+                }
+                catch (Exception e)
+                {
+                    failed = e;
+                }
                 ready.Set();
                 Application.Run();
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             ready.Wait();
+            if (failed != null)
+                throw new InvalidOperationException("the UI thread did not start", failed);
             return control;
         }
 
