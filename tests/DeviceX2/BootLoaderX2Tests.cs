@@ -20,18 +20,29 @@ namespace Tests.DeviceX2
     public class BootLoaderX2Tests
     {
         static readonly BlockingCollection<Action> uiWork = new BlockingCollection<Action>();
+        // The test host swallows a thread's exception: one that ends the UI thread is handed to the tests instead.
+        static readonly ManualResetEventSlim uiEnded = new ManualResetEventSlim();
+        static Exception uiFailed;
         static readonly Thread ui = StartUi();
 
         static Thread StartUi()
         {
             var thread = new Thread(() =>
             {
-                while (true)
+                try
                 {
-                    Application.DoEvents();
-                    Action action;
-                    while (uiWork.TryTake(out action)) action();
-                    Thread.Sleep(20);
+                    while (true)
+                    {
+                        Application.DoEvents();
+                        Action action;
+                        while (uiWork.TryTake(out action)) action();
+                        Thread.Sleep(20);
+                    }
+                }
+                catch (Exception e)
+                {
+                    uiFailed = e;
+                    uiEnded.Set();
                 }
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
@@ -43,7 +54,16 @@ namespace Tests.DeviceX2
         {
             var done = new ManualResetEventSlim();
             uiWork.Add(() => { try { action(); } finally { done.Set(); } });
-            done.Wait();
+            UiWait(done, Timeout.InfiniteTimeSpan);
+        }
+
+        // Waits for the event, failing the test with the UI thread's exception if that thread ends first.
+        static bool UiWait(ManualResetEventSlim e, TimeSpan timeout)
+        {
+            WaitHandle.WaitAny(new[] { e.WaitHandle, uiEnded.WaitHandle }, timeout);
+            if (uiFailed != null)
+                throw new InvalidOperationException("the UI thread ended", uiFailed);
+            return e.IsSet;
         }
 
         [Fact]
@@ -99,7 +119,7 @@ namespace Tests.DeviceX2
                     };
                     install.StartInstallation();
                 });
-                bool ended = finished.Wait(TimeSpan.FromSeconds(90));
+                bool ended = UiWait(finished, TimeSpan.FromSeconds(90));
                 OnUiThread(() =>
                 {
                     install.Dispose();

@@ -665,17 +665,15 @@ namespace quabeNor.DeviceInstallX2
             Process[] pArray = Process.GetProcesses();
             foreach (Process pObj in pArray)
             {
-                // Matches only the process name without extension, compared in lower case.
-                if (pObj.ProcessName.ToLower() == "sb_loader")
+                try
                 {
-                    try
-                    {
+                    // Matches only the process name without extension, compared in lower case.
+                    if (pObj.ProcessName.ToLower() == "sb_loader")
                         pObj.Kill();
-                    }
-                    catch
-                    {
-                        //qdo ocorre erro, eh porque o processo ja foi finalizado
-                    }
+                }
+                catch
+                {
+                    //qdo ocorre erro, eh porque o processo ja foi finalizado
                 }
             }
         }
