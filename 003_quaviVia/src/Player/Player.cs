@@ -187,8 +187,8 @@ namespace quaviVia.Player
         }
 
         /// <summary>
-        /// Menu of a camera: full screen, expanded, zoom, image effects, export and e-mail of the
-        /// event (when allowed).
+        /// Menu of a camera: full screen, expanded, zoom, export and e-mail of the event (when
+        /// allowed), and the image items that hand their request out (when a handler is attached).
         /// </summary>
         internal void InitializeMenu(int nrCamera)
         {
@@ -201,21 +201,24 @@ namespace quaviVia.Player
             else
                 menu.Items.Add("Close full screen", null, (s, e) => bridge.CloseFullScreen());
             menu.Items.Add("Zoom", null, (s, e) => OpenZoom(nrCamera));
-            menu.Items.Add("Image effects", null, (s, e) =>
-            {
-                if (OnLaunchEffectsFromOutside != null)
-                    OnLaunchEffectsFromOutside(this, new EffectsArgs(nrCamera, isX1Player, isX1Player ? (object)imageAdjustX1 : imageAdjustX2));
-            });
-            menu.Items.Add("Sharpen image", null, (s, e) =>
-            {
-                if (OnLaunchImageUnsharpFromOutside != null)
-                    OnLaunchImageUnsharpFromOutside(this, new ImageUnsharpArgs(nrCamera, bridge.GetCurrentImage(nrCamera)));
-            });
-            menu.Items.Add("Custom image", null, (s, e) =>
-            {
-                if (OnLaunchCustomImageFromOutside != null)
-                    OnLaunchCustomImageFromOutside(this, new PlayerCustomImageArgs(nrCamera, bridge.GetCurrentImage(nrCamera)));
-            });
+            if (OnLaunchEffectsFromOutside != null)
+                menu.Items.Add("Image effects", null, (s, e) =>
+                {
+                    if (OnLaunchEffectsFromOutside != null)
+                        OnLaunchEffectsFromOutside(this, new EffectsArgs(nrCamera, isX1Player, isX1Player ? (object)imageAdjustX1 : imageAdjustX2));
+                });
+            if (OnLaunchImageUnsharpFromOutside != null)
+                menu.Items.Add("Sharpen image", null, (s, e) =>
+                {
+                    if (OnLaunchImageUnsharpFromOutside != null)
+                        OnLaunchImageUnsharpFromOutside(this, new ImageUnsharpArgs(nrCamera, bridge.GetCurrentImage(nrCamera)));
+                });
+            if (OnLaunchCustomImageFromOutside != null)
+                menu.Items.Add("Custom image", null, (s, e) =>
+                {
+                    if (OnLaunchCustomImageFromOutside != null)
+                        OnLaunchCustomImageFromOutside(this, new PlayerCustomImageArgs(nrCamera, bridge.GetCurrentImage(nrCamera)));
+                });
             if (allowExport)
                 menu.Items.Add("Export", null, (s, e) =>
                 {
