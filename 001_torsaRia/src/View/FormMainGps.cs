@@ -121,18 +121,23 @@ namespace torsaRia.View
                 return;
             }
 
-            // The wait dialog is hidden only after LoadGps returns; if LoadGps throws, the dialog
-            // stays open and both navigation buttons stay disabled.
+            // The wait dialog is hidden and the navigation buttons are updated even when LoadGps
+            // throws.
             WaitDialog.Show("");
-            playerView.LoadGps(argument);
+            try
+            {
+                playerView.LoadGps(argument);
+            }
+            finally
+            {
+                // An empty string from GetNextPath or GetPreviousPath means there is no neighbour
+                // file, so the button stays disabled; clicking an enabled one calls Launch with that
+                // path.
+                barButtonItem_NextGps.Enabled = playerView.GetNextPath != string.Empty;
+                barButtonItem_PrevGps.Enabled = playerView.GetPreviousPath != string.Empty;
 
-            // An empty string from GetNextPath or GetPreviousPath means there is no neighbour
-            // file, so the button stays disabled; clicking an enabled one calls Launch with that
-            // path.
-            barButtonItem_NextGps.Enabled = playerView.GetNextPath != string.Empty;
-            barButtonItem_PrevGps.Enabled = playerView.GetPreviousPath != string.Empty;
-
-            WaitDialog.Hide();
+                WaitDialog.Hide();
+            }
         }
         #endregion
 
