@@ -168,6 +168,8 @@ namespace quaviVia.DrivePad.Modules.Files
 
             // Children load only on the first visit. After that the cached nodes are only toggled,
             // so the folder is not fetched again.
+            bool loaded = node.Nodes.Count == 0;
+
             if (node.Nodes.Count == 0)
             {
                 fileManager.WaitManagerShow();
@@ -182,7 +184,7 @@ namespace quaviVia.DrivePad.Modules.Files
                 // Setting Expanded raises BeforeExpand, which re-enters NodeClick through
                 // Tree_BeforeExpand. Keeping initData true until after this line makes that nested
                 // call return at once instead of toggling the node a second time.
-                node.Expanded = !node.Expanded;
+                node.Expanded = loaded || !node.Expanded;
             }
             else
             {
@@ -306,6 +308,12 @@ namespace quaviVia.DrivePad.Modules.Files
                 subPath += "/" + subFolders[i];
                 TreeListNode node = FindNode(subPath);
 
+                if (node == null && parentNode != null)
+                {
+                    isSuccess = await InitTreeNode(((RemoteFileInfo)parentNode.Tag).FullName, parentNode);
+                    node = isSuccess ? FindNode(subPath) : null;
+                }
+
                 if (node != null)
                 {
                     parentNodes.Add(node);
@@ -328,7 +336,7 @@ namespace quaviVia.DrivePad.Modules.Files
                 }
                 else
                 {
-                    isSuccess = await InitTreeNode(subPath, parentNode);
+                    isSuccess = parentNode == null && await InitTreeNode(subPath, parentNode);
                 }
 
                 if (!isSuccess)
