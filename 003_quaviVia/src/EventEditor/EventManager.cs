@@ -175,7 +175,7 @@ namespace quaviVia.EventEditor
                 return false;
             }
 
-            // Sound is taken from the inside camera when that camera is enabled and extracts well,
+            // Sound is taken from the inside camera when that camera is enabled, shown and extracts well,
             // and from the outside camera otherwise. foundAudioType records which one it was, so
             // the trimmed sound is later merged back into that same camera's video.
             if (addAudio && headerEvent.SoundEnabled)
@@ -184,7 +184,7 @@ namespace quaviVia.EventEditor
 
                 if (headerEvent.InsideCameraEnabled)
                 {
-                    if (headerEvent.H264Path_Inside_OK)
+                    if (FoundInsideMovie)
                     {
                         if (ExtractSound(InsideMoviePath, audioPath))
                         {
