@@ -135,5 +135,17 @@ namespace Tests.EventEditor
                 Assert.InRange(Difference(before, after, new Rectangle(0, 0, 60, 50)), 0, 10);
             }
         }
+
+        [Fact]
+        public void AnEventThatFailsToLoadIsReportedAsNotLoaded()
+        {
+            using (var player = new EventPlayer())
+            {
+                bool? loaded = null;
+                player.Loaded += (s, e) => loaded = e.eventLoaded;
+                player.LoadEvent(Path.Combine(folder, "missing.130"));
+                Assert.False(loaded);
+            }
+        }
     }
 }

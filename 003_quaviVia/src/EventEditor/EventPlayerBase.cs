@@ -173,10 +173,9 @@ namespace quaviVia.EventEditor
         {
             get
             {
-                // Seconds is the seconds component of the TimeSpan, not the total: at 61 500 ms
-                // this returns 1, not 61. Every second-based seek below inherits that wrap once
-                // past a minute.
-                return TimeSpan.FromMilliseconds(CurrentTime).Seconds;
+                // Whole seconds elapsed, truncated: at 61 500 ms this returns 61. Every
+                // second-based seek below builds on this value.
+                return (int)TimeSpan.FromMilliseconds(CurrentTime).TotalSeconds;
             }
         }
 
@@ -531,8 +530,8 @@ namespace quaviVia.EventEditor
         #region /* Funciones propias */
 
         /// <summary>
-        /// The longer video, or Camera1 on a tie, becomes the main camera. The Loaded args always
-        /// carry true, even when called with false.
+        /// The longer video, or Camera1 on a tie, becomes the main camera. The Loaded args carry
+        /// the value passed in.
         /// </summary>
         protected virtual void OnEventLoaded(bool loaded)
         {
@@ -545,7 +544,7 @@ namespace quaviVia.EventEditor
             }
 
             if (Loaded != null)
-                Loaded(this, new EventLoadedArgs(true));
+                Loaded(this, new EventLoadedArgs(loaded));
         }
 
         #endregion
@@ -561,7 +560,7 @@ namespace quaviVia.EventEditor
                 // Both camera loads can finish on different threads; the lock makes the
                 // both-loaded check and OnEventLoaded run once at a time.
                 System.Threading.Monitor.Enter(locker, ref lockTaken);
-                if (Camera1.Loaded && Camera0.Loaded)
+                if (Camera1.Loaded && (Camera0.Loaded || !eventManager.FoundOutsideMovie))
                     OnEventLoaded(true);
             }
             finally
