@@ -445,7 +445,7 @@ namespace quaviVia.EventEditor.Player
 
             if (Loaded != null)
             {
-                Loaded(this, new EventLoadedArgs(true));
+                Loaded(this, new EventLoadedArgs(loaded));
             }
         }
 
@@ -455,7 +455,7 @@ namespace quaviVia.EventEditor.Player
             // serialized.
             lock (locker)
             {
-                if (Camera1.Loaded && Camera0.Loaded)
+                if (Camera1.Loaded && (Camera0.Loaded || !eventManager.FoundOutsideMovie))
                 {
                     OnEventLoaded(true);
                 }
