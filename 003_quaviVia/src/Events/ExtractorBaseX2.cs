@@ -303,7 +303,7 @@ namespace quaviVia.Events
 			string str = String.Empty;
 			statistics.Write("- Second: " + currentSecond.ToString(), true);
 			//gps line
-			if (currentSecond <= GpsList.Count)
+			if (currentSecond <= GpsList.Count && GpsList[currentSecond - 1] != String.Empty)
 			{
 				string gpsLine = GpsList[currentSecond - 1];
 				gpsParser.AddLine(gpsLine);
@@ -325,7 +325,7 @@ namespace quaviVia.Events
 			//gforce
 			if (gforceExtractType == GforceExtractType.AsGforceType)
 			{
-				if (currentSecond <= GforceList.Count)
+				if (currentSecond <= GforceList.Count && GforceList[currentSecond - 1] != null)
 				{
 					string srtX = String.Empty;
 					string srtY = String.Empty;
@@ -447,13 +447,13 @@ namespace quaviVia.Events
 						error = error + "Error: " + lineError;
 						return false;
 					}
-					// An empty GPS line or an empty G-force buffer is not added. The two lists can
-					// then differ in length, and a list index no longer has to match the second it
-					// came from.
-					if (gpsLine != String.Empty)
+					// A second with neither a GPS line nor a G-force buffer is not added. Otherwise both
+					// lists get an entry, empty or null when missing, so a list index matches its second.
+					if (gpsLine != String.Empty || gforceBuffer != null)
+					{
 						GpsList.Add(gpsLine);
-					if (gforceBuffer != null)
 						GforceList.Add(gforceBuffer);
+					}
 				}
 				else
 				{					
