@@ -90,7 +90,9 @@ namespace quaviVia.Events
                     img = Image.FromStream(stream, false, true);
                 }
                 catch { }
-                if (stream != null) {
+                // The decoded image keeps reading from its stream, so the stream stays open
+                // while the image is returned.
+                if (stream != null && img == null) {
                     stream.Close();
                 }
                 return img;
@@ -221,6 +223,7 @@ namespace quaviVia.Events
             this.coveredCameraThumbnailBuffer = jsonStruct.covered_camera_thumbnail;
             
             // Obtain the covered camera thumbnail Byte[] from the buffer string
+            this.hasCoveredCameraThumbnail = false;
             try
             {
                 // A missing thumbnail key gives null, which throws and is caught; an empty string
@@ -240,8 +243,8 @@ namespace quaviVia.Events
                 Image image = this.CoveredCameraThumbnail;
                 if (image != null)
                 {
-                    // Create only ever sets this flag to true; it returns to false only through
-                    // SetDefaultValues.
+                    // Create sets this flag to true only when the thumbnail decodes; otherwise it
+                    // stays false.
                     this.hasCoveredCameraThumbnail = true;
                     image.Dispose();
                 }
