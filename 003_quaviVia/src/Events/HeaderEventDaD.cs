@@ -140,7 +140,7 @@ namespace quaviVia.Events
                     img = Image.FromStream(stream, false, true);
                 }
                 catch { }
-                if (stream != null) {
+                if (stream != null && img == null) {
                     stream.Close();
                 }
                 return img;
@@ -380,11 +380,12 @@ namespace quaviVia.Events
             // Obtain the DaD thumbnail
             this.dadThumbnailBuffer = jsonStruct.dad_thumbnail;
             // Obtain the DaD image
+            this.hasDaDThumbnail = false;
             try
             {
                 // A missing dad_thumbnail key gives null, which throws and is caught here; an
                 // empty string gives a zero-length array that then fails to decode below. Both
-                // leave hasDaDThumbnail as it was.
+                // leave hasDaDThumbnail false.
                 this.dadThumbnail = Convert.FromBase64String(this.dadThumbnailBuffer);
             }
             catch
@@ -398,8 +399,8 @@ namespace quaviVia.Events
                 Image image = this.DaDThumbnail;
                 if (image != null)
                 {
-                    // Create only ever sets this flag to true; it goes back to false only through
-                    // SetDefaultValues.
+                    // Create sets this flag to true only when the thumbnail decodes; otherwise it
+                    // stays false.
                     this.hasDaDThumbnail = true;
                     image.Dispose();
                 }
