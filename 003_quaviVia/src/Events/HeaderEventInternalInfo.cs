@@ -83,7 +83,7 @@ namespace quaviVia.Events
             // Try to deserialize the internal information Json string
             try
             {
-                List = JsonConvert.DeserializeObject<List<JsonStruct>>(internalInfo);
+                List = JsonConvert.DeserializeObject<List<JsonStruct>>(internalInfo) ?? new List<JsonStruct>();
             }
             catch (Exception ex)
             {
