@@ -455,7 +455,7 @@ namespace quaviVia.ExternalComponents
         /// </summary>
         private static string BuildPrefix(string remotePath)
         {
-            if (remotePath == string.Empty)
+            if (remotePath == string.Empty || remotePath == "/")
             {
                 return "";
             }
