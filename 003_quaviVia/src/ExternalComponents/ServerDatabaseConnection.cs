@@ -138,8 +138,12 @@ namespace quaviVia.ExternalComponents
             try
             {
                 JsonSerializerSettings settings = new JsonSerializerSettings();
-                settings.Converters = new List<JsonConverter> { new DataSetConverter() };
-                DataSet dataSet = JsonConvert.DeserializeObject<DataSet>(jArray.ToString(), settings);
+                settings.Converters = new List<JsonConverter> { new DataTableConverter() };
+                DataSet dataSet = new DataSet();
+                foreach (JToken table in jArray)
+                {
+                    dataSet.Tables.Add(JsonConvert.DeserializeObject<DataTable>(table.ToString(), settings));
+                }
                 return dataSet;
             }
             catch (Exception e)
