@@ -44,7 +44,7 @@ namespace quaviVia.ExternalComponents
         protected bool SendRequest(RequestMethod method, string content, string apiUrl, bool fillArray, out JArray jArray, out bool canRetry)
         {
             // all supported versions are offered in a single handshake, the highest version common to both sides is negotiated
-            SecurityProtocolType type = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
+            SecurityProtocolType type = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
             bool protocolTypeError;
             bool result = SendRequest(method, content, apiUrl, fillArray, out jArray, out canRetry, type, out protocolTypeError);
             if (result) { return true; }
@@ -92,10 +92,13 @@ namespace quaviVia.ExternalComponents
                 request.Headers.Add("token", token);
                 request.Headers.Add("timestamp", timestamp.ToString());
                 request.Headers.Add("public-key", publicKey);
-                byte[] bytes = Encoding.UTF8.GetBytes(content);
-                request.ContentLength = bytes.Length;
-                requestStream = request.GetRequestStream();
-                requestStream.Write(bytes, 0, bytes.Length);
+                if (method == RequestMethod.Post)
+                {
+                    byte[] bytes = Encoding.UTF8.GetBytes(content);
+                    request.ContentLength = bytes.Length;
+                    requestStream = request.GetRequestStream();
+                    requestStream.Write(bytes, 0, bytes.Length);
+                }
                 response = (HttpWebResponse)request.GetResponse();
                 responseStream = response.GetResponseStream();
                 StreamReader streamReader = new StreamReader(responseStream);
