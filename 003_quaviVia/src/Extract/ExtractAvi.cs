@@ -37,7 +37,12 @@ namespace quaviVia.Extract
                 string text = standardError.ReadToEnd();
                 // Takes the eight characters after "Duration: ", so fractional seconds are
                 // dropped.
-                duration = text.Substring(text.IndexOf("Duration: ") + "Duration: ".Length, "00:00:00".Length);
+                int num = text.IndexOf("Duration: ");
+                if (num == -1)
+                {
+                    throw new FormatException();
+                }
+                duration = text.Substring(num + "Duration: ".Length, "00:00:00".Length);
                 standardError.Close();
                 result = true;
             }
