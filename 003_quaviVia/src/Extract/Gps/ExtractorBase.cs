@@ -96,6 +96,10 @@ namespace quaviVia.Extract
             {
                 ExtractorBaseX1.CreateFileGpsX2(br, header, pathGpsX2);
             }
+            else
+            {
+                br.Close();
+            }
         }
 
         #endregion
@@ -117,7 +121,7 @@ namespace quaviVia.Extract
             {
                 // ASCII gives one byte per char, so ReadChars counts match byte positions in the
                 // stream.
-                br = new BinaryReader(new FileStream(path, FileMode.Open), Encoding.ASCII);
+                br = new BinaryReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite), Encoding.ASCII);
             }
             catch (Exception Ex)
             {
