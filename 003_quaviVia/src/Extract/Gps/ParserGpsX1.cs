@@ -377,8 +377,8 @@ namespace quaviVia.Extract.Gps
 				{
 					if (currentLine.isNightTime == true)
 					{
-						output.journeyTimeNight = currentLine.journeyTime;
-						output.idleTimeNight = currentLine.idleTime;
+						output.journeyTimeNight = output.journeyTime;
+						output.idleTimeNight = output.idleTime;
 					}
 				}
 			}
