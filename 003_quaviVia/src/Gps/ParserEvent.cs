@@ -31,7 +31,7 @@ namespace quaviVia.Gps
 
             if (GpsList.Count > 0)
             {
-                int first = -1;
+                int first = GpsList[0].validLine ? 0 : -1;
 
                 // Leading entries without a fix are filled from the first valid entry and kept
                 // marked invalid.
@@ -44,14 +44,14 @@ namespace quaviVia.Gps
                     {
                         for (int i = 0; i < first; i++)
                         {
-                            GpsList[i] = GpsList[first];
+                            GpsList[i] = GpsList[first].Clone();
                             GpsList[i].validLine = false;
                         }
                     }
                 }   
 
-                // first is only set when entry 0 is invalid. When entry 0 is already valid, first
-                // stays at -1, so DoCorrections does not run.
+                // first is 0 when entry 0 is already valid, and otherwise the first valid index,
+                // so DoCorrections runs whenever any entry is valid.
                 if (first != -1)
                 {
                     DoCorrections(GpsList, first);
