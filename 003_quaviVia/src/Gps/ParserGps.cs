@@ -631,9 +631,9 @@ namespace quaviVia.Gps
 
         private bool ValidateGpsLineData(GpsLine gpsLine)
         {
-            // The speed ceiling is checked before the zones, so a line over 220 is rejected even
+            // The speed ceiling is checked before the zones, so a line over 220 km/h is rejected even
             // when no zones are configured.
-            if (gpsLine.speed > C_MAX_SPEED_EXCESSIVE_KM)
+            if (gpsLine.speed > ConvertSpeed.KmToMi(C_MAX_SPEED_EXCESSIVE_KM))
             {
                 return false;
             }
@@ -646,9 +646,9 @@ namespace quaviVia.Gps
                 return true;
             }
             bool gpsValidation = true;
-            // At 130 or more the 70-unit edge tolerance below is not granted, so a fast point must
+            // At 130 km/h or more the 70-unit edge tolerance below is not granted, so a fast point must
             // lie strictly inside a zone.
-            bool withOutGpsFilter = gpsLine.speed >= C_MIN_SPEED_EXCESSIVE_KM;
+            bool withOutGpsFilter = gpsLine.speed >= ConvertSpeed.KmToMi(C_MIN_SPEED_EXCESSIVE_KM);
             // A zone with a zero latitude, longitude or radius is ignored. If every zone is
             // ignored, the loop never runs and the line is accepted.
             IEnumerable<GpsTrackerValidation> query = from gpsValidation1 in GpsValidationList
@@ -706,12 +706,14 @@ namespace quaviVia.Gps
                         }
                     }
                 }
-                // Stored times are reused only when all four are present. In that branch only the
-                // journey and idle times are copied; the speed-band times stay null.
+                // Stored times are reused only when all four are present. In that branch all four
+                // stored times are copied.
                 if (currentLine.journeyTime != null && currentLine.idleTime != null && currentLine.journeyTimeHigherSpeed != null && currentLine.journeyTimeLowerSpeed != null)
                 {
                     gpsLineReportElements.journeyTime = currentLine.journeyTime.Value;
                     gpsLineReportElements.idleTime = currentLine.idleTime.Value;
+                    gpsLineReportElements.journeyTimeHigherSpeed = currentLine.journeyTimeHigherSpeed.Value;
+                    gpsLineReportElements.journeyTimeLowerSpeed = currentLine.journeyTimeLowerSpeed.Value;
                 }
                 else
                 {
@@ -721,7 +723,7 @@ namespace quaviVia.Gps
                     LineBase PrevLineBase = ParserBase.GetPrevItem(currentLine, false, false, true, ParserList);
                     if (PrevLineBase != null && PrevLineBase.validLine)
                     {
-                        refLineoffSet = Math.Min(refLineoffSet, (int)UtilsDateTime.DateDiff(UtilsDateTime.DateInterval.Second, PrevLineBase.lineDate, currentLine.lineDate));
+                        refLineoffSet = Math.Max(0, Math.Min(refLineoffSet, (int)UtilsDateTime.DateDiff(UtilsDateTime.DateInterval.Second, PrevLineBase.lineDate, currentLine.lineDate)));
                     }
                     if (currentLine.speed != 0)
                     {
