@@ -330,10 +330,10 @@ namespace quaviVia.Player.CameraX2
             // pixels.
             var x = (int)Settings.Conversion.Rescale(0, frameRectangle.Width, zoomRectangle.X, 0, videoRect.Width);
             var y = (int)Settings.Conversion.Rescale(0, frameRectangle.Height, zoomRectangle.Y, 0, videoRect.Height);
-            // width and height are computed from the selection's right and bottom edges (X +
-            // Width, Y + Height), not from its size.
-            var width = (int)Settings.Conversion.Rescale(0, frameRectangle.Width, zoomRectangle.X + zoomRectangle.Width, 0, videoRect.Width);
-            var height = (int)Settings.Conversion.Rescale(0, frameRectangle.Height, zoomRectangle.Y + zoomRectangle.Height, 0, videoRect.Height);
+            // width and height are the selection's size scaled from frame coordinates to video
+            // pixels.
+            var width = (int)Settings.Conversion.Rescale(0, frameRectangle.Width, zoomRectangle.Width, 0, videoRect.Width);
+            var height = (int)Settings.Conversion.Rescale(0, frameRectangle.Height, zoomRectangle.Height, 0, videoRect.Height);
 
             player.CropGeometry.CropArea = new Rectangle(x, y, width, height);
             player.CropGeometry.Enabled = true;
