@@ -41,6 +41,7 @@ namespace quaviVia.Player.Filters
         {
             wb.Lock();
             ApplyEffects((byte*)wb.BackBuffer, wb.PixelWidth, wb.PixelHeight, wb.BackBufferStride, imageEffects);
+            wb.AddDirtyRect(new System.Windows.Int32Rect(0, 0, wb.PixelWidth, wb.PixelHeight));
             wb.Unlock();
             // A frozen bitmap can no longer be locked or written, so effects apply once per
             // bitmap.
