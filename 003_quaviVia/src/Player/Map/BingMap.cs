@@ -123,10 +123,10 @@ namespace quaviVia.Player.Map
 
         public void LoadRoute(List<GpsLine> _GpsList, int? impactSecond)
         {
-            // GpsList holds the caller's list itself, not a copy, so this empties the list passed
-            // on the previous call. If the map is still not loaded below, GpsList stays empty and
+            // GpsList holds the caller's list itself, not a copy, so it is replaced rather than
+            // emptied. If the map is still not loaded below, GpsList stays empty and
             // the mouse handlers do nothing.
-            GpsList.Clear();
+            GpsList = new List<GpsLine>();
             if (!isMapLoaded)
                 WaitForLoad(2000);
             if (!isMapLoaded) // at this step - map not created

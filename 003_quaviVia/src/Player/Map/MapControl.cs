@@ -171,7 +171,7 @@ namespace quaviVia.Player.Map
         }
 
         /// <summary>
-        /// Forwards directly. The map keeps the passed list rather than a copy, and empties it on
+        /// Forwards directly. The map keeps the passed list rather than a copy, and replaces it on
         /// the next call.
         /// </summary>
         public void LoadRoute(List<GpsLine> GpsList, int? impactSecond)
