@@ -127,9 +127,11 @@ namespace quaviVia.Player.Map
         {
             set
             {
-                // Does not change useSnapToRoad. While that stays true, GetLatitude and
-                // GetLongitude keep returning road coordinates.
+                // Disabling also turns useSnapToRoad off, so GetLatitude and GetLongitude
+                // return raw coordinates.
                 enableSnapToRoad = value;
+                if (!value)
+                    useSnapToRoad = false;
             }
         }
 
@@ -150,9 +152,8 @@ namespace quaviVia.Player.Map
 
         public void LoadRoute(List<GpsLine> _GpsList, int? impactSecond)
         {
-            // GpsList is the caller's list, not a copy, so this empties the list from the previous
-            // call.
-            GpsList.Clear();
+            // GpsList is the caller's list, not a copy, so it is replaced rather than emptied.
+            GpsList = new List<GpsLine>();
             // Reset so a later reload does not place a pin taken from the previous route.
             currentGpsIndex = null;
             if (!isMapLoaded)
