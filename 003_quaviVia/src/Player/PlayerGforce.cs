@@ -188,7 +188,11 @@ namespace quaviVia.Player
                 try
                 {
                     chart.ExportToImage(mss, ImageFormat.Bmp);
-                    image = Image.FromStream(mss);
+                    mss.Position = 0;
+                    using (var decoded = Image.FromStream(mss))
+                    {
+                        image = new Bitmap(decoded);
+                    }
                 }
                 catch { }
             }
