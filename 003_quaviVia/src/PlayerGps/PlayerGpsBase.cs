@@ -122,6 +122,17 @@ namespace quaviVia.PlayerGps
                     listControl.OnLoadGpsControls += new OnLoadGpsControlsHandler(
                         delegate (List<PlayerGpsSource> GpsSourceList, double? maxSpeed, double? maxSpeedGpsInterval)
                         {
+                            bool runningModeChanged = false;
+
+                            // The mode is switched before LoadGpsControls and through the field, so
+                            // the map receives it for this load and the setter's reload does not
+                            // replace the list loaded here.
+                            if (runningMode != GpsRunningMode.TrackerSelectedPoints)
+                            {
+                                runningMode = GpsRunningMode.TrackerSelectedPoints;
+                                runningModeChanged = true;
+                            }
+
                             // The point to select is looked up in the incoming list before the
                             // controls are loaded. It is played only after loading so the
                             // selection lands on the new data.
@@ -134,16 +145,9 @@ namespace quaviVia.PlayerGps
                                 PlayGpsControls(null, currentItem);
                             }
 
-                            // The mode is switched after LoadGpsControls and through the field, so
-                            // the setter's reload does not replace the list just loaded.
-                            if (runningMode != GpsRunningMode.TrackerSelectedPoints)
+                            if (runningModeChanged && OnRunningModeChanged != null)
                             {
-                                runningMode = GpsRunningMode.TrackerSelectedPoints;
-
-                                if (OnRunningModeChanged != null)
-                                {
-                                    OnRunningModeChanged(this, null);
-                                }
+                                OnRunningModeChanged(this, null);
                             }
                         });
                 }
@@ -671,6 +675,7 @@ namespace quaviVia.PlayerGps
             foundKeys = false;
             foundEvents = false;
             showOnlyEvents = false;
+            showOnlyKeys = false;
             showOnlyIgnition = false;
             showInvalidCoordinates = false;
         }
