@@ -227,7 +227,7 @@ namespace quaviVia.PlayerGps
                         PlayerGpsEventArgs e = new PlayerGpsEventArgs();
                         // A selected row with no GpsDay (shown as "All days") widens the range to
                         // the first and last dated rows of the whole list. Otherwise the range
-                        // runs from the first to the last dated row in selection order.
+                        // runs from the earliest to the latest selected dated row.
                         if (selectedGpsReportSource.Count(item => item.GpsDay.HasValue == false) != 0)
                         {
                             try
@@ -253,7 +253,7 @@ namespace quaviVia.PlayerGps
                         {
                             try
                             {
-                                e.startDate = selectedGpsReportSource.First(item => item.GpsDay.HasValue).GpsDay.Value;
+                                e.startDate = selectedGpsReportSource.Where(item => item.GpsDay.HasValue).Min(item => item.GpsDay.Value);
                             }
                             catch
                             {
@@ -261,7 +261,7 @@ namespace quaviVia.PlayerGps
                             }
                             try
                             {
-                                e.endDate = selectedGpsReportSource.Last(item => item.GpsDay.HasValue).GpsDay.Value;
+                                e.endDate = selectedGpsReportSource.Where(item => item.GpsDay.HasValue).Max(item => item.GpsDay.Value);
                             }
                             catch
                             {
