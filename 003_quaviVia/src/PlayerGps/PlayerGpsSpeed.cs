@@ -20,7 +20,13 @@ namespace quaviVia.PlayerGps
 
         internal bool UseMiles
         {
-            set { useMiles = value; }
+            set
+            {
+                useMiles = value;
+                XYDiagram xyDiagram = this.chartControl.Diagram as XYDiagram;
+                if (xyDiagram != null)
+                    xyDiagram.AxisY.Title.Text = this.useMiles ? "Speed (MPH)" : "Speed (Km/H)";
+            }
         }
 
         private bool useMiles = true;
@@ -185,9 +191,10 @@ namespace quaviVia.PlayerGps
             {
                 ChartHitInfo hitInfo = chartControl.CalcHitInfo(e.X, e.Y);
                 DiagramCoordinates d = ((XYDiagram)chartControl.Diagram).PointToDiagram(hitInfo.HitPoint);
-                // Rounds the pointer's diagram argument to the nearest integer; Convert.ToInt32
-                // rounds halves to even, so 2.5 gives 2 and 3.5 gives 4.
-                int xValue = Convert.ToInt32(d.NumericalArgument);
+                // Rounds the pointer's diagram argument to the nearest integer and adds one, since
+                // point arguments start at 0; Convert.ToInt32 rounds halves to even, so 2.5 gives 2
+                // and 3.5 gives 4 before the addition.
+                int xValue = Convert.ToInt32(d.NumericalArgument) + 1;
                 var series = GetSeries(SeriesType.Graphic);
                 if (series.Points.Count > 0)
                 {
