@@ -228,11 +228,14 @@ namespace quaviVia.Settings
         /// <param name="e">Form closing event args.</param>
         private void WaitDialogForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // After closing starts, CaptionFont returns null.
-            captionFont = null;
             // FormClosingEventArgs is a CancelEventArgs, so a Closing handler that sets Cancel on
             // it can stop the close.
             OnClosing(e);
+            // Once the close goes ahead, CaptionFont returns null.
+            if (!e.Cancel)
+            {
+                captionFont = null;
+            }
         }
 
         /// <summary>
