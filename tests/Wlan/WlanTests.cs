@@ -110,6 +110,7 @@ namespace Tests.Wlan
         [Theory]
         [InlineData(1200)]  // continues at the local length
         [InlineData(6000)]  // longer than the remote file: the device refuses (12), the file restarts
+        [InlineData(0)]     // an empty file is made again
         public void DownloadResumesOrRestarts(int localLength)
         {
             string local = Path.Combine(dir, "partial.dat");

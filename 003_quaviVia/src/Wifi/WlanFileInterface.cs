@@ -97,6 +97,11 @@ namespace quaviVia.Wifi {
             }
             if (resumeDataLength == 0)
             {
+                if (bwr != null)
+                {
+                    bwr.Close();
+                    bwr = null;
+                }
                 // create/override the file
                 try
                 {
@@ -1295,6 +1300,8 @@ namespace quaviVia.Wifi {
                         e.SocketErrorCode == SocketError.NoBufferSpaceAvailable)
                     {
                         //Socket busy
+                        binaryReader.BaseStream.Seek(-nActualTransferred, SeekOrigin.Current);
+                        nActualTransferred = 0;
                         System.Threading.Thread.Sleep(30);
                     }
                     else
