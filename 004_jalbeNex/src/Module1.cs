@@ -1229,7 +1229,7 @@ internal partial class Module1
     /// between runs.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [DllImport(@"opencv_videostab246.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
+    [DllImport(@"opencv_videostab246.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall,
         EntryPoint="??0RNG@cv@@QAE@_K@Z", PreserveSig = true)]
     internal static extern unsafe global::cv.RNG* ezs(global::cv.RNG* __instance, ulong seed) ;
 
@@ -1658,7 +1658,7 @@ internal partial class Module1
     internal static extern unsafe global::cv.ea* fcb(global::cv.ea* __ret, global::cv.String* text, int fontFace, double fontScale, int thickness, int* baseLine) ;
 
     [SuppressUnmanagedCodeSecurity]
-    [DllImport(@"opencv_videostab246.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
+    [DllImport(@"opencv_videostab246.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall,
         EntryPoint="??0MatExpr@cv@@QAE@ABVMat@1@H@Z", PreserveSig = true, SetLastError = true)]
     internal static extern unsafe global::cv.MatExpr* fcc(global::cv.MatExpr* __instance, global::cv.ea* a, int s) ;
 
