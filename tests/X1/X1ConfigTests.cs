@@ -201,5 +201,24 @@ namespace Tests.X1
                 SocketConfig.ConnectTimeoutSeconds = timeout;
             }
         }
+
+        [Fact]
+        public void DeviceWithoutGpsEndsAsFailed()
+        {
+            string serial = ValidatedDevice();
+
+            using (X1Bench bench = new X1Bench(true))
+            {
+                Run run = new Run();
+                MainController controller = Controller(bench, serial, run);
+
+                controller.OpenCommPort();
+                controller.Start();
+
+                Assert.True(run.Ended("No GPS detected. Please connect the GPS and re-configure the device !"), run.Text);
+                Assert.False(run.Status);
+                controller.Dispose();
+            }
+        }
     }
 }

@@ -205,16 +205,28 @@ namespace quabeNor.DeviceConfig
             if (!skipDeviceConfig)
                 command = Commands.ConfigDevice;
 
-            // The whole sequence runs on a pool thread so the UI stays responsive, and every
-            // exception is swallowed. Event handlers are therefore raised off the UI thread and
-            // must marshal for themselves.
+            // The whole sequence runs on a pool thread so the UI stays responsive, and any
+            // exception is reported as a failed configuration. Event handlers are therefore raised
+            // off the UI thread and must marshal for themselves.
             Action action = new Action(() =>
                 {
                     try
                     {
                         Run();
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        installing = false;
+                        configuringLensFocus = false;
+
+                        try
+                        {
+                            WriteConfigStatus(false);
+                            WriteConfigLog("Configuration failed !", true);
+                            WriteConfigLog(ex.Message, true);
+                        }
+                        catch { }
+                    }
                 });
 
             Task.Factory.StartNew(action);
@@ -257,13 +269,13 @@ namespace quabeNor.DeviceConfig
                 OnDisposing();
 
             // The programmer is stopped over serial before the port is closed. Dispose sets
-            // disposed last, and Run checks it after a failed Connect.
+            // disposed first, and Run checks it after a failed Connect.
+            disposed = true;
+
             serialComm.WriteStopProgrammer();
             serialComm.Dispose();
 
             socketConfig.Dispose();
-
-            disposed = true;
         }
         
         private void Run()
@@ -588,7 +600,9 @@ namespace quabeNor.DeviceConfig
                     WriteConfigLog(error, true);
 
                     // Unlike the other failures, Exit is sent here before the admin center is
-                    // told, and no WriteConfigStatus(false) is raised.
+                    // told.
+                    WriteConfigStatus(false);
+
                     socketConfig.Command = SocketCommands.Exit;
                     socketConfig.Run();
 
