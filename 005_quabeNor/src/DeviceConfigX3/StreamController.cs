@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Drawing;
+using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -253,11 +254,11 @@ namespace quabeNor.DeviceConfigX3
                 string[] arrCamera1 = txtParamsCamera1.Split(new char[] { '|' });
                 string[] arrCamera0 = txtParamsCamera0.Split(new char[] { '|' });
 
-                args.maxValueCamera1 = Convert.ToDouble(arrCamera1[0]);
-                args.selectedValueCamera1 = Convert.ToDouble(arrCamera1[1]);
+                args.maxValueCamera1 = Convert.ToDouble(arrCamera1[0], CultureInfo.InvariantCulture);
+                args.selectedValueCamera1 = Convert.ToDouble(arrCamera1[1], CultureInfo.InvariantCulture);
 
-                args.maxValueCamera0 = Convert.ToDouble(arrCamera0[0]);
-                args.selectedValueCamera0 = Convert.ToDouble(arrCamera0[1]);
+                args.maxValueCamera0 = Convert.ToDouble(arrCamera0[0], CultureInfo.InvariantCulture);
+                args.selectedValueCamera0 = Convert.ToDouble(arrCamera0[1], CultureInfo.InvariantCulture);
             }
             catch(Exception ex)
             {
