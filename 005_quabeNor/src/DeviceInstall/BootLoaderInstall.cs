@@ -313,6 +313,12 @@ namespace quabeNor.DeviceInstall
                     InstallFinsihed(true);
                 }
             }
+            else if (!FoundOflashProcess())
+            {
+                StopTimer();
+                lastError = this.sbOutput.ToString();
+                InstallFinsihed(false);
+            }
         }
 
         private void StopTimer()
