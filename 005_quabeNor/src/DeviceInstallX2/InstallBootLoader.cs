@@ -276,6 +276,7 @@ namespace quabeNor.DeviceInstallX2
                         //caso chegou no maximo de receive, deixa para a instalacao efetuar a limpeza da nand
                         WriteLogInternal(Environment.NewLine + C_LOG + "Unable to clear nand. Perform installation...", true);
                         sbOutput.Clear();
+                        receiveRetries = 0;
                     }
 
                     this.status = BootLoaderStatus.check_nand;
@@ -593,21 +594,17 @@ namespace quabeNor.DeviceInstallX2
         }
 
         /// <summary>
-        /// Only checks that each character of command appears somewhere in dataReceived, in any
-        /// order; for example "ok" matches "ko". An empty command always matches.
+        /// Checks that command appears in dataReceived as a contiguous substring. An empty command
+        /// always matches.
         /// </summary>
         static bool ValidateDataString(string dataReceived, string command)
         {
             bool status = true;
 
-            //valida cada caracteres da string
-            foreach (char chr in command)
+            //valida a string inteira
+            if (dataReceived.IndexOf(command, StringComparison.Ordinal) < 0)//caso nao localizar a string, status = false
             {
-                if (dataReceived.IndexOf(chr) < 0)//caso nao localizar um dos caracteres, status = false
-                {
-                    status = false;
-                    break;
-                }
+                status = false;
             }
 
             return status;
