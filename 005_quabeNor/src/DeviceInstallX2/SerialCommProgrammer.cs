@@ -261,6 +261,9 @@ namespace quabeNor.DeviceInstallX2
                 }
             }
 
+            if (commandOk && dataReceived.IndexOf(command, StringComparison.Ordinal) < 0)
+                commandOk = false;
+
             return commandOk;
         }
     }
