@@ -251,7 +251,7 @@ namespace quabeNor.DeviceInstallX3 {
                         base.adb.UninstallFirmware();
                         this.status = AospStatus.uninstall_firmware_done;
                     } else if (this.status == AospStatus.uninstall_firmware_done) {
-                        if (!this.ReceiveAndSendAdb(AospStatus.aosp_loading, AospStatus.uninstall_firmware_done, "Unable to uninstall firmware from adb", false))
+                        if (!this.ReceiveAndSendAdb(AospStatus.aosp_loading, AospStatus.uninstall_firmware, "Unable to uninstall firmware from adb", false))
                             return;
                         if (this.status == AospStatus.aosp_loading) {
                             // Only for the log message: for example a 30000 ms timeout is shown as
