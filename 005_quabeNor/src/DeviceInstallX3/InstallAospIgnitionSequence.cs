@@ -35,16 +35,20 @@ namespace quabeNor.DeviceInstallX3 {
         }
         /// <summary>
         /// Does nothing when the programmer is not configured, and will not start a second loop
-        /// while one is running.
+        /// while one is running. A loop that Stop stopped waiting for, still in its sleeps, sees
+        /// running again and carries on instead.
         /// </summary>
         public void Start() {
             if (this.serialComm.Configured) {
                 if (!this.running) {
                     this.running = true;
-                    Action action = delegate {
-                        this.Run();
-                    };
-                    Task.Factory.StartNew(action);
+                    if (this.stopped) {
+                        this.stopped = false;
+                        Action action = delegate {
+                            this.Run();
+                        };
+                        Task.Factory.StartNew(action);
+                    }
                 }
             }
         }
@@ -71,9 +75,6 @@ namespace quabeNor.DeviceInstallX3 {
             this.Stop();
         }
         private void Run() {
-            // Set on the worker thread, so just after Start the Stopped flag can still read true
-            // for a moment.
-            this.stopped = false;
             while (this.running) {
                 if (this.sleepBefore > 0) {
                     Console.WriteLine("Sleep before Ignition Off (" + this.sleepBefore + " seconds)");
