@@ -251,7 +251,7 @@ namespace quabeNor.DeviceInstallX3
             }
 
             // The DeviceConfig step result is reported here, because EndInstallation skips
-            // reporting a successful DeviceConfig.
+            // reporting a successful DeviceConfig in auto mode.
             bool res = WriteAdminCenter(InstallationStepsX3.DeviceConfig, true, out lastError);
 
             if (!res)
@@ -341,9 +341,9 @@ namespace quabeNor.DeviceInstallX3
             if (connectAdminCenter)
             {
                 string writeError;
-                // A successful DeviceConfig is not reported here; LensFocusConfigured reports it
-                // later together with the focus result.
-                if (currentStep != InstallationStepsX3.DeviceConfig || !succedded)
+                // In auto mode a successful DeviceConfig is not reported here; LensFocusConfigured
+                // reports it later together with the focus result.
+                if (currentStep != InstallationStepsX3.DeviceConfig || !succedded || !isAuto)
                 {
                     if (!WriteAdminCenter(currentStep, succedded, out writeError))
                     {
