@@ -83,8 +83,8 @@ namespace quabeNor.EventTest
             this.player = player;
         }
         /// <summary>
-        /// The list passed in is held, not copied. A later call's Clear therefore also empties the
-        /// list the caller passed earlier. An empty list leaves the player showing whatever it last
+        /// The list passed in is copied, so a later call's Clear does not empty the list the
+        /// caller passed earlier. An empty list leaves the player showing whatever it last
         /// loaded.
         /// </summary>
         public void Play(List<Event> _EventList)
@@ -92,7 +92,7 @@ namespace quabeNor.EventTest
             EventList.Clear();
             if (_EventList.Count == 0)
                 return;
-            EventList = _EventList;
+            EventList = new List<Event>(_EventList);
             Play(1);
         }
         public void PlayNext()
