@@ -54,6 +54,32 @@ namespace quabeNor.EventTest
 
         public void StartListener()
         {
+            if (backgroundWorker.IsBusy)
+                throw new InvalidOperationException("The listener is already running.");
+            IPAddress ipAddress;
+            try
+            {
+                ipAddress = IPAddress.Parse(listenIP);
+            }
+            catch
+            {
+                ipAddress = IPAddress.Parse("192.168.0.10");
+            }
+            // Bind here so that a failure reaches the caller instead of ending the worker silently.
+            Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            try
+            {
+                socket.Bind(new IPEndPoint(ipAddress, listenPort));
+                socket.Listen(20);
+            }
+            catch
+            {
+                socket.Close();
+                throw;
+            }
+            if (listener != null)
+                listener.Close();
+            listener = socket;
             backgroundWorker.RunWorkerAsync();
         }
         /// <summary>
@@ -87,9 +113,12 @@ namespace quabeNor.EventTest
                 if (listener == null)
                     listener = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
-                listener.Bind(endpoint);
-                // Up to 20 pending connections can queue while waiting for Accept.
-                listener.Listen(20);
+                if (!listener.IsBound)
+                {
+                    listener.Bind(endpoint);
+                    // Up to 20 pending connections can queue while waiting for Accept.
+                    listener.Listen(20);
+                }
 
                 // Cancellation is checked only between accepts.
                 while (!worker.CancellationPending)
