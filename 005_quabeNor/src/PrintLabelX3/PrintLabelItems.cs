@@ -342,15 +342,17 @@ namespace quabeNor.PrintLabelX3
             y = prevItem.xrImei.LocationF.Y;            
             xrImei.LocationF = new PointF(x, y);
             xrImei.WidthF = prevItem.xrImei.WidthF;
-            // IMEI, SIM, barcode and the pictures copy height. The serial, MAC and custom labels
-            // copy font instead and keep their default height.
+            // IMEI and SIM copy both height and font. The barcode and the pictures copy height;
+            // the serial, MAC and custom labels copy font and keep their default height.
             xrImei.HeightF = prevItem.xrImei.HeightF;
+            xrImei.Font = prevItem.xrImei.Font;
 
             x = prevMaxPositionX + spaceX + prevItem.xrImsi.LocationF.X - prevMinPositionX;
             y = prevItem.xrImsi.LocationF.Y;            
             xrImsi.LocationF = new PointF(x, y);
             xrImsi.WidthF = prevItem.xrImsi.WidthF;
             xrImsi.HeightF = prevItem.xrImsi.HeightF;
+            xrImsi.Font = prevItem.xrImsi.Font;
 
             x = prevMaxPositionX + spaceX + prevItem.xrMac.LocationF.X- prevMinPositionX;
             y = prevItem.xrMac.LocationF.Y;            
