@@ -82,6 +82,8 @@ namespace quabeNor
             //====================================================================================================
             private void ScanChanges(int totalPorts, out bool refreshFinished)
             {
+                lock (ChangesList)
+                {
                 bool change = false;
 
                 if(this.totalPorts != totalPorts)
@@ -110,6 +112,7 @@ namespace quabeNor
 
                 // Stable means the device count has stayed the same for the latest 50 ticks.
                 refreshFinished = ChangesList.Take(50).Count(item => item) == 0;
+                }
             }
 
             //====================================================================================================
