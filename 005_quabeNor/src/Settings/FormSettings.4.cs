@@ -145,7 +145,7 @@ namespace quabeNor.Settings
 
             if (saved)
             {
-                DbLocal.UpdateSettings(DbLocalSettings.EventTestListenIP, textEdit_EventTest_ListenIP.Text);
+                saved = DbLocal.UpdateSettings(DbLocalSettings.EventTestListenIP, textEdit_EventTest_ListenIP.Text);
             }
 
             // The shock, GPS, network type, folder, label and keep-alive options are stored only
@@ -179,7 +179,7 @@ namespace quabeNor.Settings
 
                 if (saved)
                 {
-                    DbLocal.UpdateSettings(DbLocalSettings.EventTestKeepAlive, textEdit_EventTest_KeepAlive.Text);
+                    saved = DbLocal.UpdateSettings(DbLocalSettings.EventTestKeepAlive, textEdit_EventTest_KeepAlive.Text);
                 }
             }
 
