@@ -95,7 +95,7 @@ namespace quabeNor.Settings
                 res = true;
 
                 if (res)
-                    DbLocal.UpdateSettings(DbLocalSettings.CommPortBarCodeEnabled, Conversion.ToIntFromBool(false).ToString());
+                    res = DbLocal.UpdateSettings(DbLocalSettings.CommPortBarCodeEnabled, Conversion.ToIntFromBool(false).ToString());
 
                 if (res)
                 {
@@ -122,7 +122,7 @@ namespace quabeNor.Settings
                 //BarCode Line
 
                 if (res)
-                    DbLocal.UpdateSettings(DbLocalSettings.CommPortBarCodeEnabled, Conversion.ToIntFromBool(true).ToString());
+                    res = DbLocal.UpdateSettings(DbLocalSettings.CommPortBarCodeEnabled, Conversion.ToIntFromBool(true).ToString());
 
                 // Each write runs only while every earlier write succeeded. After the first
                 // failure the later keys are not written, but keys already written stay in the
@@ -147,7 +147,7 @@ namespace quabeNor.Settings
 
                 if (res)
                 {
-                    // MainSettings is updated only after all six keys are stored, so memory and
+                    // MainSettings is updated only after all seven keys are stored, so memory and
                     // store agree whenever the success message is shown.
                     MainSettings.CommPortBarCodeEnabled = true;
 
