@@ -137,7 +137,11 @@ namespace quaviVia.Player.Charts
                 try
                 {
                     chart.ExportToImage(mss, ImageFormat.Bmp);
-                    image = Image.FromStream(mss);
+                    mss.Position = 0;
+                    using (var decoded = Image.FromStream(mss))
+                    {
+                        image = new Bitmap(decoded);
+                    }
                 }
                 catch { }
             }
