@@ -1013,7 +1013,7 @@ namespace quaviVia.Extract.Events
                 {
                     // Opens the event file again and seeks to the saved position. Only the outside
                     // movie reopens the stream, because the inside movie is the last block read.
-                    br = new BinaryReader(new FileStream(eventPath, FileMode.Open));
+                    br = new BinaryReader(new FileStream(eventPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
                     br.BaseStream.Seek(streamPosition, SeekOrigin.Begin);
                 }
                 catch (Exception ex)
