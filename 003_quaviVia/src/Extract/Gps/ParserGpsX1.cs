@@ -335,7 +335,7 @@ namespace quaviVia.Extract.Gps
 						// Time credited is the seconds since the previous valid item, capped at
 						// 30. A 12 s gap gives 12, a 90 s gap gives 30, and no valid previous item
 						// gives 30.
-						defTime = Math.Min(defTime, (int)UtilsDateTime.DateDiff(UtilsDateTime.DateInterval.Second, prevItem.lineDate, currentLine.lineDate));
+						defTime = Math.Max(0, Math.Min(defTime, (int)UtilsDateTime.DateDiff(UtilsDateTime.DateInterval.Second, prevItem.lineDate, currentLine.lineDate)));
 					}
 
 					if (currentLine.speed != 0)
@@ -388,8 +388,8 @@ namespace quaviVia.Extract.Gps
 
 		bool ValidateGpsLineData (GpsLine gpsLine)
 		{
-			// Anything above 220 is rejected before any area check.
-			if (gpsLine.speed > C_MAX_SPEED_EXCESSIVE_KM) {
+			// Anything above 220 km/h is rejected before any area check; the line's speed is in mph.
+			if (gpsLine.speed > C_MAX_SPEED_EXCESSIVE_KM * 0.621371192) {
 				return false;
 			}
 			if (GpsValidationList == null) {
@@ -400,7 +400,7 @@ namespace quaviVia.Extract.Gps
 			}
 
 			var output = true;
-			var isMaxSpeed = gpsLine.speed >= C_MIN_SPEED_EXCESSIVE_KM;
+			var isMaxSpeed = gpsLine.speed >= C_MIN_SPEED_EXCESSIVE_KM * 0.621371192;
 
             IEnumerable<GpsTrackerValidation> names =
 				from gpsValidation in GpsValidationList
