@@ -416,7 +416,7 @@ namespace quaviVia.Extract.Events
             statistics.Write("- Second: " + currentSecond.ToString(), true);
 
             //gps
-            if (currentSecond <= GpsList.Count)
+            if (currentSecond <= GpsList.Count && GpsList[currentSecond - 1].GpsLine != string.Empty)
             {
                 GpsData gpsData = GpsList[currentSecond - 1];
                 gpsParser.AddLine(gpsData.GpsLine);
@@ -453,7 +453,7 @@ namespace quaviVia.Extract.Events
             //event x2
             if (gforceExtractType == GforceExtractType.AsGforceType)
             {
-                if (currentSecond <= GforceList.Count)
+                if (currentSecond <= GforceList.Count && GforceList[currentSecond - 1] != null)
                 {
                     string gforceListX = string.Empty, gforceListY = string.Empty, gforceListZ = string.Empty;
                     byte[] gforceCurrentBuffer = GforceList[currentSecond - 1];
@@ -629,14 +629,12 @@ namespace quaviVia.Extract.Events
                         return false;
                     }
 
-                    if (gpsLine != string.Empty)
+                    // A second with neither a GPS line nor a g-force record adds no entry. Otherwise
+                    // both lists get one, empty or null when missing, so a list index matches its
+                    // second.
+                    if (gpsLine != string.Empty || gforceFileBuffer != null)
                     {
                         GpsList.Add(new GpsData(gpsLine, additionalGpsLine));
-                    }
-                    // A zero-length record gives null and adds no entry, so GforceList can be
-                    // shorter than GpsList.
-                    if (gforceFileBuffer != null)
-                    {
                         GforceList.Add(gforceFileBuffer);
                     }
                 }
@@ -962,7 +960,7 @@ namespace quaviVia.Extract.Events
             }
 
             // The main line may be up to 2400 bytes and the additional line up to 15000. A length
-            // of 0 is valid and gives an empty string, which callers leave out of GpsList.
+            // of 0 is valid and gives an empty string, which GpsList keeps only beside a g-force record.
             int maxBufferLength = (isMainGpsLine ? 2400 : 15000);
             if (gpsLength < 0 || gpsLength > maxBufferLength)
             {
