@@ -254,7 +254,7 @@ namespace quaviVia.PlayerGps.Map
                     // calling thread.
                     Thread.Sleep(500);
                     PlayerGpsSource inputItem2 = null;
-                    int num = 0;
+                    int index = 0;
                     // SourceList is replaced by the filtered points, so the route indices passed
                     // to the script and the Start/End positions count only points with isValidLine
                     // and latitude, longitude and speed. Clicks are later matched against this
@@ -264,11 +264,11 @@ namespace quaviVia.PlayerGps.Map
                                        select gps).ToList<PlayerGpsSource>();
                     foreach (PlayerGpsSource current in this.SourceList)
                     {
-                        if (num == 0)
+                        if (index == 0)
                         {
                             inputItem2 = current;
                         }
-                        this.AddRouteCoordinates(num, current.latitude.Value, current.longitude.Value);
+                        this.AddRouteCoordinates(index, current.latitude.Value, current.longitude.Value);
                         if (runningMode == GpsRunningMode.Tracker || runningMode == GpsRunningMode.TrackerSelectedPoints)
                         {
                             if (current.gpsSourceType == GpsSourceType.Gps)
@@ -289,7 +289,7 @@ namespace quaviVia.PlayerGps.Map
                         {
                             if (runningMode == GpsRunningMode.Route)
                             {
-                                if (num == 0)
+                                if (index == 0)
                                 {
                                     this.AddGpsPushpin(current, BingMap.PushpinType.Start);
                                 }
@@ -298,14 +298,14 @@ namespace quaviVia.PlayerGps.Map
                                     // In Route mode only the first point gets a Start pin and the
                                     // last gets an End pin. A one-point list gets only Start,
                                     // because index 0 is checked first.
-                                    if (num == this.SourceList.Count - 1)
+                                    if (index == this.SourceList.Count - 1)
                                     {
                                         this.AddGpsPushpin(current, BingMap.PushpinType.End);
                                     }
                                 }
                             }
                         }
-                        num++;
+                        index++;
                     }
                     // A caller-supplied inputItem is drawn instead of the first filtered point.
                     // DrawPoint ignores it if it fails the same validity checks.
@@ -477,11 +477,11 @@ namespace quaviVia.PlayerGps.Map
                 return -1;
             }
             int result = -1;
-            if (htmlElementID.Contains("event_"))
+            if (htmlElementID.Contains(DivHtmlEventPrefix))
             {
                 try
                 {
-                    result = Convert.ToInt32(htmlElementID.Replace("event_", ""));
+                    result = Convert.ToInt32(htmlElementID.Replace(DivHtmlEventPrefix, ""));
                 }
                 catch
                 {
@@ -490,11 +490,11 @@ namespace quaviVia.PlayerGps.Map
             }
             else
             {
-                if (htmlElementID.Contains("gps_"))
+                if (htmlElementID.Contains(DivHtmlGpsPrefix))
                 {
                     try
                     {
-                        result = Convert.ToInt32(htmlElementID.Replace("gps_", ""));
+                        result = Convert.ToInt32(htmlElementID.Replace(DivHtmlGpsPrefix, ""));
                     }
                     catch
                     {
@@ -557,100 +557,100 @@ namespace quaviVia.PlayerGps.Map
             {
                 return;
             }
-            string format = gps.gpsDate.ToLongTimeString();
+            string gpsDate = gps.gpsDate.ToLongTimeString();
             // The speed is not converted here; useMiles only picks the unit label. N2 with the
             // invariant culture gives e.g. 1234.5 as "1,234.50". The current culture's decimal
             // separator is passed to the script separately.
-            string text = gps.speed.Value.ToString("N2", CultureInfo.InvariantCulture);
+            string s_speed = gps.speed.Value.ToString("N2", CultureInfo.InvariantCulture);
             if (this.useMiles)
             {
-                text += " (MPH)";
+                s_speed += " (MPH)";
             }
             else
             {
-                text += " (KM/H)";
+                s_speed += " (KM/H)";
             }
-            string text2 = string.Empty;
-            double? num = null;
+            string s_max_speed_gps_interval = string.Empty;
+            double? max_speed_gps_interval = null;
             // Max speed is shown only when the setting is on and the point has a value. Otherwise
             // the script gets an empty string.
             if (this.useMaxSpeedGpsInterval)
             {
-                num = gps.maxSpeedGpsInterval;
+                max_speed_gps_interval = gps.maxSpeedGpsInterval;
             }
-            if (num != null)
+            if (max_speed_gps_interval != null)
             {
-                text2 = num.Value.ToString("N2", CultureInfo.InvariantCulture);
+                s_max_speed_gps_interval = max_speed_gps_interval.Value.ToString("N2", CultureInfo.InvariantCulture);
                 if (this.useMiles)
                 {
-                    text2 += " (MPH)";
+                    s_max_speed_gps_interval += " (MPH)";
                 }
                 else
                 {
-                    text2 += " (KM/H)";
+                    s_max_speed_gps_interval += " (KM/H)";
                 }
             }
             // DocumentClick parses this id on click, so it must keep the "gps_" prefix followed by
             // gpsSourceID.
-            string text3 = "gps_" + gps.gpsSourceID.ToString();
-            int num2 = 1;
+            string htmlPinId = DivHtmlGpsPrefix + gps.gpsSourceID.ToString();
+            int ptype = 1;
             string numberDecimalSeparator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
-            string text4;
+            string pinImage;
             string functionName;
             object[] args;
             if (pushpinType == BingMap.PushpinType.Current)
             {
-                text4 = "images/pin_current.bmp";
+                pinImage = "images/pin_current.bmp";
                 functionName = "JS_AddCurrentTrackerPushpin";
-                int num3 = 0;
+                int show_info = 0;
                 if (this.showMapInfo)
                 {
-                    num3 = 1;
+                    show_info = 1;
                 }
                 // The argument order must match the script function's parameters. The current pin
                 // takes an extra showMapInfo flag (1 or 0) that the Start/End call does not have.
                 args = new object[]
                 {
-                    text3,
+                    htmlPinId,
                     gps.latitude.Value,
                     gps.longitude.Value,
                     gps.vehicleName,
                     gps.driverName,
-                    text,
-                    text2,
+                    s_speed,
+                    s_max_speed_gps_interval,
                     30,
-                    format,
-                    text4,
-                    num3,
+                    gpsDate,
+                    pinImage,
+                    show_info,
                     numberDecimalSeparator,
-                    num2
+                    ptype
                 };
             }
             else
             {
                 if (pushpinType == BingMap.PushpinType.Start)
                 {
-                    text4 = "images/pin_start.bmp";
+                    pinImage = "images/pin_start.bmp";
                 }
                 else
                 {
-                    text4 = "images/pin_end.bmp";
+                    pinImage = "images/pin_end.bmp";
                 }
                 functionName = "JS_AddTrackerPushpin";
                 args = new object[]
                 {
-                    text3,
+                    htmlPinId,
                     gps.latitude.Value,
                     gps.longitude.Value,
                     gps.vehicleName,
                     gps.driverName,
-                    text,
-                    text2,
+                    s_speed,
+                    s_max_speed_gps_interval,
                     30,
-                    format,
-                    text4,
+                    gpsDate,
+                    pinImage,
                     numberDecimalSeparator,
-                    num2
+                    ptype
                 };
             }
             this.InvokeScript(functionName, args);
@@ -662,79 +662,79 @@ namespace quaviVia.PlayerGps.Map
             {
                 return;
             }
-            string format = evt.gpsDate.ToLongTimeString();
-            string text = evt.speed.Value.ToString("N2", CultureInfo.InvariantCulture);
+            string dtstrevt = evt.gpsDate.ToLongTimeString();
+            string s_speed = evt.speed.Value.ToString("N2", CultureInfo.InvariantCulture);
             if (this.useMiles)
             {
-                text += " (MPH)";
+                s_speed += " (MPH)";
             }
             else
             {
-                text += " (KM/H)";
+                s_speed += " (KM/H)";
             }
-            string text2 = string.Empty;
+            string s_max_gforce = string.Empty;
             // The g-force text stays empty when the event has no x1MaxGforce.
             if (evt.x1MaxGforce != null)
             {
-                text2 = evt.x1MaxGforce.Value.ToString("N2", CultureInfo.InvariantCulture);
+                s_max_gforce = evt.x1MaxGforce.Value.ToString("N2", CultureInfo.InvariantCulture);
             }
             // DocumentClick parses this id on click, so it must keep the "event_" prefix followed
             // by gpsSourceID.
-            string text3 = "event_" + evt.gpsSourceID.ToString();
+            string htmlPinId = DivHtmlEventPrefix + evt.gpsSourceID.ToString();
             string numberDecimalSeparator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
-            string text4;
+            string pinImage;
             string functionName;
             object[] args;
             if (isCurrentPin)
             {
-                text4 = "images/pin_event_current.png";
+                pinImage = "images/pin_event_current.png";
                 functionName = "JS_AddCurrentEventPushpin";
-                int num = 0;
+                int show_info = 0;
                 if (this.showMapInfo)
                 {
-                    num = 1;
+                    show_info = 1;
                 }
-                int num2 = 0;
+                int lockState = 0;
                 // The current event pin needs EventX1 to be set, because its lock state is passed
                 // as 1 or 0.
                 if (evt.EventX1.isLocked)
                 {
-                    num2 = 1;
+                    lockState = 1;
                 }
                 args = new object[]
                 {
-                    text3,
+                    htmlPinId,
                     evt.latitude.Value,
                     evt.longitude.Value,
                     evt.vehicleName,
                     evt.driverName,
-                    text,
-                    text2,
-                    format,
+                    s_speed,
+                    s_max_gforce,
+                    dtstrevt,
                     evt.x1Type,
-                    text4,
+                    pinImage,
                     thumbnailPath,
-                    num,
-                    num2,
+                    show_info,
+                    lockState,
                     numberDecimalSeparator
                 };
             }
             else
             {
-                text4 = "images/pin_event.png";
+                pinImage = "images/pin_event.png";
                 functionName = "JS_AddEventPushpin";
                 args = new object[]
                 {
-                    text3,
+                    htmlPinId,
                     evt.latitude,
                     evt.longitude,
                     evt.vehicleName,
                     evt.driverName,
-                    text,
-                    text2,
-                    format,
+                    s_speed,
+                    s_max_gforce,
+                    dtstrevt,
                     evt.x1Type,
-                    text4,
+                    pinImage,
                     numberDecimalSeparator
                 };
             }
