@@ -22,8 +22,8 @@ namespace quaviVia.Extract
             object syncRoot = ((ICollection)ExtractCustomFile.FileTypes).SyncRoot;
             lock (syncRoot)
             {
-                bool flag = !ExtractCustomFile.FileTypes.Exists((ExtractCustomFile.FileType item) => item.fileTypeID.Equals(fileTypeID));
-                if (flag)
+                bool isNewFileTypeID = !ExtractCustomFile.FileTypes.Exists((ExtractCustomFile.FileType item) => item.fileTypeID.Equals(fileTypeID));
+                if (isNewFileTypeID)
                 {
                     ExtractCustomFile.FileTypes.Add(new ExtractCustomFile.FileType(fileTypeID, extension));
                 }
@@ -45,8 +45,8 @@ namespace quaviVia.Extract
 
         public static CustomFileInfo CheckFile(string fileName, string inputSerialNumber = "")
         {
-            bool flag = false;
-            int num = 0;
+            bool fileTypeFound = false;
+            int fileTypeID = 0;
             object syncRoot = ((ICollection)ExtractCustomFile.FileTypes).SyncRoot;
             lock (syncRoot)
             {
@@ -57,21 +57,21 @@ namespace quaviVia.Extract
                 bool value = list.Count != 0;
                 if (value)
                 {
-                    flag = true;
-                    num = list[0].fileTypeID;
+                    fileTypeFound = true;
+                    fileTypeID = list[0].fileTypeID;
                 }
             }
-            bool flag2 = !flag;
+            bool fileTypeNotFound = !fileTypeFound;
             CustomFileInfo result;
-            if (flag2)
+            if (fileTypeNotFound)
             {
                 result = new CustomFileInfo();
             }
             else
             {
-                string text = string.Empty;
+                string serialNumber = string.Empty;
                 DateTime t = DateTime.MinValue;
-                bool value2 = !ExtractFile.ExtractFromFileName(fileName, ref text, ref t);
+                bool value2 = !ExtractFile.ExtractFromFileName(fileName, ref serialNumber, ref t);
                 if (value2)
                 {
                     result = new CustomFileInfo();
@@ -80,14 +80,14 @@ namespace quaviVia.Extract
                 {
                     // Only the input serial is uppercased before the comparison, and an empty
                     // input skips the check.
-                    bool flag3 = inputSerialNumber != "" && !inputSerialNumber.ToUpper().Equals(text);
-                    if (flag3)
+                    bool serialMismatch = inputSerialNumber != "" && !inputSerialNumber.ToUpper().Equals(serialNumber);
+                    if (serialMismatch)
                     {
                         result = new CustomFileInfo();
                     }
                     else
                     {
-                        result = new CustomFileInfo(text, t, num);
+                        result = new CustomFileInfo(serialNumber, t, fileTypeID);
                     }
                 }
             }

@@ -93,17 +93,17 @@ namespace quabeNor.DeviceInstallX3 {
         protected override void Install() {
             base.InstallProgress();
             if (base.serialCommProgrammer.Configured) {
-                bool flag;
+                bool x3StartOk;
                 // On the first attempt, a failed start command gets one more try after switching
                 // ports before the install is abandoned. On a restart, the ignition cycling is
                 // stopped first and the start command's result is ignored.
                 if (this.installRetries == 1) {
-                    flag = base.serialCommProgrammer.WriteX3Start(out base.lastError);
-                    if (!flag) {
+                    x3StartOk = base.serialCommProgrammer.WriteX3Start(out base.lastError);
+                    if (!x3StartOk) {
                         base.ChangePorts();
                         base.InstallProgress();
-                        flag = base.serialCommProgrammer.WriteX3Start(out base.lastError);
-                        if (!flag) {
+                        x3StartOk = base.serialCommProgrammer.WriteX3Start(out base.lastError);
+                        if (!x3StartOk) {
                             this.InstallFinished(false);
                             return;
                         }
@@ -129,25 +129,25 @@ namespace quabeNor.DeviceInstallX3 {
                 if (base.adb.IsAvailable()) {
                     status = AospStatus.adb_list_devices;
                 } else {
-                    int num = 0;
-                    int num2 = 20;
-                    bool flag2 = false;
+                    int secondsWaited = 0;
+                    int maxWaitSeconds = 20;
+                    bool fastbootFound = false;
                     // These sleeps block the UI thread, so the timer does not tick during the
                     // wait.
-                    while (num++ < num2) {
+                    while (secondsWaited++ < maxWaitSeconds) {
                         Thread.Sleep(1000);
                         base.InstallProgress();
-                        if (num >= 10) {
+                        if (secondsWaited >= 10) {
                             this.fastBoot.ListDevices();
                             Thread.Sleep(2000);
                             if (this.fastBoot.CommandOk) {
-                                flag2 = true;
+                                fastbootFound = true;
                                 break;
                             }
-                            num += 2;
+                            secondsWaited += 2;
                         }
                     }
-                    if (flag2) {
+                    if (fastbootFound) {
                         // In fastboot the ignition must stay steady, so the cycling is stopped
                         // before flashing.
                         this.ignitionSequence.Stop();

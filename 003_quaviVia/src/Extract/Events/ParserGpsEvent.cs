@@ -49,37 +49,31 @@ namespace quaviVia.Extract.Events
         public void DoCorrectionsAndCopy(List<quaviVia.Events.FrameX1> FrameListX1, List<quaviVia.Events.Frame> FrameList)
         {
             List<quaviVia.Gps.GpsLine> gpsList = base.GetGpsList();
-            bool flag = gpsList.Count > 0;
-            if (flag)
+            if (gpsList.Count > 0)
             {
-                int num = gpsList[0].validLine ? 0 : -1;
-                bool flag2 = !gpsList[0].validLine;
-                if (flag2)
+                int firstValid = gpsList[0].validLine ? 0 : -1;
+                if (!gpsList[0].validLine)
                 {
-                    num = gpsList.FindIndex(delegate (quaviVia.Gps.GpsLine gps)
+                    firstValid = gpsList.FindIndex(delegate (quaviVia.Gps.GpsLine gps)
                     {
                         return gps.validLine;
                     });
-                    bool flag3 = num != -1;
-                    if (flag3)
+                    if (firstValid != -1)
                     {
-                        for (int i = 0; i < num; i++)
+                        for (int i = 0; i < firstValid; i++)
                         {
-                            gpsList[i] = gpsList[num].Clone();
+                            gpsList[i] = gpsList[firstValid].Clone();
                             gpsList[i].validLine = false;
                         }
                     }
                 }
-                bool flag4 = num != -1;
-                if (flag4)
+                if (firstValid != -1)
                 {
-                    this.DoCorrections(gpsList, num);
+                    this.DoCorrections(gpsList, firstValid);
                 }
-                bool flag5 = FrameListX1 != null;
-                if (flag5)
+                if (FrameListX1 != null)
                 {
-                    bool flag6 = gpsList.Count == FrameListX1.Count;
-                    if (flag6)
+                    if (gpsList.Count == FrameListX1.Count)
                     {
                         for (int j = 0; j < gpsList.Count; j++)
                         {
@@ -89,8 +83,7 @@ namespace quaviVia.Extract.Events
                 }
                 else
                 {
-                    bool flag7 = FrameList != null && gpsList.Count == FrameList.Count;
-                    if (flag7)
+                    if (FrameList != null && gpsList.Count == FrameList.Count)
                     {
                         for (int k = 0; k < gpsList.Count; k++)
                         {
@@ -174,11 +167,9 @@ namespace quaviVia.Extract.Events
             {
                 quaviVia.Gps.GpsLine gpsLine = GpsList[i];
                 quaviVia.Gps.GpsLine lastValidCoordinatesBefore = base.GetLastValidCoordinatesBefore(i - 1);
-                bool flag = !gpsLine.validLine;
-                if (flag)
+                if (!gpsLine.validLine)
                 {
-                    bool flag2 = lastValidCoordinatesBefore != null;
-                    if (flag2)
+                    if (lastValidCoordinatesBefore != null)
                     {
                         gpsLine.latitude = lastValidCoordinatesBefore.latitude;
                         gpsLine.longitude = lastValidCoordinatesBefore.longitude;
@@ -187,14 +178,12 @@ namespace quaviVia.Extract.Events
                 }
                 else
                 {
-                    bool flag3 = lastValidCoordinatesBefore != null;
-                    if (flag3)
+                    if (lastValidCoordinatesBefore != null)
                     {
-                        double num = quaviVia.Gps.ParserBase.GetMettersDistance(lastValidCoordinatesBefore, gpsLine);
+                        double distance = quaviVia.Gps.ParserBase.GetMettersDistance(lastValidCoordinatesBefore, gpsLine);
                         // Example: a step of 0.01 degrees of latitude (about 1112 m) is kept,
                         // while 0.02 degrees (about 2224 m) is replaced.
-                        bool flag4 = num > 1800.0;
-                        if (flag4)
+                        if (distance > 1800.0)
                         {
                             gpsLine.validLine = false;
                             gpsLine.latitude = lastValidCoordinatesBefore.latitude;
