@@ -66,10 +66,10 @@ namespace jalbeNex.PlayerActions
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // This class has nothing of its own to release. Both paths only forward to base.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

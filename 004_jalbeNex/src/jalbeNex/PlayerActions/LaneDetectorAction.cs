@@ -59,11 +59,11 @@ namespace jalbeNex.PlayerActions
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // There is nothing to release here. Both explicit disposal and finalization go
             // straight to base.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -50,7 +50,7 @@ namespace jalbeNex.PlayerActions
             }
         }
 
-        protected void raise_VehiclesDetected(object value0, EventArgs value1)
+        protected void raise_VehiclesDetected(object sender, EventArgs e)
         {
             EventHandler<EventArgs> tmp;
             // Copying to a local means an unsubscribe between the check and the call cannot
@@ -58,7 +58,7 @@ namespace jalbeNex.PlayerActions
             tmp = _VehiclesDetected;
             if (tmp != null)
             {
-                tmp(value0, value1);
+                tmp(sender, e);
             }
         }
 
@@ -242,11 +242,11 @@ namespace jalbeNex.PlayerActions
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Destroy runs only on explicit disposal. On the finalizer path the handle is not
             // freed here, and base still runs.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

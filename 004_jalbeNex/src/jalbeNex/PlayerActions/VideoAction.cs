@@ -17,10 +17,10 @@ namespace jalbeNex.PlayerActions
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // This class has no resources of its own. Both disposal paths only forward to base.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
