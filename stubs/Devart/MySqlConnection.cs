@@ -56,22 +56,22 @@ namespace Devart.Data.MySql
     /// </summary>
     public class MySqlConnectionStringBuilder
     {
-        private readonly MySqlConnector.MySqlConnectionStringBuilder b = new MySqlConnector.MySqlConnectionStringBuilder();
+        private readonly MySqlConnector.MySqlConnectionStringBuilder builder = new MySqlConnector.MySqlConnectionStringBuilder();
 
-        public string Host { get { return b.Server; } set { b.Server = value; } }
-        public int Port { get { return (int)b.Port; } set { b.Port = (uint)value; } }
-        public string UserId { get { return b.UserID; } set { b.UserID = value; } }
-        public string Password { get { return b.Password; } set { b.Password = value; } }
-        public string Database { get { return b.Database; } set { b.Database = value; } }
-        public int ConnectionTimeout { get { return (int)b.ConnectionTimeout; } set { b.ConnectionTimeout = (uint)value; } }
-        public int DefaultCommandTimeout { get { return (int)b.DefaultCommandTimeout; } set { b.DefaultCommandTimeout = (uint)value; } }
-        public bool Pooling { get { return b.Pooling; } set { b.Pooling = value; } }
-        public int MaxPoolSize { get { return (int)b.MaximumPoolSize; } set { b.MaximumPoolSize = (uint)value; } }
+        public string Host { get { return builder.Server; } set { builder.Server = value; } }
+        public int Port { get { return (int)builder.Port; } set { builder.Port = (uint)value; } }
+        public string UserId { get { return builder.UserID; } set { builder.UserID = value; } }
+        public string Password { get { return builder.Password; } set { builder.Password = value; } }
+        public string Database { get { return builder.Database; } set { builder.Database = value; } }
+        public int ConnectionTimeout { get { return (int)builder.ConnectionTimeout; } set { builder.ConnectionTimeout = (uint)value; } }
+        public int DefaultCommandTimeout { get { return (int)builder.DefaultCommandTimeout; } set { builder.DefaultCommandTimeout = (uint)value; } }
+        public bool Pooling { get { return builder.Pooling; } set { builder.Pooling = value; } }
+        public int MaxPoolSize { get { return (int)builder.MaximumPoolSize; } set { builder.MaximumPoolSize = (uint)value; } }
 
         public string ConnectionString
         {
-            get { return b.ConnectionString; }
-            set { b.ConnectionString = value; }
+            get { return builder.ConnectionString; }
+            set { builder.ConnectionString = value; }
         }
     }
 

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Forms.Integration;
-using EbmWpf = quaviVia.Player.Effects;
+using quaviVia.Player.Effects;
 
 namespace quaviVia.Player.Camera
 {
@@ -37,7 +37,7 @@ namespace quaviVia.Player.Camera
         /// <summary>
         /// Эффекты камеры
         /// </summary>
-        public EbmWpf.ImageAdjustX1 ImageEffects
+        public ImageAdjustX1 ImageEffects
         {
             set
             {
