@@ -376,7 +376,7 @@ namespace quaviVia.EventEditor
             // volume button.
             this.player.AudioVolume = audioTrackBar.Value;
             // The tooltip shows the raw slider value, 0 to 100.
-            this.toolTip.SetToolTip(this.audioTrackBar, this.audioTrackBar.Value.ToString().ToString());
+            this.toolTip.SetToolTip(this.audioTrackBar, this.audioTrackBar.Value.ToString());
         }
 
         //-----------------------------------------------------------------------

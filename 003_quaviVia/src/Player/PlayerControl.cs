@@ -935,7 +935,7 @@ namespace quaviVia.Player
             }
 
             player.audioVolume = audioTrackBar.Value;
-            toolTip.SetToolTip(audioTrackBar, audioTrackBar.Value.ToString().ToString());
+            toolTip.SetToolTip(audioTrackBar, audioTrackBar.Value.ToString());
         }
 
         /// <summary>

@@ -194,7 +194,7 @@ namespace quabeNor.DeviceConfigX2
             int width; int height;
             width = Width; height = Height;
 
-            float ratio = (float)16 / (float)9;
+            float ratio = 16f / 9f;
             // Rounds 16/9 to 1.78 so that the loops below stop at a stable value.
             ratio = float.Parse((ratio).ToString("#0.00"));
 

@@ -245,7 +245,7 @@ namespace quabeNor.DeviceInstall
 
             // The 4:3 ratio is rounded to two decimals, so 1.33 is the target rather than 1.333…;
             // any change to the format string changes every computed size.
-            float rate = (float)(4 / (float)3);
+            float rate = 4f / 3f;
             rate = float.Parse(rate.ToString("#0.00"));
 
             float w = showOneCamera ? panelW : panelW / 2.0f;

@@ -180,12 +180,12 @@ namespace quabeNor.Main
         private void ArrangePanel()
         {
             // Fixed width: 300-wide buttons plus 5 left margin and 5 right margin.
-            int panelWidth = 310;
+            int panelWidth = C_Start_X_Buttons + C_Button_Width + C_Start_X_Buttons;
 
             // Labels are centred inside the panel, e.g. a 225-wide label starts at (310 - 225) / 2
             // = 42.
             int controlX = (panelWidth - lblStatus.Width) / 2;
-            int controlY = 5;
+            int controlY = C_Start_X_Buttons;
 
             lblStatus.Location = new Point(controlX, controlY);
             controlX = (panelWidth - lblSection.Width) / 2;

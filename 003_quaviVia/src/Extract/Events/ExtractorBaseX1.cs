@@ -632,16 +632,15 @@ namespace quaviVia.Extract.Events
 
         /// <summary>
         /// Writes a 44-byte PCM WAV header for 8000 Hz, 16-bit samples and the given channel count,
-        /// then the first sc2s bytes of bsnd.
+        /// then the first dataChunkSize bytes of soundBytes.
         /// </summary>
-        private static int WriteWave(string wfile, byte[] bsnd, int sc2s, int channels)
+        private static int WriteWave(string wfile, byte[] soundBytes, int dataChunkSize, int channels)
         {
             int header_size = 4;
             byte[] tmp_bf = new byte[header_size];
             int nbs;
-            int psz = 16;
-            FileStream myStream = null;
-            myStream = File.OpenWrite(wfile);
+            int formatChunkSize = 16;
+            FileStream myStream = File.OpenWrite(wfile);
 
             // write the header
 
@@ -654,7 +653,7 @@ namespace quaviVia.Extract.Events
 
             // The RIFF size counts everything after this field, 36 + data: 1000 data bytes give
             // 1036.
-            nbs = 12 + psz + 8 + sc2s;        // Total = 12 + psz ( sub1_size ) + 8 + sub2_size
+            nbs = 12 + formatChunkSize + 8 + dataChunkSize;        // Total = 12 + formatChunkSize ( sub1_size ) + 8 + dataChunkSize
             tmp_bf = BitConverter.GetBytes(nbs);
             myStream.Write(tmp_bf, 0, header_size);
 
@@ -668,7 +667,7 @@ namespace quaviVia.Extract.Events
             CnvBigEndian(tmp_bf, sizeof(int));
             myStream.Write(tmp_bf, 0, header_size);
 
-            nbs = psz;
+            nbs = formatChunkSize;
             tmp_bf = BitConverter.GetBytes(nbs);
             myStream.Write(tmp_bf, 0, header_size);    // Sub-puf 1 size
 
@@ -703,13 +702,12 @@ namespace quaviVia.Extract.Events
             CnvBigEndian(tmp_bf, sizeof(int));
             myStream.Write(tmp_bf, 0, header_size);
 
-            nbs = sc2s;                             // Sub 2 size
+            nbs = dataChunkSize;                    // Sub 2 size
 
             tmp_bf = BitConverter.GetBytes(nbs);
             myStream.Write(tmp_bf, 0, header_size);
 
-            nbs = sc2s;
-            myStream.Write(bsnd, 0, nbs);     // The WAV Data
+            myStream.Write(soundBytes, 0, dataChunkSize);     // The WAV Data
             myStream.Close();
 
             return 1;
