@@ -562,7 +562,7 @@ namespace quabeNor.DeviceInstallX2
             //obtem os erros
             System.Collections.Generic.List<ReceiveError> recErrors = receiveStatus.ReceiveErrors();
 
-            bool status = ValidateDataString(dataReceived, dataToReceive);
+            bool status = SerialCommProgrammer.ValidateDataString(dataReceived, dataToReceive);
             // Errors are checked only after a match, so a timeout message appearing with the
             // prompt is recorded instead of leaving the state to wait.
             if (status && recErrors.Count > 0)
@@ -573,7 +573,7 @@ namespace quabeNor.DeviceInstallX2
                 foreach (ReceiveError error in recErrors)
                 {
                     _receiveValidationError = error.receiveErrorString.ToLower().Trim();
-                    if (ValidateDataString(dataReceived, _receiveValidationError))
+                    if (SerialCommProgrammer.ValidateDataString(dataReceived, _receiveValidationError))
                     {
                         foundErrorInValidation = true;
 
@@ -588,23 +588,6 @@ namespace quabeNor.DeviceInstallX2
                         }
                     }
                 }
-            }
-
-            return status;
-        }
-
-        /// <summary>
-        /// Checks that command appears in dataReceived as a contiguous substring. An empty command
-        /// always matches.
-        /// </summary>
-        static bool ValidateDataString(string dataReceived, string command)
-        {
-            bool status = true;
-
-            //valida a string inteira
-            if (dataReceived.IndexOf(command, StringComparison.Ordinal) < 0)//caso nao localizar a string, status = false
-            {
-                status = false;
             }
 
             return status;

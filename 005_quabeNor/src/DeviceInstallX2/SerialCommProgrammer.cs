@@ -248,23 +248,13 @@ namespace quabeNor.DeviceInstallX2
 
 
 
-        private static bool ValidateDataString(string dataReceived, string command)
+        /// <summary>
+        /// Checks that command appears in dataReceived as a contiguous substring. An empty command
+        /// always matches.
+        /// </summary>
+        internal static bool ValidateDataString(string dataReceived, string command)
         {
-            bool commandOk = true;
-
-            foreach (char validateChar in command)
-            {
-                if (dataReceived.IndexOf(validateChar) < 0)
-                {
-                    commandOk = false;
-                    break;
-                }
-            }
-
-            if (commandOk && dataReceived.IndexOf(command, StringComparison.Ordinal) < 0)
-                commandOk = false;
-
-            return commandOk;
+            return dataReceived.IndexOf(command, StringComparison.Ordinal) >= 0;
         }
     }
 }
