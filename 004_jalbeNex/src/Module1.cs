@@ -106,17 +106,17 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [DllImport(@"opencv_videostab246.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall,
         EntryPoint="?iword@ios_base@std@@QAEAAHH@Z", PreserveSig = true, SetLastError = true)]
-    internal static extern unsafe int ete(global::std.ios_base* __instance) ;
+    internal static extern unsafe int* ete(global::std.ios_base* __instance, int _0) ;
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport(@"opencv_videostab246.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall,
         EntryPoint="?pword@ios_base@std@@QAEAAPAXH@Z", PreserveSig = true, SetLastError = true)]
-    internal static extern unsafe long etf(global::std.ios_base* __instance) ;
+    internal static extern unsafe void** etf(global::std.ios_base* __instance, int _0) ;
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport(@"opencv_videostab246.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall,
         EntryPoint="?width@ios_base@std@@QBEHXZ", PreserveSig = true, SetLastError = true)]
-    internal static extern unsafe long etf(global::std.ios_base* __instance, long width) ;
+    internal static extern unsafe int etf(global::std.ios_base* __instance) ;
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport(@"opencv_videostab246.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall,
@@ -1272,7 +1272,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [DllImport(@"MSVCRT.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
         EntryPoint="ceil", PreserveSig = true)]
-    internal static extern int ezz(float _0) ;
+    internal static extern double ezz(double _0) ;
 
     /// <summary>
     /// Returns the start of row i0.
@@ -1650,7 +1650,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [DllImport(@"opencv_videostab246.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
         EntryPoint="?putText@cv@@YAXABV_InputOutputArray@1@ABV?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@std@@ABU?$Point_@H@1@HN2HHH_N@Z", PreserveSig = true, SetLastError = true)]
-    internal static extern unsafe void fca(global::cv.String* _0, int _1, int _2) ;
+    internal static extern unsafe void fca(global::cv._InputOutputArray* img, global::cv.String* text, global::cv.ep* org, int fontFace, double fontScale, global::CvScalar* color, int thickness, int lineType, int _8, [MarshalAs(UnmanagedType.I1)] bool bottomLeftOrigin) ;
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport(@"opencv_videostab246.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
@@ -1670,7 +1670,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [DllImport(@"opencv_videostab246.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
         EntryPoint="?setWindowProperty@cv@@YAXABV?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@std@@HH@Z", PreserveSig = true, SetLastError = true)]
-    internal static extern unsafe void fcd(global::cv.String* _0) ;
+    internal static extern unsafe void fcd(global::cv.String* _0, int _1, int _2) ;
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport(@"opencv_videostab246.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
@@ -1766,7 +1766,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [DllImport(@"opencv_videostab246.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
         EntryPoint="?warpAffine@cv@@YAXABV_InputArray@1@AAV_OutputArray@1@ABV?$Mat_@M$0A@@1@ABVNcvSize32u@1@HH_N4ABU?$Scalar_@N@1@@Z", PreserveSig = true, SetLastError = true)]
-    internal static extern unsafe void fcs(global::cv._InputArray* src, double M, global::cv._InputArray* dsize, double flags, double borderMode, global::cv._OutputArray* dst, int borderValue) ;
+    internal static extern unsafe void fcs(global::cv._InputArray* src, global::cv._OutputArray* dst, global::cv.Mat* M, global::cv.ea* dsize, int flags, int borderMode, [MarshalAs(UnmanagedType.I1)] bool _6, [MarshalAs(UnmanagedType.I1)] bool _7, global::CvScalar* borderValue) ;
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport(@"opencv_videostab246.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
@@ -1827,7 +1827,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [DllImport(@"opencv_videostab246.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl,
         EntryPoint="?warpAffine@cv@@YAXABV_InputArray@1@AAV_OutputArray@1@ABV?$Mat_@M$0A@@1@ABVNcvSize32u@1@HH_NABU?$Scalar_@N@1@@Z", PreserveSig = true, SetLastError = true)]
-    internal static extern unsafe void fdc(global::cv._InputArray* src, global::cv._OutputArray* dst, global::cv.ea* M, double borderValue, double xi, int yi) ;
+    internal static extern unsafe void fdc(global::cv._InputArray* src, global::cv._OutputArray* dst, global::cv.Mat* M, global::cv.ea* dsize, int flags, int borderMode, [MarshalAs(UnmanagedType.I1)] bool _6, global::CvScalar* borderValue) ;
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport(@"msvcrt.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall,

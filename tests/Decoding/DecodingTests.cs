@@ -111,6 +111,22 @@ namespace Tests.Decoding
         }
 
         [Fact]
+        public void X1EventReplacesAJumpRightAfterTheFirstFix()
+        {
+            string path = Write("AB1234_20240115083000.2", w =>
+            {
+                Header(w, 1, 2, 2, 2);
+                X1Second(w, Rmc1, Samples(1, 32, 0, 0));
+                X1Second(w, Rmc2.Replace("4807.0400", "4907.0400"), Samples(1, 32, 0, 0));   // 111 km north
+            });
+            var frames = new List<FrameX1>();
+            Statistics stats;
+            Assert.True(ExtractEvent.ExtractToPlayFast(path, new HeaderEvent(), frames, null, GforceExtractType.AsNumbers, false, out stats));
+            Assert.False(frames[1].GpsLine.validLine);
+            Assert.Equal(frames[0].GpsLine.latitude, frames[1].GpsLine.latitude);
+        }
+
+        [Fact]
         public void X2EventGivesEverySecondsGforceAndTheMovie()
         {
             string path = Write("AB1234_20240115083000.130", w =>

@@ -24,10 +24,14 @@ namespace quaviVia.Database
             p.StartInfo.FileName = fileName;
             p.StartInfo.Arguments = args;
             p.StartInfo.UseShellExecute = false;
+            int exitCode;
             try
             {
+                // A copy left by an earlier run must not pass for this run's.
+                File.Delete(tmpDbFileName);
                 p.Start();
                 p.WaitForExit();
+                exitCode = p.ExitCode;
                 p.Close();
             }
             catch
@@ -35,7 +39,7 @@ namespace quaviVia.Database
                 return;
             }
 
-            if (File.Exists(tmpDbFileName))
+            if (exitCode == 0 && File.Exists(tmpDbFileName))
             {
                 try
                 {

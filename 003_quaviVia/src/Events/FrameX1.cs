@@ -318,9 +318,13 @@ namespace quaviVia.Events
                 {
                     // Validation runs on a 40x30 thumbnail, so the checked block is columns 30-39
                     // and rows 20-29, about the bottom-right quarter of the picture.
-                    if (!IsValidImage(new Bitmap(Image.FromStream(stream, false, false), new Size(40, 30)), skipValidation))
+                    using (Image decoded = Image.FromStream(stream, false, false))
+                    using (Bitmap thumbnail = new Bitmap(decoded, new Size(40, 30)))
                     {
-                        throw new Exception();
+                        if (!IsValidImage(thumbnail, skipValidation))
+                        {
+                            throw new Exception();
+                        }
                     }
 
                     // Image.FromStream has read the stream, so it is rewound before WPF decodes it
@@ -662,8 +666,10 @@ namespace quaviVia.Events
             Image image = AddEmptyImage(width, height, text);
 
             MemoryStream memoryStream = new MemoryStream();
-            // The returned stream belongs to the caller, who must close it.
+            // The returned stream belongs to the caller, who must close it. It is rewound, as
+            // WPF's decoder reads from the stream's position.
             image.Save(memoryStream, ImageFormat.Bmp);
+            memoryStream.Seek(0, SeekOrigin.Begin);
             return memoryStream;
         }
 
@@ -692,6 +698,7 @@ namespace quaviVia.Events
 
             MemoryStream memoryStream = new MemoryStream();
             image.Save(memoryStream, ImageFormat.Bmp);
+            memoryStream.Seek(0, SeekOrigin.Begin);
             return memoryStream;
         }
         

@@ -143,7 +143,7 @@ namespace quaviVia.Gps
             for (int currentIndex = firstValidIndex + 1; currentIndex < GpsList.Count; currentIndex++)
             {
                 GpsLine gps = GpsList[currentIndex];
-                GpsLine gpsBefore = GetLastValidCoordinatesBefore(currentIndex - 1);
+                GpsLine gpsBefore = GetLastValidCoordinatesBefore(currentIndex);
                 
                 if (!gps.validLine)
                 {

@@ -18,6 +18,12 @@ namespace quaviVia.DevExpressEx.Dpi
         {
             foreach (BaseLayoutItem baseItem in layoutControlGroup.Items)
             {
+                LayoutControlGroup group = baseItem as LayoutControlGroup;
+                if (group != null)
+                {
+                    group.ApplyDpi();
+                    continue;
+                }
                 LayoutControlItem item = baseItem as LayoutControlItem;
                 if (item == null)
                 {

@@ -167,7 +167,7 @@ namespace quaviVia.EventEditor.PlayerActions
                     return ActionTypeColors.OutsideView;
                 else if (actionType == ActionType.Audio)
                     return ActionTypeColors.Audio;
-                else if (camera == CameraType.Camera0)
+                else if (camera == CameraType.Camera1)
                     return ActionTypeColors.FilterBlurCamera1;
                 else
                     return ActionTypeColors.FilterBlurCamera0;

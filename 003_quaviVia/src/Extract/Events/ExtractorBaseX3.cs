@@ -940,7 +940,6 @@ namespace quaviVia.Extract.Events
                     {
                         bytesRead = (int)readLength;
                     }
-                    readLength -= bytesRead;
                     if (eventX3.IsEncrypted)
                     {
                         bytesRead = cryptoStream.Read(byteArray, 0, bytesRead);
@@ -952,6 +951,7 @@ namespace quaviVia.Extract.Events
                     if (bytesRead > 0)
                     {
                         bw.Write(byteArray, 0, bytesRead);
+                        readLength -= bytesRead;
                     }
                     else
                     {

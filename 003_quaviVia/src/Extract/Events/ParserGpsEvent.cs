@@ -166,7 +166,7 @@ namespace quaviVia.Extract.Events
             for (int i = firstValidIndex + 1; i < GpsList.Count; i++)
             {
                 quaviVia.Gps.GpsLine gpsLine = GpsList[i];
-                quaviVia.Gps.GpsLine lastValidCoordinatesBefore = base.GetLastValidCoordinatesBefore(i - 1);
+                quaviVia.Gps.GpsLine lastValidCoordinatesBefore = base.GetLastValidCoordinatesBefore(i);
                 if (!gpsLine.validLine)
                 {
                     if (lastValidCoordinatesBefore != null)

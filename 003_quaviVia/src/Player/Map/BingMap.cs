@@ -375,8 +375,8 @@ namespace quaviVia.Player.Map
 
         /// <summary>
         /// Returns Found for the first line within 0.0001 degrees in both axes; 0.0001 degrees of
-        /// latitude is about 11 m. Otherwise it returns Cancel if any line is at least 0.0005
-        /// degrees away in both axes, else Ignore.
+        /// latitude is about 11 m. Otherwise it returns Ignore if any line is within 0.0005
+        /// degrees in both axes, else Cancel.
         /// </summary>
         private PointOnRoute LocatePointOnRoute(double latitude, double longitude)
         {
@@ -384,7 +384,7 @@ namespace quaviVia.Player.Map
             const double ignoreCoordinates = 0.0005;
             PointOnRoute pointOnRoute;
             pointOnRoute.index = 0;
-            pointOnRoute.pointType = PointType.Ignore;
+            pointOnRoute.pointType = PointType.Cancel;
             for (int i = 0; i < GpsList.Count; i++)
             {
                 double deltaLatitude = Math.Abs(GpsList[i].latitude - latitude);
@@ -395,9 +395,9 @@ namespace quaviVia.Player.Map
                     pointOnRoute.index = i;
                     break;
                 }
-                else if (deltaLatitude >= ignoreCoordinates && deltaLongitude >= ignoreCoordinates)
+                else if (deltaLatitude < ignoreCoordinates && deltaLongitude < ignoreCoordinates)
                 {
-                    pointOnRoute.pointType = PointType.Cancel;
+                    pointOnRoute.pointType = PointType.Ignore;
                 }
             }            
             return pointOnRoute;

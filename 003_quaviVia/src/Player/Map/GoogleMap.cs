@@ -378,7 +378,7 @@ namespace quaviVia.Player.Map
 
         /// <summary>
         /// Found: the first line within 0.0001 degrees (about 11 m of latitude) in both axes.
-        /// Cancel: any line at least 0.0005 degrees away in both axes. Ignore: neither.
+        /// Ignore: any other line within 0.0005 degrees in both axes. Cancel: neither.
         /// </summary>
         private PointOnRoute LocatePointOnRoute(double latitude, double longitude)
         {
@@ -386,7 +386,7 @@ namespace quaviVia.Player.Map
             const double ignoreCoordinates = 0.0005;
             PointOnRoute pointOnRoute;
             pointOnRoute.index = 0;
-            pointOnRoute.pointType = PointType.Ignore;
+            pointOnRoute.pointType = PointType.Cancel;
             for (int i = 0; i < GpsList.Count; i++)
             {
                 double deltaLatitude = Math.Abs(GetLatitude(GpsList[i]) - latitude);
@@ -397,9 +397,9 @@ namespace quaviVia.Player.Map
                     pointOnRoute.index = i;
                     break;
                 }
-                else if (deltaLatitude >= ignoreCoordinates && deltaLongitude >= ignoreCoordinates)
+                else if (deltaLatitude < ignoreCoordinates && deltaLongitude < ignoreCoordinates)
                 {
-                    pointOnRoute.pointType = PointType.Cancel;
+                    pointOnRoute.pointType = PointType.Ignore;
                 }
             }
             return pointOnRoute;
